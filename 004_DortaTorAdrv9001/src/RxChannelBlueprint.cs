@@ -1,0 +1,14 @@
+namespace DortaTor.Adrv9001
+{
+    public class RxChannelBlueprint : RxChannelBlueprintHandle
+    {
+        /// <summary>
+        /// Shares copy's native pointer, so the blueprint itself is not duplicated.
+        /// </summary>
+        public unsafe RxChannelBlueprint(RxChannelBlueprint copy)
+        {
+            try { instance_ = copy.GetInstance(); }
+            catch { Dispose(true); throw; }
+        }
+    }
+}

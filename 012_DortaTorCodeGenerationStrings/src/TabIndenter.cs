@@ -1,0 +1,11 @@
+namespace DortaTor.CodeGeneration.Strings
+{
+    /// <summary>
+    /// Produces one tab character per depth level.
+    /// </summary>
+    public class TabIndenter : IIndenter
+    {
+        public string Indent(int depth = 1) =>
+            new string('\t', depth);
+    }
+}

@@ -1,0 +1,12 @@
+namespace DortaTor.Morpheus.Shared
+{
+    /// <summary>
+    /// The kind of data member being wrapped.
+    /// </summary>
+    public enum MemberType
+    {
+        Property,
+        Field,
+        Unknown
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+using DortaTor.Rosetta.C;
+
+namespace DortaTor.Rosetta.webRPC
+{
+	[Obsolete("Use OriginalNameMethodNameProvider instead.")]
+	public class StripKayIdServerSideMethodNameProvider : IMethodNameProvider
+	{
+		public string GetMethodName(System.Reflection.MethodInfo method)
+		{
+			var className = method.DeclaringType.Name;
+			// Only interfaces lose a leading I: interface IBoard gives raldaren_Board_Reset, class
+			// IBoard keeps raldaren_IBoard_Reset.
+			if (method.DeclaringType.IsInterface && className.StartsWith("I"))
+			{
+				className = className.Substring(1);
+			}
+			return "raldaren_" + className + "_" + method.Name;
+		}
+	}
+}

@@ -1,0 +1,34 @@
+using System;
+using System.Collections.Generic;
+
+namespace DortaTor.Argo.Models.GPIO
+{
+    /// <summary>
+    /// K is a value type convertible to an integer-like pin selection; UNASSIGNED is the value
+    /// meaning no pin.
+    /// </summary>
+    public interface IGpioReservationsModel<K> : Interfaces.IModel where K : struct, IConvertible
+    {
+        K UNASSIGNED { get; }
+        bool IsAvailable(K pinSelection);
+        void Reserve(K pinSelection);
+        void Free(K pinSelection);
+        K NextAvailable();
+        /// <summary>
+        /// Requests a run of adjacent pins as a group rather than reserving them one by one.
+        /// </summary>
+        bool RequestContiguousPins(K[] pins);
+    }
+
+    public interface IHasGpioFeaturesModel<K> : Interfaces.IModel where K : struct, IConvertible
+    {
+        /// <summary>
+        /// Maps feature names to the pins they are assigned; read-only, so changes go through
+        /// AssignGpio.
+        /// </summary>
+        IReadOnlyDictionary<string, K> GpioAssignments { get; }
+        void AssignGpio(string feature, K crumbSelection);
+        bool Enabled { get; set; }
+        bool IsAssigned(string featureName);
+    }
+}

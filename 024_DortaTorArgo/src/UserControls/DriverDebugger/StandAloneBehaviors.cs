@@ -1,0 +1,19 @@
+using DortaTor.Argo.Models;
+using DortaTor.Rosetta.Core.Schema;
+using DortaTor.Rosetta.Core.Parsing;
+using DortaTor.Argo.Interfaces;
+using DortaTor.Rosetta.Core;
+using System.Windows.Forms;
+
+namespace DortaTor.Argo.UserControls.DriverDebugger
+{
+    /// <summary>
+    /// Controls how much generated driver code is emitted as stand-alone definitions.
+    /// </summary>
+    public enum StandAloneBehaviors
+    {
+        None,
+        LargeStructs,
+        All
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using System.Reflection;
+
+namespace DortaTor.Ophis.DefaultValueProviders
+{
+    public interface IDefaultValueProvider
+    {
+        /// <summary>
+        /// Generates a default value for a given Type.
+        /// </summary>
+        /// <param name="type">The Type to get the default value for.</param>
+        /// <param name="hasDefault">Whether this Type had a default in its definition.</param>
+        /// <param name="defaultValue">The default value given in the definition, if any.</param>
+        /// <returns></returns>
+        string GetDefaultValue(Type type, bool hasDefault = true, object defaultValue = null);
+
+        /// <summary>
+        /// Tells you whether a ParameterInfo can have a default value.
+        /// </summary>
+        /// <param name="parameterInfo">ParameterInfo object to check if it can have a default value.</param>
+        /// <param name="value">The default value if it has one.</param>
+        /// <returns>Whether the passed ParameterInfo can have a default value.</returns>
+        bool CanHaveDefaultValue(ParameterInfo parameterInfo, out string value);
+    }
+}

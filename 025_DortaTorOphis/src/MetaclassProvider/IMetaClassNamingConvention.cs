@@ -1,0 +1,8 @@
+namespace DortaTor.Ophis.MetaclassProvider;
+
+/// <summary>
+/// Gives the Python name of the metaclass generated for a type.
+/// </summary>
+public interface IMetaclassNamingConvention {
+    string GetName(Type type);
+}

@@ -1,0 +1,27 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using DortaTor.CodeGeneration.Types.ReflectionTypes;
+using DortaTor.CodeGeneration.Types;
+
+namespace DortaTor.Ophis.MethodEnumerators
+{
+    /// <summary>
+    /// Skips generic methods whose type arguments cannot be inferred from the parameters or return
+    /// type.
+    /// </summary>
+    public class IgnoreUnresolveableGenericsMethodCriterion : IMethodCriterion
+    {
+        public bool EnumerateMethod(MethodInfo method, Type type)
+        {
+            // A generic argument is rejected as soon as it appears as the root element type of any
+            // parameter or of the return type.
+            return
+                !method.GetGenericArguments().Any(
+                    t => 
+                        method.GetParameters().Select(p => (p.ParameterType).RootElementType()).Contains(t) || 
+                        method.ReturnType.RootElementType().Equals(t)
+                        );
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace DortaTor.Ophis.MethodParameterOutDeciders;
+
+/// <summary>
+/// Decides whether a parameter is treated as out in the generated signature.
+/// </summary>
+public interface IMethodParameterOutDecider {
+    bool IsOutParameter(ParameterInfo parameterInfo);
+}

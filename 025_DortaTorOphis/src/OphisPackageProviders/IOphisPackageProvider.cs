@@ -1,0 +1,13 @@
+using System;
+
+namespace DortaTor.Ophis.OphisPackageProviders;
+
+/// <summary>
+/// Marked obsolete, so every use produces a build warning that points to IPackageInitProvider.
+/// </summary>
+[Obsolete("Use iPackageInitProvider instead")]
+public interface IOphisPackageProvider {
+    string GetPackageInitModule(string packageName, List<Assembly> assemblies);
+
+    string GetAssemblyInitModule(IEnumerable<Type> types);
+}

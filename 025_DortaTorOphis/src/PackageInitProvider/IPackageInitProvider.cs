@@ -1,0 +1,10 @@
+namespace DortaTor.Ophis.PackageInitProvider;
+
+/// <summary>
+/// Produces package and assembly init modules; either call may return several modules.
+/// </summary>
+public interface IPackageInitProvider {
+    List<PythonModule> WritePackageInitModule(string packageName, List<Assembly> assemblies);
+
+    List<PythonModule> WriteAssemblyInitModule(IEnumerable<Type> types);
+}

@@ -1,0 +1,8 @@
+namespace DortaTor.Ophis.ParentClassEnumerators;
+
+/// <summary>
+/// Lists the parent types a generated class derives from.
+/// </summary>
+public interface IParentClassEnumerator {
+    IEnumerable<Type> EnumerateParents(Type type);
+}

@@ -1,0 +1,13 @@
+using Raldaren.Thisavros.Forms.Controls;
+using Raldaren.Thisavros.Transactions;
+using DortaTor.EvalClient.Adrv9001;
+
+namespace Navassa.Periplous.UserControls.GainControlTab
+{
+    /// <summary>
+    /// Adds no members; every item and label comes from the EnumComboBox base class.
+    /// </summary>
+    internal class DetectionModeBox : EnumComboBox<adrv9001_RxGainControlDetectionMode_e>
+    {
+    }
+}

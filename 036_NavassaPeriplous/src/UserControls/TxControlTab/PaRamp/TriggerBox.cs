@@ -1,0 +1,31 @@
+namespace Navassa.Periplous.UserControls.TxControlTab.PaRamp
+{
+	using Raldaren.Thisavros.Transactions;
+	using DortaTor.EvalClient.Adrv9001;
+
+	/// <summary>
+	/// TX Control Enable / Trigger selector.
+	/// </summary>
+	public class TriggerBox : Raldaren.Thisavros.Forms.Controls.EnumComboBox<adrv9001_TxPaRampTrigger_e>
+	{
+		#region Methods
+
+		/// <summary>
+		/// Updates TX ENABLE Label with index value.
+		/// </summary>
+		/// <param name="channelIndex">Channel number to display on TX_ENABLE string.</param>
+		public void SetIndex(int channelIndex)
+		{
+			// The first entry's label embeds the channel number, so the whole list is rebuilt on
+			// each call; calling this again replaces the previous choices.
+			base.DataSource = new EnumViewModel<adrv9001_TxPaRampTrigger_e>[]
+			{
+				new EnumViewModel<adrv9001_TxPaRampTrigger_e>() { Enum = adrv9001_TxPaRampTrigger_e.TX_EN_PIN_TRIGGER, Label = $"Tx{channelIndex} Enable Pin" },
+				new EnumViewModel<adrv9001_TxPaRampTrigger_e>() { Enum = adrv9001_TxPaRampTrigger_e.PIN_SELECT_TRIGGER,  Label = "GPIO Pin" },
+				new EnumViewModel<adrv9001_TxPaRampTrigger_e>() { Enum = adrv9001_TxPaRampTrigger_e.SPI_BIT_TRIGGER,     Label = "SPI"      }
+			};
+		}
+
+		#endregion Methods
+	}
+}

@@ -1,0 +1,19 @@
+using Navassa.Periplous.Models;
+using Navassa.Periplous.Models.PortModels;
+
+namespace Navassa.Periplous.ViewModels
+{
+    public class ChannelViewModel
+    {
+        /// <summary>
+        /// Shown only for an enabled Tx port with a non-Normal signal, in setups ordered at or
+        /// before TddFdd.
+        /// </summary>
+        public static bool IsFrequencyDeviationVisible(NavassaDeviceModel DeviceModel, TxPortModel txPortModel)
+        {
+            if (!txPortModel.PortEnabled) return false;
+            var setup = DeviceModel.Setup;
+            return setup <= Setups.TddFdd && SignalSources.Normal != txPortModel.SignalType;
+        }
+    }
+}

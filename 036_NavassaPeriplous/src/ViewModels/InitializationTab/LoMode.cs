@@ -1,0 +1,12 @@
+namespace Navassa.Periplous.ViewModels.InitializationTab
+{
+    /// <summary>
+    /// LO input type: differential or single-ended.
+    /// </summary>
+    public enum LoMode
+    {
+        Differential,
+
+        SingleEnded,
+    }
+}

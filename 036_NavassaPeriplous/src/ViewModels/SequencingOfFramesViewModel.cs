@@ -1,0 +1,35 @@
+using Raldaren.Thisavros.Transactions;
+
+using DortaTor.Adrv9001.Periplous;
+
+using Navassa.Periplous.Models.TDD;
+
+namespace Navassa.Periplous.ViewModels
+{
+    // TDD Sequencing of Frames
+    public class SequencingOfFramesViewModel : EnumViewModel<Tdd.SequencingOfFrames>
+    {
+        /// <summary>
+        /// Shared, static choices for the TDD sequencing list. Each label pairs with a
+        /// Tdd.SequencingOfFrames value, so the two must be changed together.
+        /// </summary>
+        public static SequencingOfFramesViewModel[] SequencingOfFramesViewModels = new SequencingOfFramesViewModel[]
+        {
+            new SequencingOfFramesViewModel
+            {
+                Enum = Tdd.SequencingOfFrames.RepeatOneFrame,
+                Label = "Repeat one frame forever",
+            },
+            new SequencingOfFramesViewModel
+            {
+                Enum = Tdd.SequencingOfFrames.PerformOneSequence,
+                Label = "Perform one sequence of frames",
+            },
+            new SequencingOfFramesViewModel
+            {
+                Enum = Tdd.SequencingOfFrames.RepeatSequenceForever,
+                Label = "Repeat one sequence forever",
+            },
+        };
+    }
+}

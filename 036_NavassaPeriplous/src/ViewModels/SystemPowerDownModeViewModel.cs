@@ -1,0 +1,12 @@
+using Raldaren.Thisavros.Transactions;
+
+using EvalClient = DortaTor.EvalClient.Adrv9001;
+
+
+using DortaTor.EvalClient.Adrv9001;
+
+using DortaTor.EvalClient.Adrv9001Board;
+
+namespace Navassa.Periplous.ViewModels
+{
+}
