@@ -11,8 +11,8 @@ namespace Raldaren.Thisavros.Forms
         /// </summary>
         public CheckBoxGetterTransaction(
             CheckBox checkbox,
-            BoolGetterDelegate modelValueGetter,
-            string propertyName
+            BoolGetterDelegate boolGetter,
+            string itemName
         )
             : base(
                 (BoolGetterDelegate)(
@@ -22,7 +22,7 @@ namespace Raldaren.Thisavros.Forms
                         ControlUtilities.ExecuteThreadSafe(
                             checkbox,
                             () => {
-                                checkbox.Checked = modelValueGetter();
+                                checkbox.Checked = boolGetter();
                             }
                         );
 
@@ -30,7 +30,7 @@ namespace Raldaren.Thisavros.Forms
                         return checkbox.Checked;
                     }
                 ),
-                $"get {propertyName}"
+                $"get {itemName}"
             ) { }
 
         public bool Get() => (bool)Invoke();

@@ -6,8 +6,8 @@ namespace Raldaren.Thisavros.Forms
 {
     public enum Spin
     {
-        Up,
-        Down
+        UP,
+        DOWN
     }
 }
 
