@@ -108,7 +108,7 @@ namespace Raldaren.Tpg.Graph
         /// </summary>
         /// <param name="numberOfChannels"></param>
         /// <param name="showIqCheckboxes"></param>
-        public void SetupCheckboxes(int numberOfChannels, bool showIqCheckboxes)
+        public void SetupCheckboxes(int numberOfChannels = 4, bool showIqCheckboxes = true)
         {
             // Layout is suspended while checkboxes are removed and added, so the panel lays out
             // once. ResumeLayout(false) leaves that layout for the next pass.
