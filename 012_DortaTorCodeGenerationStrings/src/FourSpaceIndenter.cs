@@ -5,7 +5,7 @@ namespace DortaTor.CodeGeneration.Strings
     /// </summary>
     public class FourSpaceIndenter : IIndenter
     {
-        public string Indent(int depth = 1) =>
-            new string(' ', 4 * depth);
+        public string Indent(int indents = 1) =>
+            new string(' ', 4 * indents);
     }
 }

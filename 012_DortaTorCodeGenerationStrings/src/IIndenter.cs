@@ -5,6 +5,6 @@ namespace DortaTor.CodeGeneration.Strings
     /// </summary>
     public interface IIndenter
     {
-        string Indent(int depth = 1);
+        string Indent(int indents = 1);
     }
 }

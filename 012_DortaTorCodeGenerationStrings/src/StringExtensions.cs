@@ -235,7 +235,7 @@ namespace DortaTor.CodeGeneration.Strings
             return text.Substring(leadingIndex, trailingIndex - leadingIndex + 1);
         }
 
-       public static string Indent(this string s, string indentation, bool skipIndentFirst = false)
+       public static string Indent(this string s, string indentation, bool skipIndentFirst = false, bool indentFirstLine = true)
         {
             // Whitespace-only text is returned unindented, so blank blocks gain no trailing
             // indentation.
@@ -246,7 +246,7 @@ namespace DortaTor.CodeGeneration.Strings
 
             // Leaves the first line as is, for text appended after existing content on the same
             // line.
-            if(skipIndentFirst)
+            if(skipIndentFirst || !indentFirstLine)
             {
                 // Indents after every newline, including a trailing one, so text ending in "\n"
                 // ends with a bare indentation.

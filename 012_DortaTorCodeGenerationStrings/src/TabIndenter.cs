@@ -5,7 +5,7 @@ namespace DortaTor.CodeGeneration.Strings
     /// </summary>
     public class TabIndenter : IIndenter
     {
-        public string Indent(int depth = 1) =>
-            new string('\t', depth);
+        public string Indent(int indents = 1) =>
+            new string('\t', indents);
     }
 }

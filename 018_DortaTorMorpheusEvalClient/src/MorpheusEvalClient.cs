@@ -11,7 +11,6 @@ using DortaTor.Plophis.ConstructorStrategies;
 using DortaTor.Plophis.EvalClient;
 using DortaTor.CodeGeneration.Strings;
 using DortaTor.Plophis.HeaderComments;
-using DortaTor.Plophis.Wrapping.StringTypeNameQualifiers;
 using DortaTor.CodeGeneration.Types.WrapperTypes.ParameterNamingConventions;
 using DortaTor.Plophis;
 
@@ -29,7 +28,7 @@ namespace DortaTor.Morpheus.EvalClient
 
         public MorpheusEvalClient(params string[] args) : base(args)
         {
-            var argList = DortaTor.Plophis.OphisOptions.CreateArgListDictionary(args, '=');
+            var argList = DortaTor.Morpheus.OphisOptions.CreateArgListDictionary(args, '=');
             // A missing docs-directory option passes null to Directory.Exists, which returns
             // false, so the same message is printed as for a wrong path. Construction continues
             // either way.
@@ -62,7 +61,7 @@ namespace DortaTor.Morpheus.EvalClient
             ExternalInitializationNamingConvention = new DeviceContextExternalInitializationConstructorNamingConvention(this);
             // Wraps the strategy already set by the base constructor rather than replacing it, so
             // this line must come after base(args) has assigned it.
-            ConstructorStrategy = new ExternalInitializationConstructorStrategy(ConstructorStrategy, this);
+            ConstructorStrategy = new ConstructorStrategies.ExternalInitializationConstructorStrategy(ConstructorStrategy, this);
             HeaderComment = new MatlabCopyrightFileHeaderProvider(this);
             // Wraps the existing parameter naming convention, which then handles every parameter
             // that is not renamed to error_code.

@@ -29,7 +29,7 @@ namespace DortaTor.CodeGeneration.Documentation.DocStringProviders
         /// Returns one docstring for each output value, each paired with its name, C type and
         /// parameter, so out parameters can be documented as returns.
         /// </summary>
-        IEnumerable<((string outputName, Type argCType, ParameterInfo paramInfoObj) returnValueDesc, T docstring)>
+        IEnumerable<((string, Type, ParameterInfo), T)>
             GetMethodReturnDocstrings(MethodInfo methodInfo, int indentations = 0);
     }
 

@@ -141,7 +141,7 @@ namespace DortaTor.CodeGeneration.Documentation.DoxygenScraper
         #endregion
 
         #region method return docstring
-        public IEnumerable<((string returnName, Type returnType, ParameterInfo schema), T docstring)> GetMethodReturnDocstrings(MethodInfo methodInfo, int indentations = 0)
+        public IEnumerable<((string, Type, ParameterInfo), T)> GetMethodReturnDocstrings(MethodInfo methodInfo, int indentations = 0)
         {
             return null;
         }

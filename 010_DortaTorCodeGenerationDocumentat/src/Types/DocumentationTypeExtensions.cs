@@ -8,7 +8,7 @@ namespace DortaTor.CodeGeneration.Documentation.Types
         /// Appends one "[]" per dimension, counting nested arrays too; e.g. int[,][] gives
         /// "name[][][]".
         /// </summary>
-        public static string AppendArrayBrackets(string memberName, Type memberType)
+        public static string AppendArrayBrackets(this string memberName, Type memberType)
         {
             string arrayPart = String.Empty;
             if (memberType.IsArray)

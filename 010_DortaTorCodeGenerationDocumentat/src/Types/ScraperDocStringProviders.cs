@@ -1,6 +1,5 @@
 using DortaTor.CodeGeneration.Documentation.ScraperDocStringProviders.DocStringNameAssociators;
 using DortaTor.CodeGeneration.Documentation.ScraperDocStringProviders.SourceFilesProviders;
-using DortaTor.CodeGeneration.Documentation.Types.CustomReflectionImplementations;
 using DortaTor.CodeGeneration.Documentation.Types.DocReferenceProviders;
 using DortaTor.CodeGeneration.Documentation.Types.StringToDocstringProviders;
 using DortaTor.CodeGeneration.Types.WrapperTypes.TypeHintProviders;

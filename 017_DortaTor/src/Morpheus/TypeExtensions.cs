@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Numerics;
 using System.Reflection;
-using static DortaTor.Morpheus.OphisPackageProviders.OphisConstantNames;
 
 #pragma warning disable 1591
 

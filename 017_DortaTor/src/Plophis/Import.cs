@@ -15,7 +15,7 @@ namespace DortaTor.Plophis
         public readonly Type Type;
         public readonly bool IsPythonic;
 
-        public Import(Type type, bool isPythonic)
+        public Import(Type type, bool isPythonic = false)
         {
             Type = type.RootElementType();
             IsPythonic = isPythonic;

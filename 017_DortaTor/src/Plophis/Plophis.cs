@@ -41,6 +41,7 @@ using DortaTor.Plophis.PropertyNamingConventions;
 using DortaTor.Plophis.PropertyWrappers;
 using DortaTor.Plophis.PythonKeyWordAvoiders;
 using DortaTor.Plophis.ReturnHintProviders;
+using DortaTor.Plophis.ReturnValueStrategies;
 using DortaTor.Plophis.TypeCheckers;
 using DortaTor.Plophis.TypeDiscriminators;
 using DortaTor.Plophis.TypeHintProviders;
@@ -71,6 +72,7 @@ namespace DortaTor.Plophis
         public IModuleNamingConvention ModuleNamingConvention { get; set; }
         public IParameterNamingConvention ParameterNamingConvention { get; set; }
         public IReturnHintProvider ReturnHintProvider { get; set; }
+        public IReturnValueStrategy ReturnValueStrategy { get; set; }
         public IParameterTransformer ParameterTransformer { get; set; }
         public IParameterTransformer ParameterTransformInverter { get; set; }
         public ITypeDiscriminator TypeDiscriminator { get; set; }
@@ -115,11 +117,13 @@ namespace DortaTor.Plophis
             MethodEnumerator = new DeclaredPublicInstanceMethodsMethodEnumerator();
             MethodNamingConvention = new SnakeCaseMethodNamingConvention();
             MethodWrapper = new MultipleDispatchPassDownMethodWrapper(this);
+            MethodMetaWrapper = new TypicalMethodMetaWrapper(this);
             ModuleNamingConvention = new SnakeCaseModuleNamingConvention(this);
             ParameterNamingConvention = new SnakeCaseParameterNamingConvention();
             ParameterTransformer = new UnwrapParameterTransformer(this);
             ParameterTransformInverter = new WrapParameterTransformer(this);
             ReturnHintProvider = new Python3p8ReturnHintProvider(this);
+            ReturnValueStrategy = new WrapResultReturnValueStrategy(this);
             TypeDiscriminator = new TrivialTypeDiscriminator();
             TypeHintProvider = new StandardTypeHintProvider(this);
             PackageNameGetter = new ReturnPackageName();
@@ -202,12 +206,12 @@ namespace DortaTor.Plophis
 
                 foreach (var field in FieldEnumerator.GetFields(type))
                 {
-                    FieldWrapper.WrapField(builder, field);
+                    FieldWrapper.WrapField(builder, field, null);
                 }
 
                 foreach (var property in PropertyEnumerator.GetProperties(type))
                 {
-                    PropertyWrapper.WrapProperty(builder, property);
+                    PropertyWrapper.WrapProperty(builder, property, null);
                 }
 
                 // Fields, properties and then methods are written in this order, which sets their

@@ -3,7 +3,6 @@ using System.Reflection;
 using DortaTor.Morpheus.DocstringProviders.FallbackDocstringProviders;
 using DortaTor.Morpheus.DocstringProviders.ReflectionDocstringProviders;
 using DortaTor.Morpheus.EvalClient.DocstringTranslators;
-using DortaTor.Plophis.Sorting;
 using DortaTor.CodeGeneration.Documentation;
 using DortaTor.CodeGeneration.Documentation.DocStringProviders;
 using DortaTor.Plophis;

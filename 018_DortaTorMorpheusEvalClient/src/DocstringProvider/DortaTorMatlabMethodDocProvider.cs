@@ -5,7 +5,6 @@ using DortaTor.CodeGeneration.Strings;
 using DortaTor.Morpheus.EvalClient.DocstringTranslators;
 using DortaTor.Morpheus.DocstringProviders.FallbackDocstringProviders;
 using DortaTor.Morpheus.DocstringProviders.ReflectionDocstringProviders;
-using DortaTor.Plophis.Sorting;
 using DortaTor.Morpheus;
 using DortaTor.Plophis;
 

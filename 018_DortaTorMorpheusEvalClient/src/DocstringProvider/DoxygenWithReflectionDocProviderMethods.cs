@@ -1,3 +1,4 @@
+using DortaTor.CodeGeneration.Strings;
 using DortaTor.CodeGeneration.Types;
 using DortaTor.Morpheus.DocstringProviders;
 using DortaTor.Morpheus.DocstringProviders.ReflectionDocstringProviders;

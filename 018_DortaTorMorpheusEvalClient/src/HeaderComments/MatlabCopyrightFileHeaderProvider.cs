@@ -2,7 +2,6 @@ using System;
 using System.Reflection;
 using System.Runtime.Versioning;
 using System.Text;
-using DortaTor.Plophis.Wrapping.WrapperTypeEnumeratorBases;
 using DortaTor.Plophis.HeaderComments;
 
 namespace DortaTor.Morpheus.EvalClient.HeaderComments

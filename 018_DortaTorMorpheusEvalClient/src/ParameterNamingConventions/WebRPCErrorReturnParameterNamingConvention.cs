@@ -35,7 +35,7 @@ namespace DortaTor.Morpheus.EvalClient.ParameterNamingConventions
             if (parameterInfo.Member is System.Reflection.MethodInfo methodInfo)
             {
                 if ((methodInfo.IsFromWebrpcGen() || methodInfo.IsFromErpcGen()) &&
-                    parameterInfo == methodInfo.ReturnParameter &&
+                    parameterInfo.Position == methodInfo.ReturnParameter.Position &&
                     parameterInfo.ParameterType.IsInteger())
                 {
                     var methodReturnParameterList = new List<System.Reflection.ParameterInfo>()

@@ -11,7 +11,6 @@ using DortaTor.CodeGeneration.Documentation.DoxygenScraper.FromDoxygenXMLDocumen
 using DortaTor.CodeGeneration.Documentation.Types.StringToDocstringProviders;
 using DortaTor.CodeGeneration.Documentation.Types;
 using System.Xml.Linq;
-using DortaTor.CodeGeneration.Documentation.Types.CustomReflectionImplementations;
 using DortaTor.CodeGeneration.Types.WrapperTypes.ReturnValueEnumerators;
 using DortaTor.CodeGeneration.Types.WrapperTypes.TypeDiscriminators;
 using DortaTor.CodeGeneration.Types.WrapperTypes.ParameterNamingConventions;

@@ -1,6 +1,5 @@
 using DortaTor.CodeGeneration.Documentation.DoxygenScraper.FromDoxygenXMLDocumentationProvider.DoxygenXMLStringProviders;
 using DortaTor.CodeGeneration.Documentation.Types;
-using DortaTor.CodeGeneration.Documentation.Types.CustomReflectionImplementations;
 using DortaTor.CodeGeneration.Documentation.Types.DocReferenceProviders;
 using DortaTor.CodeGeneration.Documentation.Types.StringToDocstringProviders;
 using DortaTor.CodeGeneration.Strings;

@@ -51,8 +51,8 @@ public class MatlabClassWrapper : IMatlabClassWrapper
         _Morpheus.MatlabPropertiesBuilder.BuildStaticProperties(builder, type);
         _Morpheus.MethodMetaWrapper.WrapMethods(builder, type);
 
-        var nullMatrixInit = _Morpheus.NullMatrixInitializer.ProvideMatrixInitializerFunction(type, matlabImportPackageName, matlabClassName, prependDocString: "");
-        var paramlessMatrixInit = _Morpheus.ParameterlessConstructorMatrixInitializer.ProvideMatrixInitializerFunction(type, matlabImportPackageName, matlabClassName, prependDocString: "");
+        var nullMatrixInit = _Morpheus.NullMatrixInitializer.ProvideMatrixInitializerFunction(type, matlabImportPackageName, matlabClassName);
+        var paramlessMatrixInit = _Morpheus.ParameterlessConstructorMatrixInitializer.ProvideMatrixInitializerFunction(type, matlabImportPackageName, matlabClassName);
         // The block is opened when either initializer exists. Both strings are then appended, so
         // an empty one still emits a blank line.
         if (!string.IsNullOrEmpty(nullMatrixInit) || !string.IsNullOrEmpty(paramlessMatrixInit))

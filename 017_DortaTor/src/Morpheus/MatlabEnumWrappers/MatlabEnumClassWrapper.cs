@@ -50,7 +50,7 @@ public class MatlabEnumClassWrapper : IMatlabEnumClassWrapper
             builder.AppendLine(_Morpheus.Indenter.Indent(2) + $"function obj = {renamedValue}()");
             // The docstring is looked up by the renamed value, while the wrapped value below uses
             // the original C# name.
-            builder.AppendLine(_Morpheus.EnumDocProvider.GetEnumValueDocstring(type, renamedValue, indent: 3) ?? "");
+            builder.AppendLine(_Morpheus.EnumDocProvider.GetEnumValueDocstring(type, renamedValue, indentations: 3) ?? "");
             builder.AppendLine(_Morpheus.Indenter.Indent(3) +
                                $"obj = {_Morpheus.MatlabEnumValueWrapper.WrapValue(type, valueName)};");
             builder.AppendLine(_Morpheus.Indenter.Indent(2) + "end\n");
@@ -168,7 +168,7 @@ public class MatlabEnumClassWrapper : IMatlabEnumClassWrapper
         builder.AppendLine(_Morpheus.Indenter.Indent(1) + "end");
 
         //write enum matrix correspondence handler functions
-        var matrixInit = _Morpheus.EnumMatrixInitializer.ProvideMatrixInitializerFunction(type, matlabClassImportPackageName, matlabClassName, prependDocString: "");
+        var matrixInit = _Morpheus.EnumMatrixInitializer.ProvideMatrixInitializerFunction(type, matlabClassImportPackageName, matlabClassName);
         // The extra static block is written only when an initializer was produced, so no empty
         // methods block is emitted.
         if (!string.IsNullOrEmpty(matrixInit))

@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Text;
+using DortaTor.CodeGeneration.Types;
 
 namespace DortaTor.Morpheus.PropertyWrappers
 {

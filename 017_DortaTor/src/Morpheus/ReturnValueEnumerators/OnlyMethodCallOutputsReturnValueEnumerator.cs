@@ -7,7 +7,6 @@ using DortaTor.CodeGeneration.Types;
 using DortaTor.CodeGeneration.Types.WrapperTypes.ReturnValueEnumerators;
 using DortaTor.CodeGeneration.Types.WrapperTypes.ParameterNamingConventions;
 using DortaTor.Plophis;
-using DortaTor.Plophis.Calls;
 
 namespace DortaTor.Morpheus.ReturnValueEnumerators
 {
@@ -25,13 +24,13 @@ namespace DortaTor.Morpheus.ReturnValueEnumerators
         }
 
 
-        public IEnumerable<(string variableName, Type type)> GetFunctionReturnValues(MethodInfo methodInfo)
+        public IEnumerable<(string valueName, Type valueType)> GetFunctionReturnValues(MethodInfo methodInfo)
         {
             return GetFunctionReturnValuesWithParameters(methodInfo)
-                .Select(t =>(t.returnValueName, t.type));
+                .Select(t =>(t.valueName, t.valueType));
         }
 
-        public IEnumerable<(string returnValueName, Type type, ParameterInfo parameterInfo)> GetFunctionReturnValuesWithParameters(MethodInfo methodInfo)
+        public IEnumerable<(string valueName, Type valueType, ParameterInfo)> GetFunctionReturnValuesWithParameters(MethodInfo methodInfo)
         {
             var parameters = methodInfo.GetParametersReturnedByMatlabNetCsMethod();
 
@@ -58,13 +57,13 @@ namespace DortaTor.Morpheus.ReturnValueEnumerators
             _morpheus = morpheus;
         }
 
-        public IEnumerable<(string variableName, Type type)> GetFunctionReturnValues(MethodInfo methodInfo)
+        public IEnumerable<(string valueName, Type valueType)> GetFunctionReturnValues(MethodInfo methodInfo)
         {
             return GetFunctionReturnValuesWithParameters(methodInfo)
-                .Select(t =>(t.returnValueName, t.type));
+                .Select(t =>(t.valueName, t.valueType));
         }
         
-        public IEnumerable<(string returnValueName, Type type, ParameterInfo parameterInfo)> GetFunctionReturnValuesWithParameters(MethodInfo methodInfo)
+        public IEnumerable<(string valueName, Type valueType, ParameterInfo)> GetFunctionReturnValuesWithParameters(MethodInfo methodInfo)
         {
             var parameters = methodInfo.GetParameters()
                 .Where(p =>

@@ -8,7 +8,6 @@ using DortaTor.CodeGeneration.Types;
 using DortaTor.CodeGeneration.Types.WrapperTypes;
 using DortaTor.Morpheus.Resources;
 using DortaTor.Plophis;
-using DortaTor.Plophis.Calls;
 
 namespace DortaTor.Morpheus.SwapOutDiscrimantors
 {

@@ -1,6 +1,5 @@
 using System.Reflection;
 using System.Text;
-using DortaTor.Plophis.PythonCodeGenerationHints;
 using DortaTor.Plophis.Shared;
 
 

@@ -4,11 +4,9 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using DortaTor.Plophis.InnerObjectNamingConventions;
-using DortaTor.Plophis.MethodDocstringProviders;
 using DortaTor.Plophis.MethodNamingConventions;
 using DortaTor.Plophis.ParameterNamingConventions;
 using DortaTor.Plophis.ParameterTransformers;
-using DortaTor.Plophis.ReturnTypeHintProviders;
 
 
 namespace DortaTor.Plophis.MethodWrappers

@@ -50,7 +50,7 @@ namespace DortaTor.Plophis.Shared
                 
                 builder.AppendLine($"{_ophis.Indenter.Indent(indents)}@property");
                 builder.AppendLine($"{_ophis.Indenter.Indent(indents)}def {pythonPropertyName}({self}):");
-                builder.Append(_ophis.ClassDocProvider.GetClassMemberDocstring(contextType, csPropertyName, propertyType, indentCount: indents+1) ?? String.Empty);
+                builder.Append(_ophis.ClassDocProvider.GetClassMemberDocstring(contextType, csPropertyName, propertyType, indentations: indents+1) ?? String.Empty);
                 // The raw C# value is stored in a local first, so the inverse transform can wrap
                 // it before it is returned.
                 builder.AppendLine($"{_ophis.Indenter.Indent(indents + 1)}{csPropertyName}_cs = {contextValue}");
@@ -66,7 +66,7 @@ namespace DortaTor.Plophis.Shared
                 {
                     builder.AppendLine($"{_ophis.Indenter.Indent(indents)}@{pythonPropertyName}.setter");
                     builder.AppendLine($"{_ophis.Indenter.Indent(indents)}def {pythonPropertyName}({selfValue}value):");
-                    builder.Append(_ophis.ClassDocProvider.GetClassMemberDocstring(contextType, csPropertyName, propertyType, indentCount: indents+1) ?? String.Empty);
+                    builder.Append(_ophis.ClassDocProvider.GetClassMemberDocstring(contextType, csPropertyName, propertyType, indentations: indents+1) ?? String.Empty);
                     // The incoming Python value is unwrapped before it is assigned to the C#
                     // member.
                     var setter = _ophis.ParameterTransformer.TransformParameter(propertyType, "value", 2);

@@ -1,4 +1,5 @@
 using DortaTor.Peitho;
+using OriginalName = DortaTor.Peitho.OriginalNameAttribute;
 using Splat;
 using System;
 using System.Linq;

@@ -1,5 +1,4 @@
 using DortaTor.CodeGeneration.Documentation.DocStringProviders;
-using DortaTor.CodeGeneration.Documentation.DocStringProviders.ParseHeaderTypes;
 using DortaTor.CodeGeneration.Documentation.DoxygenScraper.FromDoxygenXMLDocumentationProvider.SourceFileProviders;
 using DortaTor.CodeGeneration.Documentation.DoxygenScraper.FromDoxygenXMLDocumentationProvider.TypeRenamers;
 using DortaTor.CodeGeneration.Documentation.DoxygenScraper.ParseTypes;
@@ -7,7 +6,6 @@ using DortaTor.CodeGeneration.Documentation.ScraperDocStringProviders.SourceFile
 using DortaTor.CodeGeneration.Strings;
 using Splat;
 using Microsoft.Extensions.Logging;
-using DortaTor.CodeGeneration.Documentation.ScraperDocStringProviders.SourceFilesProviders.SourceFileProviders;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -527,7 +525,7 @@ namespace DortaTor.CodeGeneration.Documentation.DoxygenScraper.FromDoxygenXMLDoc
                 // draw(ctx, int32_t, float).
                 string fullDocumentationReference = fileRefTagName+ "." + uniqueMultiDispatchFunctionName;
 
-                ParseType<XElement> headerParseType = new ParseType<XElement>(file: fileElement);
+                ParseType<XElement> headerParseType = new ParseType<XElement>(data: fileElement);
                 _parsedFunctions[fullDocumentationReference] = new FunctionParseType<XElement>(csFunctionName, methodName, method, headerParseType);
             }
         }

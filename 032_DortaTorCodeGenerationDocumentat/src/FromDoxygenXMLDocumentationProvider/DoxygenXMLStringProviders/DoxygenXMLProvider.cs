@@ -307,7 +307,7 @@ namespace DortaTor.CodeGeneration.Documentation.DoxygenScraper.FromDoxygenXMLDoc
         /// <param name="methodInfo"></param>
         /// <param name="indentations"></param>
         /// <returns>Always null</returns>
-        public IEnumerable<((string title, Type returnType, ParameterInfo param) replacementTitle, XElement docstring)> GetMethodReturnDocstrings(MethodInfo methodInfo, int indentations = 0)
+        public IEnumerable<((string, Type, ParameterInfo), XElement)> GetMethodReturnDocstrings(MethodInfo methodInfo, int indentations = 0)
         {
             // Returns null rather than an empty sequence, so callers must test for null before
             // enumerating.

@@ -1,7 +1,7 @@
 using DortaTor.CodeGeneration.Documentation.DocStringProviders;
-using DortaTor.CodeGeneration.Documentation.DoxygenScraper.Parsers;
 using DortaTor.CodeGeneration.Documentation.Types;
 using DortaTor.CodeGeneration.Strings;
+using Splat;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -19,6 +19,8 @@ namespace DortaTor.CodeGeneration.Documentation.DoxygenScraper.FromDoxygenXMLDoc
         protected static List<string> accountedForSimpleSects = new List<string> { "return", "warning"};
 
         
+        public override IDictionary<string, string> ScraperContentByTypeName { get; set; }
+
         #region modifiable properties
         public bool RemoveCopyrights { get; set; } = true;
         public bool QualifyTypeHints { get; set; } = true;
@@ -1045,7 +1047,7 @@ namespace DortaTor.CodeGeneration.Documentation.DoxygenScraper.FromDoxygenXMLDoc
                     // A return value carried by a parameter that MethodParameterEnumerator does
                     // not list, and that is not the method's own return parameter, is documented
                     // from that parameter's Doxygen entry.
-                    if (returnParameter != null && returnParameter != methodInfo.ReturnParameter && !MethodParameterEnumerator.GetParameters(methodInfo).Any(p => p == returnParameter))
+                    if (returnParameter != null && returnParameter.Position != methodInfo.ReturnParameter.Position && !MethodParameterEnumerator.GetParameters(methodInfo).Any(p => p == returnParameter))
                     {
                         string paramDocstring = GetMethodParameterDocstring(methodInfo, returnParameter, applyStringToDocstringProvider, indentations: indentations);
                         retTypeBuilder.AppendLine(paramDocstring);
@@ -1083,7 +1085,7 @@ namespace DortaTor.CodeGeneration.Documentation.DoxygenScraper.FromDoxygenXMLDoc
         /// The result is enumerated lazily after this method returns, so the catch block here only
         /// covers fetching the XML and creating the iterator.
         /// </summary>
-        public override IEnumerable<(ValueTuple<string, Type, ParameterInfo> returnParamTuple, string docstring)> GetMethodReturnDocstrings(MethodInfo methodInfo, int indentations = 0)
+        public override IEnumerable<(ValueTuple<string, Type, ParameterInfo>, string)> GetMethodReturnDocstrings(MethodInfo methodInfo, int indentations = 0)
         { 
             IEnumerable<(ValueTuple<string, Type, ParameterInfo> returnParamTuple, string docstring)> documenation = null;
 

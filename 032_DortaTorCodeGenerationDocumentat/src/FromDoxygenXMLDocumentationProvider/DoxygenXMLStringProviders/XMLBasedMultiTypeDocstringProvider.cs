@@ -2,7 +2,6 @@ using DortaTor.CodeGeneration.Documentation.DocStringProviders;
 using DortaTor.CodeGeneration.Documentation.ScraperDocStringProviders.DocStringNameAssociators;
 using DortaTor.CodeGeneration.Documentation.Types;
 using DortaTor.CodeGeneration.Documentation.Types.DocReferenceProviders;
-using DortaTor.CodeGeneration.Documentation.Types.CustomReflectionImplementations;
 using DortaTor.CodeGeneration.Documentation.Types.StringToDocstringProviders;
 using DortaTor.CodeGeneration.Strings;
 using DortaTor.CodeGeneration.Types.ReflectionTypes.MethodEnumerators;
