@@ -56,7 +56,7 @@ namespace DortaTor.StreamGen
         /// Reads script lines into streams: a "stream" line starts one, a "return" line closes it,
         /// and lines outside a stream are dropped. Then builds the binary image.
         /// </summary>
-        public void AssembleStreamProcessorFile(Stream inputStream, Dictionary<string, UInt16> spiRegs, StreamSettings streamSettings, byte[] finalImageHeader)
+        public void AssembleStreamProcessorFile(Stream inputStream, Dictionary<string, UInt16> spiRegs, StreamSettings streamSettings, byte[] finalImageHeader = null)
         {
             List<string> listOfLines = new List<string>();
             Byte foundStream = 0;

@@ -69,7 +69,7 @@ namespace DortaTor.Shared.FftAnalysis.Interfaces
 		/// Relative to FullScaleAmplitude, so the full-scale amplitude maps to 0 dBFS.
 		/// </summary>
 		double ConvertRawAmplitudeToDBFS(double rawAmplitude);
-		void Warn(Warning.Warning warning);
-		ReadOnlyCollection<Warning.Warning> Warnings { get; }
+		void Warn(Warning warning);
+		ReadOnlyCollection<Warning> Warnings { get; }
 	}
 }

@@ -3,7 +3,7 @@ using DortaTor.Shared.FftAnalysis.Interfaces;
 using DortaTor.Shared.FftAnalysis.Mixins;
 using DortaTor.Shared.FftAnalysis.Strategies;
 using DortaTor.Shared.FftAnalysis.Strategies.PerformanceSpecs;
-using DortaTor.Shared.FftAnalysis.Warning;
+using static DortaTor.Shared.FftAnalysis.Warning;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -29,6 +29,11 @@ namespace DortaTor.Shared.FftAnalysis.Strategies
         public ExplicitSpurProvider(Func<T, ISpur> getBand) : this(a => new ISpur[] { getBand(a) }) {}
         
         public ExplicitSpurProvider(Func<T, double> getBand) : this (getBand, "Explicitly-set spur") {}
+
+        /// <summary>
+        /// Builds one spur per call at the given frequency, taken as it is in the FFT's region.
+        /// </summary>
+        public ExplicitSpurProvider(Func<T, double> getBand, string label) : this(a => new AmplitudelessSpur(a, getBand(a), label, SpurTypes.None)) {}
         
         public ExplicitSpurProvider(double frequency_Hz, string label) : this(_ => frequency_Hz, label) {}
         
