@@ -2,7 +2,7 @@ using System;
 
 namespace DortaTor.Adrv9001
 {
-    public class DynamicProfileFeature : IFeature
+    public partial class DynamicProfileFeature : IFeature
     {
         protected DynamicProfileHandle @base = new DynamicProfileHandle();
         /// <summary>

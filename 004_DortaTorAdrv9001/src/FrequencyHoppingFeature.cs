@@ -2,7 +2,7 @@ using System;
 
 namespace DortaTor.Adrv9001
 {
-    public class FrequencyHoppingFeature : IFeature
+    public partial class FrequencyHoppingFeature : IFeature
     {
         protected FrequencyHoppingHandle @base = new FrequencyHoppingHandle();
         public unsafe FrequencyHoppingFeature(FrequencyHoppingFeature copy)

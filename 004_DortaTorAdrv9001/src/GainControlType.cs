@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using CTypes = DortaTor.Adrv9001.ProfileTypes;
 
 namespace DortaTor.Adrv9001
 {

@@ -1,6 +1,6 @@
 namespace DortaTor.Adrv9001
 {
-    public class LoExternalBlueprint : LoExternalBlueprintHandle
+    public partial class LoExternalBlueprint : LoExternalBlueprintHandle
     {
         /// <summary>
         /// Goes straight to the native struct field, and no managed copy of the value is kept.

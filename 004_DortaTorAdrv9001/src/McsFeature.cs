@@ -2,7 +2,7 @@ using System;
 
 namespace DortaTor.Adrv9001
 {
-    public class McsFeature : IFeature
+    public partial class McsFeature : IFeature
     {
         protected McsHandle @base = new McsHandle();
         public unsafe McsFeature(McsFeature copy)

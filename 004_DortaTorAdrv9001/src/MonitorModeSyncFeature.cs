@@ -2,7 +2,7 @@ using System;
 
 namespace DortaTor.Adrv9001
 {
-    public class MonitorModeSyncFeature : IFeature
+    public partial class MonitorModeSyncFeature : IFeature
     {
         protected MonitorModeSyncHandle @base = new MonitorModeSyncHandle();
         public unsafe MonitorModeSyncFeature(MonitorModeSyncFeature copy)

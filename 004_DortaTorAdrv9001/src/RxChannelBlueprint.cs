@@ -1,6 +1,6 @@
 namespace DortaTor.Adrv9001
 {
-    public class RxChannelBlueprint : RxChannelBlueprintHandle
+    public partial class RxChannelBlueprint : RxChannelBlueprintHandle
     {
         /// <summary>
         /// Shares copy's native pointer, so the blueprint itself is not duplicated.

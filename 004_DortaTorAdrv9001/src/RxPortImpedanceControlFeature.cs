@@ -2,7 +2,7 @@ using System;
 
 namespace DortaTor.Adrv9001
 {
-    public class RxPortImpedanceControlFeature : IFeature
+    public partial class RxPortImpedanceControlFeature : IFeature
     {
         protected RxPortImpedanceHandle @base = new RxPortImpedanceHandle();
         public unsafe RxPortImpedanceControlFeature(RxPortImpedanceControlFeature copy)

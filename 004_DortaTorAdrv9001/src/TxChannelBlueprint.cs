@@ -1,6 +1,6 @@
 namespace DortaTor.Adrv9001
 {
-    public class TxChannelBlueprint : TxChannelBlueprintHandle
+    public partial class TxChannelBlueprint : TxChannelBlueprintHandle
     {
         /// <summary>
         /// Shares copy's native pointer, so the blueprint itself is not duplicated.

@@ -1,6 +1,4 @@
-using DortaTor.Adrv9001.ErrorHandling;
 using DortaTor.Peitho;
-using DortaTor.Peitho.Inspector;
 using System;
 using System.Linq;
 using System.Net.Configuration;

@@ -16,6 +16,8 @@ namespace DortaTor.EvalClient.Adrv9001
         ADRV9001_ARM_MONITORMODE_UNDEFINED = 3,
     }
 
+    // Built from the copy in 035 IAdm1293Device.cs (one copy only).
+#if DUPLICATE_OF_SHARED_ENUM
     public enum adrv9001Ce01_PowerMonitor_e
     {
         [Description("VDD 1.0V domain")]
@@ -33,6 +35,7 @@ namespace DortaTor.EvalClient.Adrv9001
         [Description("VDDA 1.3V domain")]
         ADRV9001CE01_POWERMONITOR_VDDA_1P3 = 59,
     }
+#endif
 
     internal enum _adrv9001ce01_powermonitor_ids
     {
@@ -63,6 +66,8 @@ namespace DortaTor.EvalClient.Adrv9001
         ADRV9001_DAY1_EXEC_PHASE_INIT_RADIO = 32,
     }
 
+    // Built from the copy in 005 (one copy only).
+#if DUPLICATE_OF_SHARED_ENUM
     public enum adrv9001_GpioAnalogPinNibbleSel_e
     {
         ADRV9001_GPIO_ANALOG_PIN_NIBBLE_UNASSIGNED = 0,
@@ -73,7 +78,10 @@ namespace DortaTor.EvalClient.Adrv9001
 
         ADRV9001_GPIO_ANALOG_PIN_NIBBLE_11_08 = 3,
     }
+#endif
 
+    // Built from the copy in 005 (one copy only).
+#if DUPLICATE_OF_SHARED_ENUM
     public enum adrv9001_InitCalMode_e
     {
         [Description("Run initial calibrations on all profiles.")]
@@ -88,7 +96,10 @@ namespace DortaTor.EvalClient.Adrv9001
         [Description("Run initial calibrations only on External Loop Back (ELB) profiles. 'RALDAREN_ADRV9001_INIT_CAL_MODE_ELB_ONLY' can be selected only when external path delay calibration is run")]
         ADRV9001_INIT_CAL_MODE_ELB_ONLY = 3,
     }
+#endif
 
+    // Built from the copy in 005 (one copy only).
+#if DUPLICATE_OF_SHARED_ENUM
     public enum adrv9001_InitCalibrations_e
     {
         [Description("Tx Quadrature Error Correction.")]
@@ -172,6 +183,7 @@ namespace DortaTor.EvalClient.Adrv9001
         [Description("All system Init Cals.")]
         ADRV9001_INIT_CAL_SYSTEM_ALL = 6291456,
     }
+#endif
 
     public enum adrv9001_McsAction_e
     {
@@ -236,6 +248,8 @@ namespace DortaTor.EvalClient.Adrv9001
         ADRV9001_MONITOR_MODE_PATTERN_LENGTH_480 = 1,
     }
 
+    // Built from the copy in 005 (one copy only).
+#if DUPLICATE_OF_SHARED_ENUM
     public enum adrv9001_RxGainTableType_e
     {
         [Description("Gain table to use digital gain to adjust for coarse analog gain steps and maintain a constant gain")]
@@ -244,6 +258,7 @@ namespace DortaTor.EvalClient.Adrv9001
         [Description("Gain table to adjust digital gain when analog gain changes to maintain a constant gain")]
         ADRV9001_RX_GAIN_COMPENSATION_TABLE = 1,
     }
+#endif
 
     public enum adrv9001_SystemPowerDownMode_e
     {
@@ -257,6 +272,8 @@ namespace DortaTor.EvalClient.Adrv9001
         ADRV9001_SYSTEM_POWER_DOWN_MODE_ARM = 5,
     }
 
+    // Built from the copy in 005 (one copy only).
+#if DUPLICATE_OF_SHARED_ENUM
     public enum adrv9001_TrackingCalibrations_e
     {
         [Description("Tx Quadrature Error Correction.")]
@@ -301,6 +318,7 @@ namespace DortaTor.EvalClient.Adrv9001
         [Description("Rx RSSI.")]
         ADRV9001_TRACKING_CAL_RX_RSSI = 8388608,
     }
+#endif
 
     public enum adrv9001_gpMaskSelect_e
     {

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json;
-using DortaTor.Adrv9001.ProfileTypes;
 using System.Net;
 using System.IO;
 using Newtonsoft.Json.Linq;

@@ -1,10 +1,5 @@
 using System;
 using DortaTor.Peitho;
-using DortaTor.Peitho.Attributes;
-using DortaTor.Peitho.Enums;
-using DortaTor.Peitho.MetaData;
-using DortaTor.Peitho.MetaData.CSharp;
-using DortaTor.Peitho.MetaData.Parsing;
 using Newtonsoft.Json;
 using System.ComponentModel;
 namespace DortaTor.EvalClient.Adrv9001

@@ -1,11 +1,6 @@
 using System;
 using System.Linq;
 using DortaTor.Peitho;
-using DortaTor.Peitho.Attributes;
-using DortaTor.Peitho.Enums;
-using DortaTor.Peitho.MetaData;
-using DortaTor.Peitho.MetaData.CSharp;
-using DortaTor.Peitho.MetaData.Parsing;
 using Newtonsoft.Json;
 using System.ComponentModel;
 namespace DortaTor.EvalClient.Adrv9001

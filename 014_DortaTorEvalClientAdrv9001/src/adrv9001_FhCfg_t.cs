@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Linq;
-using DortaTor.EvalClient.Adrv9001.Native;
 using DortaTor.Peitho;
 
 namespace DortaTor.EvalClient.Adrv9001

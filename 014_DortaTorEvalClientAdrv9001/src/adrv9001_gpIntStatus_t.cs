@@ -1,5 +1,4 @@
 using System;
-using DortaTor.EvalClient.Adrv9001.Native;
 using DortaTor.Peitho;
 
 namespace DortaTor.EvalClient.Adrv9001

@@ -1,5 +1,4 @@
 using DortaTor.Peitho;
-using Iadrv9001_internal_bbdc_labview = DortaTor.Adrv9001.Device.Legacy.Iadrv9001_internal_bbdc;
 using System;
 using System.Net;
 using System.IO;

@@ -1,5 +1,3 @@
-using DortaTor.Adrv9001.ProfileTypes;
-using DortaTor.CommonApi;
 using DortaTor.Peitho;
 using System;
 using System.Net;

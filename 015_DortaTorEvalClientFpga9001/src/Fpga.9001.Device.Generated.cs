@@ -1,14 +1,8 @@
 using System;
 using System.ComponentModel;
 
-using DortaTor.Adrv9001.ProfileTypes;
 using DortaTor.EvalClient.Adrv9001.Device;
-using DortaTor.EvalClient.Helpers;
 using DortaTor.Peitho;
-using DortaTor.Peitho.Hal;
-using DortaTor.Peitho.Hal.Helpers;
-using DortaTor.Peitho.Hal.SPI;
-using DortaTor.Peitho.Hal.UART;
 
 namespace DortaTor.EvalClient.Fpga9001
 {

@@ -2,7 +2,6 @@ using DortaTor.Peitho;
 using DortaTor.EvalClient.Fpga9001;
 using DortaTor.EvalClient.Adrv9001;
 using DortaTor.EvalClient.Adrv9001.Device;
-using DortaTor.Adrv9001.ProfileTypes;
 
 
 namespace DortaTor.EvalClient.Fpga9001

@@ -1,4 +1,3 @@
-using DortaTor.Adrv9001.ProfileTypes;
 using DortaTor.EvalClient.Adrv9001;
 using DortaTor.Peitho;
 using Newtonsoft.Json;

@@ -15,7 +15,7 @@ namespace DortaTor.EvalClient.Fpga9001
     /// matching route string breaks that link.
     /// </summary>
     [OriginalName("raldaren_fpga9001_datachain")]
-    public class fpga9001_datachain : FeatureSet, Ifpga9001_datachain_labview, Ifpga9001_datachain
+    public partial class fpga9001_datachain : FeatureSet, Ifpga9001_datachain_labview, Ifpga9001_datachain
     {
         public fpga9001_datachain(ExecutionContextBase executionContext) : base(executionContext)
         {
