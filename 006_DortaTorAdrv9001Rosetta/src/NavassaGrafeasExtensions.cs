@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+#if ROSETTA_CLIENT_SIDE // the Python, MATLAB and C# presets wait for their generators
 using DortaTor.CodeGeneration.Documentation.DoxygenScraper.DocProviderFactories;
 using DortaTor.CodeGeneration.Documentation.Navassa.ScraperDocStringProviders;
 using DortaTor.CodeGeneration.Documentation.Types;
@@ -20,13 +21,14 @@ using DortaTor.Ophis.ParameterNamingConventions;
 using DortaTor.Ophis.PropertyNamingConventions;
 using DortaTor.Ophis.TypeEnumerators;
 using DortaTor.Plophis.TypeEnumerators;
+using DortaTor.Rosetta.ErrorHandling;
+using DortaTor.Rosetta.Morpheus;
+using DortaTor.Rosetta.Ophis;
+#endif
 using DortaTor.Rosetta.BinaryFileDiscriminators;
 using DortaTor.Rosetta.C;
 using DortaTor.Rosetta.Core;
-using DortaTor.Rosetta.ErrorHandling;
 using DortaTor.Rosetta.Grafoi;
-using DortaTor.Rosetta.Morpheus;
-using DortaTor.Rosetta.Ophis;
 using DortaTor.Rosetta.StandAloneDiscriminators;
 using DortaTor.Rosetta.VariableNameProviders;
 using DortaTor.Rosetta.webRPC;
@@ -209,6 +211,7 @@ namespace DortaTor.Adrv9001.Rosetta
     }
 
 
+#if ROSETTA_CLIENT_SIDE
     /// <summary>
     /// C# generator. It connects through the offline direct web RPC client and shares the naming
     /// and discriminator settings of the other generators.
@@ -225,6 +228,7 @@ namespace DortaTor.Adrv9001.Rosetta
     }
 
 
+#endif
     public static class NavassaGrafeasPropertiesBag
     {
         /// <summary>
@@ -244,6 +248,7 @@ namespace DortaTor.Adrv9001.Rosetta
         }
     }
 
+#if ROSETTA_CLIENT_SIDE
     public class NavassaMorpheusGrafeas : MorpheusGrafeas
     {
         private static MorpheusEvalClient GetBaseMorpheusForAdrv9001(System.Reflection.Assembly[] assemblies)
@@ -438,6 +443,7 @@ namespace DortaTor.Adrv9001.Rosetta
         }
     }
 
+#endif
     /// <summary>
     /// Builds variable names from the method parameter name, adding more elements for large byte
     /// arrays, a calibration-mode tag for InitCals_Run, and the suffix.

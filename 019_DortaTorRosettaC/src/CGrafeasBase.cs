@@ -257,6 +257,8 @@ namespace DortaTor.Rosetta.C
             IsoCppCompliant = false;
 
             PriorInitializationDiscriminator = new CPriorInitializationDiscriminator(this);
+
+            EnumValueProviders.Add(new CCastAmbiguousEnumValueProvider());
         }
 
         /// <summary>

@@ -8,7 +8,7 @@ namespace DortaTor.Rosetta.webRPC
         private StripKayIdServerSideMethodNameProvider _inner = new StripKayIdServerSideMethodNameProvider();
         public string GetMethodName(System.Reflection.MethodInfo method)
         {
-            var originalName = (OriginalName)System.Attribute.GetCustomAttribute(method, typeof(OriginalName));
+            var originalName = (OriginalNameAttribute)System.Attribute.GetCustomAttribute(method, typeof(OriginalNameAttribute));
             // A method carrying OriginalName keeps that exact name; otherwise the raldaren_-prefixed
             // Class_Method form is used.
             if (null != originalName)

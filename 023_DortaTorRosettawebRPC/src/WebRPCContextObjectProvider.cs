@@ -27,7 +27,7 @@ namespace DortaTor.Rosetta.webRPC
             // board0.Adc.Read at the root.
             while (childContext is FeatureSet)
             {
-                parentContext = (childContext as ChildExecutionContext).ParentContext;
+                parentContext = (childContext as ExecutionContextBase).ParentContext;
                 // Compared by reference, so the property must hold this exact child instance.
                 var matchingProperty = parentContext.GetType().GetProperties()
                                           .Where(a => a.GetValue(parentContext) == childContext).FirstOrDefault();

@@ -19,7 +19,7 @@ namespace DortaTor.Rosetta.webRPC.CodeProviders
         /// </summary>
         public string GetClassName(Type type)
         {
-            var originalName = type.GetCustomAttribute<OriginalName>();
+            var originalName = type.GetCustomAttribute<OriginalNameAttribute>();
 
             if (originalName != null)
             {

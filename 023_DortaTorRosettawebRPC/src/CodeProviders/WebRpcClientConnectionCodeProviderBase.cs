@@ -1,5 +1,6 @@
 namespace DortaTor.Rosetta.webRPC.CodeProviders
 {
+    using DortaTor.EvalClient;
     using DortaTor.Peitho;
     using DortaTor.Rosetta.CodeProviders;
     using System;

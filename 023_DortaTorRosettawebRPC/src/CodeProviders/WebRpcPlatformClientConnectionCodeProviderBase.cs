@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using DortaTor.EvalClient;
-using DortaTor.EvalClient.Installers;
 using DortaTor.Rosetta.CodeProviders;
 
 namespace DortaTor.Rosetta.webRPC.CodeProviders

@@ -1,13 +1,11 @@
 using DortaTor.EvalClient;
 using DortaTor.EvalClient.EvalClientServerInterface;
-using DortaTor.EvalClient.Installers;
 using DortaTor.Peitho;
 using DortaTor.Rosetta.Castle;
 using DortaTor.Rosetta.Core;
 using Castle.Core;
 using Castle.DynamicProxy;
 using Castle.MicroKernel;
-using Castle.MicroKernel.Arguments;
 using Castle.MicroKernel.Registration;
 using Castle.Windsor;
 using System;
