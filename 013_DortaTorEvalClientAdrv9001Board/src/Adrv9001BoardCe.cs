@@ -81,11 +81,11 @@ namespace DortaTor.EvalClient.Adrv9001.Board
 
             // Each monitor property is resolved once here, and later reads through Lookup use
             // these stored references.
-            Adm1293_VDD_1p0 = Initialize(adrv9001Ce01_PowerMonitor_e.adrv9001Ce01_PowerMonitor_adm1239_vdd_1p0);
-            Adm1293_VDD_1p8 = Initialize(adrv9001Ce01_PowerMonitor_e.adrv9001Ce01_PowerMonitor_adm1239_vdd_1p8);
-            Adm1293_VDDA_1p0 = Initialize(adrv9001Ce01_PowerMonitor_e.adrv9001Ce01_PowerMonitor_adm1239_vdda_1p0);
-            Adm1293_VDDA_1p8 = Initialize(adrv9001Ce01_PowerMonitor_e.adrv9001Ce01_PowerMonitor_adm1239_vdda_1p8);
-            Adm1293_VDDA_1p3 = Initialize(adrv9001Ce01_PowerMonitor_e.adrv9001Ce01_PowerMonitor_adm1239_vdda_1p3);
+            Adm1293_VDD_1p0 = Initialize(adrv9001Ce01_PowerMonitor_e.ADRV9001CE01_POWERMONITOR_VDD_1P0);
+            Adm1293_VDD_1p8 = Initialize(adrv9001Ce01_PowerMonitor_e.ADRV9001CE01_POWERMONITOR_VDD_1P8);
+            Adm1293_VDDA_1p0 = Initialize(adrv9001Ce01_PowerMonitor_e.ADRV9001CE01_POWERMONITOR_VDDA_1P0);
+            Adm1293_VDDA_1p8 = Initialize(adrv9001Ce01_PowerMonitor_e.ADRV9001CE01_POWERMONITOR_VDDA_1P8);
+            Adm1293_VDDA_1p3 = Initialize(adrv9001Ce01_PowerMonitor_e.ADRV9001CE01_POWERMONITOR_VDDA_1P3);
         }
 
         /// <summary>
@@ -109,15 +109,15 @@ namespace DortaTor.EvalClient.Adrv9001.Board
         {
             switch (powerMonitor)
             {
-                case adrv9001Ce01_PowerMonitor_e.adrv9001Ce01_PowerMonitor_adm1239_vdd_1p0:
+                case adrv9001Ce01_PowerMonitor_e.ADRV9001CE01_POWERMONITOR_VDD_1P0:
                     return Adm1293_VDD_1p0;
-                case adrv9001Ce01_PowerMonitor_e.adrv9001Ce01_PowerMonitor_adm1239_vdd_1p8:
+                case adrv9001Ce01_PowerMonitor_e.ADRV9001CE01_POWERMONITOR_VDD_1P8:
                     return Adm1293_VDD_1p8;
-                case adrv9001Ce01_PowerMonitor_e.adrv9001Ce01_PowerMonitor_adm1239_vdda_1p0:
+                case adrv9001Ce01_PowerMonitor_e.ADRV9001CE01_POWERMONITOR_VDDA_1P0:
                     return Adm1293_VDDA_1p0;
-                case adrv9001Ce01_PowerMonitor_e.adrv9001Ce01_PowerMonitor_adm1239_vdda_1p8:
+                case adrv9001Ce01_PowerMonitor_e.ADRV9001CE01_POWERMONITOR_VDDA_1P8:
                     return Adm1293_VDDA_1p8;
-                case adrv9001Ce01_PowerMonitor_e.adrv9001Ce01_PowerMonitor_adm1239_vdda_1p3:
+                case adrv9001Ce01_PowerMonitor_e.ADRV9001CE01_POWERMONITOR_VDDA_1P3:
                     return Adm1293_VDDA_1p3;
                 default:
                     // Reached for a value outside the five defined monitors, such as an integer
@@ -136,11 +136,11 @@ namespace DortaTor.EvalClient.Adrv9001.Board
             adm1293_config_t config = new adm1293_config_t
             {
                 simultaneous = false,
-                power_averaging = adm1293_average_e.adm1293_average_max,
-                voltage_current_averaging = adm1293_average_e.adm1293_average_3900ms_32overSample,
-                current_sense_range = adm1293_currentRange_e.adm1293_currentRange_80mV,
+                power_averaging = adm1293_average_e.ADM1293_AVERAGE_SAMPLES_128,
+                voltage_current_averaging = adm1293_average_e.ADM1293_AVERAGE_SAMPLES_32,
+                current_sense_range = adm1293_currentRange_e.ADM1293_CURRENTRANGE_PM100,
                 continuous = true,
-                vin_select = adm1293_vinSelect_e.adm1293_vin_select_voltage_vaux,
+                vin_select = adm1293_vinSelect_e.ADM1293_VINSELECT_FS_1P2,
                 vaux_enable = false,
             };
             // Configuration stops at the first monitor that returns nonzero, so later monitors
@@ -160,7 +160,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
             // The 1.0V rails keep the VAUX voltage input, while the 1.8V and 1.3V rails are
             // configured from this point with the current input; moving this line changes which
             // rails get which setting.
-            config.vin_select = adm1293_vinSelect_e.adm1293_vin_select_current;
+            config.vin_select = adm1293_vinSelect_e.ADM1293_VINSELECT_FS_7P4;
 
             ret = Vdd1P8.core.Configure(config);
             if (ret != 0)
@@ -193,22 +193,22 @@ namespace DortaTor.EvalClient.Adrv9001.Board
 
             switch (powerMonitor)
             {
-                case adrv9001Ce01_PowerMonitor_e.adrv9001Ce01_PowerMonitor_adm1239_vdda_1p0:
+                case adrv9001Ce01_PowerMonitor_e.ADRV9001CE01_POWERMONITOR_VDDA_1P0:
                     // The read status is not checked before scaling, so a failed read still has
                     // its current value multiplied. Example: on a revision containing "C", 1000 uA
                     // becomes 0.5 * 1.0 * 1000 = 500 uA.
                     measuredCurrent_uA = (uint)(ResistorSensingCorrectionCoefficient * CurrentAccuracyCoefficient_VDDA_1P0 * measuredCurrent_uA);
                     break;
-                case adrv9001Ce01_PowerMonitor_e.adrv9001Ce01_PowerMonitor_adm1239_vdda_1p3:
+                case adrv9001Ce01_PowerMonitor_e.ADRV9001CE01_POWERMONITOR_VDDA_1P3:
                     measuredCurrent_uA = (uint)(ResistorSensingCorrectionCoefficient * CurrentAccuracyCoefficient_VDDA_1P3 * measuredCurrent_uA);
                     break;                
-                case adrv9001Ce01_PowerMonitor_e.adrv9001Ce01_PowerMonitor_adm1239_vdda_1p8:
+                case adrv9001Ce01_PowerMonitor_e.ADRV9001CE01_POWERMONITOR_VDDA_1P8:
                     measuredCurrent_uA = (uint)(ResistorSensingCorrectionCoefficient * CurrentAccuracyCoefficient_VDDA_1P8 * measuredCurrent_uA);
                     break;
-                case adrv9001Ce01_PowerMonitor_e.adrv9001Ce01_PowerMonitor_adm1239_vdd_1p0:
+                case adrv9001Ce01_PowerMonitor_e.ADRV9001CE01_POWERMONITOR_VDD_1P0:
                     measuredCurrent_uA = (uint)(ResistorSensingCorrectionCoefficient * CurrentAccuracyCoefficient_VDD_1P0 * measuredCurrent_uA);
                     break;
-                case adrv9001Ce01_PowerMonitor_e.adrv9001Ce01_PowerMonitor_adm1239_vdd_1p8:
+                case adrv9001Ce01_PowerMonitor_e.ADRV9001CE01_POWERMONITOR_VDD_1P8:
                     measuredCurrent_uA = (uint)(ResistorSensingCorrectionCoefficient * CurrentAccuracyCoefficient_VDD_1P8 * measuredCurrent_uA);
                     break;
             }
@@ -245,23 +245,23 @@ namespace DortaTor.EvalClient.Adrv9001.Board
 
             switch (powerMonitor)
             {
-                case adrv9001Ce01_PowerMonitor_e.adrv9001Ce01_PowerMonitor_adm1239_vdda_1p0:
+                case adrv9001Ce01_PowerMonitor_e.ADRV9001CE01_POWERMONITOR_VDDA_1P0:
                     measuredCurrent_uA = (uint)(ResistorSensingCorrectionCoefficient * CurrentAccuracyCoefficient_VDDA_1P0 * measuredCurrent_uA);
                     break;
 
-                case adrv9001Ce01_PowerMonitor_e.adrv9001Ce01_PowerMonitor_adm1239_vdda_1p3:
+                case adrv9001Ce01_PowerMonitor_e.ADRV9001CE01_POWERMONITOR_VDDA_1P3:
                     measuredCurrent_uA = (uint)(ResistorSensingCorrectionCoefficient * CurrentAccuracyCoefficient_VDDA_1P3 * measuredCurrent_uA);
                     break;
 
-                case adrv9001Ce01_PowerMonitor_e.adrv9001Ce01_PowerMonitor_adm1239_vdda_1p8:
+                case adrv9001Ce01_PowerMonitor_e.ADRV9001CE01_POWERMONITOR_VDDA_1P8:
                     measuredCurrent_uA = (uint)(ResistorSensingCorrectionCoefficient * CurrentAccuracyCoefficient_VDDA_1P8 * measuredCurrent_uA);
                     break;
 
-                case adrv9001Ce01_PowerMonitor_e.adrv9001Ce01_PowerMonitor_adm1239_vdd_1p0:
+                case adrv9001Ce01_PowerMonitor_e.ADRV9001CE01_POWERMONITOR_VDD_1P0:
                     measuredCurrent_uA = (uint)(ResistorSensingCorrectionCoefficient * CurrentAccuracyCoefficient_VDD_1P0 * measuredCurrent_uA);
                     break;
 
-                case adrv9001Ce01_PowerMonitor_e.adrv9001Ce01_PowerMonitor_adm1239_vdd_1p8:
+                case adrv9001Ce01_PowerMonitor_e.ADRV9001CE01_POWERMONITOR_VDD_1P8:
                     measuredCurrent_uA = (uint)(ResistorSensingCorrectionCoefficient * CurrentAccuracyCoefficient_VDD_1P8 * measuredCurrent_uA);
                     break;
             }

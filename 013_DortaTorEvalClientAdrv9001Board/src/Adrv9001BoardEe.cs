@@ -67,31 +67,31 @@ namespace DortaTor.EvalClient.Adrv9001.Board
         {
             new fpga9001_GpioPinCfg_t()
             {
-                mode = fpga9001_GpioMode_e.FPGA9001_GPIOMODE_GENERALPURPOSE,
-                direction = fpga9001_GpioDirection_e.FPGA9001_GPIODIRECTION_OUTPUT,
-                dataOut = fpga9001_GpioDataOut_e.FPGA9001_GPIODATAOUT_LOW,
-                pin = fpga9001_GpioPin_e.FPGA_GPIO_PIN_11,
+                mode = fpga9001_GpioMode_e.FPGA9001_GPIO_MODE_SOFTWARE,
+                direction = fpga9001_GpioDirection_e.FPGA9001_GPIO_DIRECTION_OUTPUT,
+                dataOut = fpga9001_GpioDataOut_e.FPGA9001_GPIO_DATAOUT_CLEAR,
+                pin = fpga9001_GpioPin_e.FPGA9001_GPIO_11,
             },
             new fpga9001_GpioPinCfg_t()
             {
-                mode = fpga9001_GpioMode_e.FPGA9001_GPIOMODE_GENERALPURPOSE,
-                direction = fpga9001_GpioDirection_e.FPGA9001_GPIODIRECTION_OUTPUT,
-                dataOut = fpga9001_GpioDataOut_e.FPGA9001_GPIODATAOUT_LOW,
-                pin = fpga9001_GpioPin_e.FPGA_GPIO_PIN_10,
+                mode = fpga9001_GpioMode_e.FPGA9001_GPIO_MODE_SOFTWARE,
+                direction = fpga9001_GpioDirection_e.FPGA9001_GPIO_DIRECTION_OUTPUT,
+                dataOut = fpga9001_GpioDataOut_e.FPGA9001_GPIO_DATAOUT_CLEAR,
+                pin = fpga9001_GpioPin_e.FPGA9001_GPIO_10,
             },
             new fpga9001_GpioPinCfg_t()
             {
-                mode = fpga9001_GpioMode_e.FPGA9001_GPIOMODE_GENERALPURPOSE,
-                direction = fpga9001_GpioDirection_e.FPGA9001_GPIODIRECTION_OUTPUT,
-                dataOut = fpga9001_GpioDataOut_e.FPGA9001_GPIODATAOUT_HIGH,
-                pin = fpga9001_GpioPin_e.FPGA_GPIO_PIN_9,
+                mode = fpga9001_GpioMode_e.FPGA9001_GPIO_MODE_SOFTWARE,
+                direction = fpga9001_GpioDirection_e.FPGA9001_GPIO_DIRECTION_OUTPUT,
+                dataOut = fpga9001_GpioDataOut_e.FPGA9001_GPIO_DATAOUT_SET,
+                pin = fpga9001_GpioPin_e.FPGA9001_GPIO_09,
             },
             new fpga9001_GpioPinCfg_t()
             {
-                mode = fpga9001_GpioMode_e.FPGA9001_GPIOMODE_GENERALPURPOSE,
-                direction = fpga9001_GpioDirection_e.FPGA9001_GPIODIRECTION_OUTPUT,
-                dataOut = fpga9001_GpioDataOut_e.FPGA9001_GPIODATAOUT_HIGH,
-                pin = fpga9001_GpioPin_e.FPGA_GPIO_PIN_8
+                mode = fpga9001_GpioMode_e.FPGA9001_GPIO_MODE_SOFTWARE,
+                direction = fpga9001_GpioDirection_e.FPGA9001_GPIO_DIRECTION_OUTPUT,
+                dataOut = fpga9001_GpioDataOut_e.FPGA9001_GPIO_DATAOUT_SET,
+                pin = fpga9001_GpioPin_e.FPGA9001_GPIO_08
             }
         };
         #endregion
@@ -118,7 +118,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
         /// Index 0/1 is the channelIdx used by SsiCalibrateTx and SsiCalibrate, so the order of
         /// this array must stay CH_0, CH_1.
         /// </summary>
-        common_ChannelNumber_e[] channels = new common_ChannelNumber_e[2] { common_ChannelNumber_e.COMMON_CH_0, common_ChannelNumber_e.COMMON_CH_1 };
+        common_ChannelNumber_e[] channels = new common_ChannelNumber_e[2] { common_ChannelNumber_e.CHANNEL_1, common_ChannelNumber_e.CHANNEL_2 };
         #endregion
         #region Initialization functions
 
@@ -205,7 +205,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
                     return result;
                 }
 
-                result = Fpga9001.gpio.OperationMode_Set(fpga9001_OperationModes_e.FPGA9001_OPERATIONMODES_JESDTEST);
+                result = Fpga9001.gpio.OperationMode_Set(fpga9001_OperationModes_e.FPGA9001_OPERATION_MODE_JTAG);
                 if (result != (int)HalError.NoError)
                 {
                     return result;
@@ -214,7 +214,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
 
             if (phase.HasFlag(InitPhase.RESOURCES))
             {
-                result = Fpga9001.core.Initialize(init, radioCtrlInit.fpga9001SsiConfig, radioCtrlInit.adrv9001DeviceClockOutputDivisor);
+                result = Fpga9001.core.Initialize(init, radioCtrlInit.fpga9001SsiConfig, (fpga9001_Mmcm_ClockOutput_Divisor_e)radioCtrlInit.adrv9001DeviceClockOutputDivisor);
                 if (result != (int)HalError.NoError)
                 {
                     return result;
@@ -244,7 +244,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
             {
                 return result;
             }
-            result = Adrv9001.stream.Image_Write(0, streamImageBytes, (uint)streamImageBytes.Length, adrv9001_ArmSingleSpiWriteMode_e.ADRV9001_ARM_SW_OPTIMIZED);
+            result = Adrv9001.stream.Image_Write(0, streamImageBytes, (uint)streamImageBytes.Length, adrv9001_ArmSingleSpiWriteMode_e.ADRV9001_ARM_SINGLE_SPI_WRITE_MODE_STANDARD_BYTES_252);
             if (result != (int) HalError.NoError)
             {
                 return result;
@@ -253,7 +253,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
             // armImage is a file path. A missing file throws from File.ReadAllBytes instead of
             // returning an error code.
             byte[] armImageBytes = File.ReadAllBytes(armImage);
-            result = Adrv9001.arm.Image_Write(0, armImageBytes, (uint)armImageBytes.Length, adrv9001_ArmSingleSpiWriteMode_e.ADRV9001_ARM_SW_OPTIMIZED);
+            result = Adrv9001.arm.Image_Write(0, armImageBytes, (uint)armImageBytes.Length, adrv9001_ArmSingleSpiWriteMode_e.ADRV9001_ARM_SINGLE_SPI_WRITE_MODE_STANDARD_BYTES_252);
             if (result != (int) HalError.NoError)
             {
                 return result;
@@ -271,23 +271,23 @@ namespace DortaTor.EvalClient.Adrv9001.Board
                 return result;
             }
 
-            result = GainTable_Write(init, common_Port_e.COMMON_PORT_ORX, common_ChannelNumber_e.COMMON_CH_0, orx1GainTable);
+            result = GainTable_Write(init, common_Port_e.ORX, common_ChannelNumber_e.CHANNEL_1, orx1GainTable);
             if(result != (int) HalError.NoError)
             {
                 return result;
             }
-            result = GainTable_Write(init, common_Port_e.COMMON_PORT_ORX, common_ChannelNumber_e.COMMON_CH_1, orx2GainTable);
+            result = GainTable_Write(init, common_Port_e.ORX, common_ChannelNumber_e.CHANNEL_2, orx2GainTable);
             if (result != (int)HalError.NoError)
             {
                 return result;
             }
 
-            result = GainTable_Write(init, common_Port_e.COMMON_PORT_RX, common_ChannelNumber_e.COMMON_CH_0, rx1GainTable);
+            result = GainTable_Write(init, common_Port_e.RX, common_ChannelNumber_e.CHANNEL_1, rx1GainTable);
             if (result != (int)HalError.NoError)
             {
                 return result;
             }
-            result = GainTable_Write(init, common_Port_e.COMMON_PORT_RX, common_ChannelNumber_e.COMMON_CH_1, rx2GainTable);
+            result = GainTable_Write(init, common_Port_e.RX, common_ChannelNumber_e.CHANNEL_2, rx2GainTable);
             if (result != (int)HalError.NoError)
             {
                 return result;
@@ -416,10 +416,10 @@ namespace DortaTor.EvalClient.Adrv9001.Board
             adrv9001_RxGainTableRow_t[] gainTable = rows.ToArray();
 
             adrv9001_RxLnaConfig_t rxLnaConfig = new adrv9001_RxLnaConfig_t();
-            adrv9001_RxGainTableType_e gainTableType = adrv9001_RxGainTableType_e.ADRV9001_RX_GAIN_TABLE_FULL;
+            adrv9001_RxGainTableType_e gainTableType = adrv9001_RxGainTableType_e.ADRV9001_RX_GAIN_CORRECTION_TABLE;
             // Any channel other than CH_0 takes its LNA config and table type from
             // rxChannelCfg[1]. This holds for the ORx port as well as the Rx port.
-            if(common_ChannelNumber_e.COMMON_CH_0 == channel)
+            if(common_ChannelNumber_e.CHANNEL_1 == channel)
             {
                 rxLnaConfig = init.rx.rxChannelCfg[0].profile.lnaConfig;
                 gainTableType = init.rx.rxChannelCfg[0].profile.gainTableType;
@@ -611,19 +611,19 @@ namespace DortaTor.EvalClient.Adrv9001.Board
                 return result;
             }
 
-            adrv9001_MailboxChannel_e[] mailboxChannelRx = new adrv9001_MailboxChannel_e[] { adrv9001_MailboxChannel_e.ADRV9001_MAILBOX_CH1, adrv9001_MailboxChannel_e.ADRV9001_MAILBOX_CH2 };
-            common_ChannelNumber_e[] channelNumberRx = new common_ChannelNumber_e[] { common_ChannelNumber_e.COMMON_CH_0, common_ChannelNumber_e.COMMON_CH_1 };
+            adrv9001_MailboxChannel_e[] mailboxChannelRx = new adrv9001_MailboxChannel_e[] { adrv9001_MailboxChannel_e.ADRV9001_RX1, adrv9001_MailboxChannel_e.ADRV9001_RX2 };
+            common_ChannelNumber_e[] channelNumberRx = new common_ChannelNumber_e[] { common_ChannelNumber_e.CHANNEL_1, common_ChannelNumber_e.CHANNEL_2 };
             for (int i = 0; i < channelNumberRx.Length; i++)
             {
                 if (initChannelMask.HasFlag(mailboxChannelRx[i]))
                 {
-                    result = Adrv9001.radio.Carrier_Configure(common_Port_e.COMMON_PORT_RX, channelNumberRx[i], radioCtrlInit.rxCarriers[i]);
+                    result = Adrv9001.radio.Carrier_Configure(common_Port_e.RX, channelNumberRx[i], radioCtrlInit.rxCarriers[i]);
                     if (result != (int)HalError.NoError)
                     {
                         return result;
                     }
 
-                    result = Adrv9001.radio.ChannelEnablementDelays_Configure(common_Port_e.COMMON_PORT_RX, channelNumberRx[i], radioCtrlInit.rxEnableDelays[i]);
+                    result = Adrv9001.radio.ChannelEnablementDelays_Configure(common_Port_e.RX, channelNumberRx[i], radioCtrlInit.rxEnableDelays[i]);
                     if (result != (int)HalError.NoError)
                     {
                         return result;
@@ -638,9 +638,9 @@ namespace DortaTor.EvalClient.Adrv9001.Board
                     // SSI power-down is set only on lanes that use CMOS. In the mixed types only
                     // the CMOS channel gets it: index 0 for CH1CMOS_CH2LVDS and index 1 for
                     // CH1LVDS_CH2CMOS. LVDS lanes are left untouched.
-                    if ((fpga9001_SsiType_e.FPGA9001_SSI_TYPE_CMOS == ssiType) || (fpga9001_SsiType_e.FPGA9001_SSI_TYPE_2LANE_CMOS == ssiType))
+                    if ((fpga9001_SsiType_e.FPGA9001_SSI_TYPE_CMOS == ssiType) || (fpga9001_SsiType_e.FPGA9001_SSI_TYPE_CMOS_COMMON_CLOCK == ssiType))
                     {
-                        result = Adrv9001.ssi.PowerDown_Set(common_Port_e.COMMON_PORT_RX, channelNumberRx[i], radioCtrlInit.rxSsiPowerDown[i]);
+                        result = Adrv9001.ssi.PowerDown_Set(common_Port_e.RX, channelNumberRx[i], radioCtrlInit.rxSsiPowerDown[i]);
                         if (result != (int)HalError.NoError)
                         {
                             return result;
@@ -650,7 +650,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
                     {
                         if (i == 0)
                         {
-                            result = Adrv9001.ssi.PowerDown_Set(common_Port_e.COMMON_PORT_RX, channelNumberRx[i], radioCtrlInit.rxSsiPowerDown[i]);
+                            result = Adrv9001.ssi.PowerDown_Set(common_Port_e.RX, channelNumberRx[i], radioCtrlInit.rxSsiPowerDown[i]);
                             if (result != (int)HalError.NoError)
                             {
                                 return result;
@@ -661,7 +661,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
                     {
                         if (i == 1)
                         {
-                            result = Adrv9001.ssi.PowerDown_Set(common_Port_e.COMMON_PORT_RX, channelNumberRx[i], radioCtrlInit.rxSsiPowerDown[i]);
+                            result = Adrv9001.ssi.PowerDown_Set(common_Port_e.RX, channelNumberRx[i], radioCtrlInit.rxSsiPowerDown[i]);
                             if (result != (int)HalError.NoError)
                             {
                                 return result;
@@ -680,20 +680,20 @@ namespace DortaTor.EvalClient.Adrv9001.Board
                 }
             }
 
-            adrv9001_MailboxChannel_e[] mailboxChannelTx = new adrv9001_MailboxChannel_e[] { adrv9001_MailboxChannel_e.ADRV9001_MAILBOX_CH3, adrv9001_MailboxChannel_e.ADRV9001_MAILBOX_CH4 };
+            adrv9001_MailboxChannel_e[] mailboxChannelTx = new adrv9001_MailboxChannel_e[] { adrv9001_MailboxChannel_e.ADRV9001_TX1, adrv9001_MailboxChannel_e.ADRV9001_TX2 };
             // Tx pass over the same two channel numbers. Index i pairs mailbox CH3/CH4 with
             // CH_0/CH_1.
             for (int i = 0; i < channelNumberRx.Length; i++)
             {
                 if (initChannelMask.HasFlag(mailboxChannelTx[i]))
                 {
-                    result = Adrv9001.radio.Carrier_Configure(common_Port_e.COMMON_PORT_TX, channelNumberRx[i], radioCtrlInit.txCarriers[i]);
+                    result = Adrv9001.radio.Carrier_Configure(common_Port_e.TX, channelNumberRx[i], radioCtrlInit.txCarriers[i]);
                     if (result != (int)HalError.NoError)
                     {
                         return result;
                     }
 
-                   result = Adrv9001.radio.ChannelEnablementDelays_Configure(common_Port_e.COMMON_PORT_TX, channelNumberRx[i], radioCtrlInit.txEnableDelays[i]);
+                   result = Adrv9001.radio.ChannelEnablementDelays_Configure(common_Port_e.TX, channelNumberRx[i], radioCtrlInit.txEnableDelays[i]);
                     if (result != (int)HalError.NoError)
                     {
                         return result;
@@ -706,9 +706,9 @@ namespace DortaTor.EvalClient.Adrv9001.Board
                         return result;
                     }
 
-                    if ((fpga9001_SsiType_e.FPGA9001_SSI_TYPE_CMOS == ssiType) || (fpga9001_SsiType_e.FPGA9001_SSI_TYPE_2LANE_CMOS == ssiType))
+                    if ((fpga9001_SsiType_e.FPGA9001_SSI_TYPE_CMOS == ssiType) || (fpga9001_SsiType_e.FPGA9001_SSI_TYPE_CMOS_COMMON_CLOCK == ssiType))
                     {
-                        result = Adrv9001.ssi.PowerDown_Set(common_Port_e.COMMON_PORT_TX, channelNumberRx[i], radioCtrlInit.txSsiPowerDown[i]);
+                        result = Adrv9001.ssi.PowerDown_Set(common_Port_e.TX, channelNumberRx[i], radioCtrlInit.txSsiPowerDown[i]);
                         if (result != (int)HalError.NoError)
                         {
                             return result;
@@ -718,7 +718,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
                     {
                         if (i == 0)
                         {
-                            result = Adrv9001.ssi.PowerDown_Set(common_Port_e.COMMON_PORT_TX, channelNumberRx[i], radioCtrlInit.txSsiPowerDown[i]);
+                            result = Adrv9001.ssi.PowerDown_Set(common_Port_e.TX, channelNumberRx[i], radioCtrlInit.txSsiPowerDown[i]);
                             if (result != (int)HalError.NoError)
                             {
                                 return result;
@@ -729,7 +729,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
                     {
                         if (i == 1)
                         {
-                            result = Adrv9001.ssi.PowerDown_Set(common_Port_e.COMMON_PORT_TX, channelNumberRx[i], radioCtrlInit.txSsiPowerDown[i]);
+                            result = Adrv9001.ssi.PowerDown_Set(common_Port_e.TX, channelNumberRx[i], radioCtrlInit.txSsiPowerDown[i]);
                             if (result != (int)HalError.NoError)
                             {
                                 return result;
@@ -773,7 +773,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
             {
                 if (initChannelMask.HasFlag(mailboxChannelRx[i]))
                 {
-                    result = Adrv9001.mcs.ChannelMcsDelay_Set(common_Port_e.COMMON_PORT_RX, channelNumberRx[i], radioCtrlInit.rxMcsDelay[i]);
+                    result = Adrv9001.mcs.ChannelMcsDelay_Set(common_Port_e.RX, channelNumberRx[i], radioCtrlInit.rxMcsDelay[i]);
                     if (result != (int)HalError.NoError)
                     {
                         return result;
@@ -782,7 +782,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
 
                 if (initChannelMask.HasFlag(mailboxChannelTx[i]))
                 {
-                    result = Adrv9001.mcs.ChannelMcsDelay_Set(common_Port_e.COMMON_PORT_TX, channelNumberRx[i], radioCtrlInit.txMcsDelay[i]);
+                    result = Adrv9001.mcs.ChannelMcsDelay_Set(common_Port_e.TX, channelNumberRx[i], radioCtrlInit.txMcsDelay[i]);
                     if (result != (int)HalError.NoError)
                     {
                         return result;
@@ -842,13 +842,13 @@ namespace DortaTor.EvalClient.Adrv9001.Board
             }
 
             fpga9001_DmaCfg_t dmaCfg = new fpga9001_DmaCfg_t();
-            dmaCfg.captureType = fpga9001_CaptureType_e.FPGA9001_CAPTURETYPE_BOTH;
+            dmaCfg.captureType = fpga9001_CaptureType_e.FPGA9001_CAPTURE_TYPE_RX_DATA;
             dmaCfg.continuous = false;
             dmaCfg.timeout_ms = 0;
-            dmaCfg.trigger = fpga9001_DmaTrigger_e.FPGA9001_DMATRIGGER_SOURCE3;
+            dmaCfg.trigger = fpga9001_DmaTrigger_e.FPGA9001_DMA_TRIGGER_IMMEDIATE;
             dmaCfg.length = bytesPerTable;
 
-            result = Fpga9001.dataChain.Mspi_Dma_Configure(fpga9001_DmaTrigger_e.FPGA9001_DMATRIGGER_SOURCE3, bytesPerTable, (uint)fpga9001_MspiSource_e.FPGA9001_MSPISOURCE_DMA);
+            result = Fpga9001.dataChain.Mspi_Dma_Configure(fpga9001_DmaTrigger_e.FPGA9001_DMA_TRIGGER_IMMEDIATE, bytesPerTable, (uint)fpga9001_MspiSource_e.FPGA9001_MSPISOURCE_DMA);
             if (result != (int)HalError.NoError)
             {
                 return result;
@@ -879,7 +879,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
             dmaCfg.length = spiTableSize;
             // The MSPI transfer length stays one table per trigger, while the DMA length covers
             // the whole rotated buffer.
-            result = Fpga9001.dataChain.Mspi_Dma_Configure(fpga9001_DmaTrigger_e.FPGA9001_DMATRIGGER_SOURCE2, bytesPerTable, (uint)fpga9001_MspiSource_e.FPGA9001_MSPISOURCE_DMA);
+            result = Fpga9001.dataChain.Mspi_Dma_Configure(fpga9001_DmaTrigger_e.FPGA9001_DMA_TRIGGER_TDD_ENABLE, bytesPerTable, (uint)fpga9001_MspiSource_e.FPGA9001_MSPISOURCE_DMA);
             if (result != (int)HalError.NoError)
             {
                 return result;
@@ -892,7 +892,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
             }
             System.Threading.Thread.Sleep(500);
             uint numberFrames = 0;
-            result = Fpga9001.fh.Generate_SpiDma_Trigger(tddConfig, numberHopsPerDynamicLoad, bytesPerTable, primaryFrm20ConfigValue, out numberFrames);
+            result = Fpga9001.fh.Generate_SpiDma_Trigger(tddConfig, (fpga9001_FhPerDynamicLoad_e)numberHopsPerDynamicLoad, bytesPerTable, primaryFrm20ConfigValue, out numberFrames);
             if (result != (int)HalError.NoError)
             {
                 return result;
@@ -901,9 +901,9 @@ namespace DortaTor.EvalClient.Adrv9001.Board
             // tddConfig is updated after Generate_SpiDma_Trigger so that every enabled TDD line
             // from MB1 up to (but not including) JTXHINT deasserts at the new frame count.
             tddConfig.frameTiming.numberFrames = numberFrames;
-            tddConfig.enables[(int)fpga9001_TddSelect_e.FPGA9001_TDDSELECT_USER20] = primaryFrm20ConfigValue;
+            tddConfig.enables[(int)fpga9001_TddSelect_e.FPGA9001_TDDSELECT_SPI_TRIG] = primaryFrm20ConfigValue;
 
-            for (var i = (int)fpga9001_TddSelect_e.FPGA9001_TDDSELECT_MB1; i < (int)fpga9001_TddSelect_e.FPGA9001_TDDSELECT_JTXHINT; i++)
+            for (var i = (int)fpga9001_TddSelect_e.FPGA9001_TDDSELECT_RX1; i < (int)fpga9001_TddSelect_e.FPGA9001_TDDSELECT_SMA1_TRIG; i++)
             {
                 if (tddConfig.enables[i].enable)
                 {
@@ -911,8 +911,8 @@ namespace DortaTor.EvalClient.Adrv9001.Board
                 }
             }
             // DMA triggers are TDD_ENABLE4, TDD_ENABLE5
-            tddConfig.enables[(int)fpga9001_TddSelect_e.FPGA9001_TDDSELECT_SG3].primaryFrameDeassert = numberFrames;
-            tddConfig.enables[(int)fpga9001_TddSelect_e.FPGA9001_TDDSELECT_SG4].primaryFrameDeassert = numberFrames;
+            tddConfig.enables[(int)fpga9001_TddSelect_e.FPGA9001_TDDSELECT_GENERAL_PURPOSE_3].primaryFrameDeassert = numberFrames;
+            tddConfig.enables[(int)fpga9001_TddSelect_e.FPGA9001_TDDSELECT_GENERAL_PURPOSE_4].primaryFrameDeassert = numberFrames;
 
             return result;
         }
@@ -925,7 +925,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
         {
             int result = 0;
 
-            fpga9001_SsiType_e ssiType = fpga9001_SsiType_e.FPGA9001_SSI_TYPE_NONE;
+            fpga9001_SsiType_e ssiType = fpga9001_SsiType_e.FPGA9001_SSI_TYPE_DISABLE;
 
             // Rx types decide the combined type. Disabled counts as matching, but both channels
             // disabled does not. Tx types are used only when Rx gives no match, which is the path
@@ -977,7 +977,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
 
             // This range check relies on the enum order: LVDS through CH1CMOS_CH2LVDS must be
             // contiguous, with NONE outside that range.
-            if ((ssiType < fpga9001_SsiType_e.FPGA9001_SSI_TYPE_LVDS) || (ssiType > fpga9001_SsiType_e.FPGA9001_SSI_TYPE_CH1CMOS_CH2LVDS))
+            if ((ssiType < fpga9001_SsiType_e.FPGA9001_SSI_TYPE_CMOS) || (ssiType > fpga9001_SsiType_e.FPGA9001_SSI_TYPE_CH1LVDS_CH2CMOS))
             {
                 ExecutionContext.ErrorHandler?.HandleError(
                     new ServerException((int)ApiServerError.InvalidParameter,
@@ -988,10 +988,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
             Func<adrv9001_SsiDataFormat_e, int> validateDataFormat = (dataFormat) =>
             {
                 if ((dataFormat != adrv9001_SsiDataFormat_e.ADRV9001_SSI_FORMAT_16_BIT_I_Q_DATA)
-                    && (dataFormat != adrv9001_SsiDataFormat_e.ADRV9001_SSI_FORMAT_16_BIT_SYMBOL_DATA)
-                    && (dataFormat != adrv9001_SsiDataFormat_e.ADRV9001_SSI_FORMAT_32_BIT_I_Q_DATA)
-                    && (dataFormat != adrv9001_SsiDataFormat_e.ADRV9001_SSI_FORMAT_64_BIT_I_Q_DATA)
-                    && (dataFormat != adrv9001_SsiDataFormat_e.ADRV9001_SSI_FORMAT_64_BIT_SYMBOL_DATA))
+                    && (dataFormat != adrv9001_SsiDataFormat_e.ADRV9001_SSI_FORMAT_16_BIT_SYMBOL_DATA))
                 {
                     ExecutionContext.ErrorHandler?.HandleError(
                         new ServerException((int)ApiServerError.InvalidParameter,
@@ -1025,7 +1022,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
                 return result;
             }
 
-            adrv9001_MailboxChannel_e[] mailboxChannels = new adrv9001_MailboxChannel_e[] { adrv9001_MailboxChannel_e.ADRV9001_MAILBOX_CH1, adrv9001_MailboxChannel_e.ADRV9001_MAILBOX_CH2, adrv9001_MailboxChannel_e.ADRV9001_MAILBOX_CH3, adrv9001_MailboxChannel_e.ADRV9001_MAILBOX_CH4 };
+            adrv9001_MailboxChannel_e[] mailboxChannels = new adrv9001_MailboxChannel_e[] { adrv9001_MailboxChannel_e.ADRV9001_RX1, adrv9001_MailboxChannel_e.ADRV9001_RX2, adrv9001_MailboxChannel_e.ADRV9001_TX1, adrv9001_MailboxChannel_e.ADRV9001_TX2 };
             foreach (adrv9001_MailboxChannel_e channel in mailboxChannels)
             {
                 // Channels not set in initializedChannels are not checked and may be in any state.
@@ -1061,7 +1058,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
         private int EnableDmas(DortaTor.Adrv9001.Adrv9001Blueprint blueprint, bool enable)
         {
             int result = 0;
-            fpga9001_TddMode_e enableMode = enable ? fpga9001_TddMode_e.FPGA9001_TDDMODE_ENABLED : fpga9001_TddMode_e.FPGA9001_TDDMODE_DISABLED;
+            fpga9001_TddMode_e enableMode = enable ? fpga9001_TddMode_e.FPGA9001_TDD_ENABLE_HIGH : fpga9001_TddMode_e.FPGA9001_TDD_ENABLE_LOW;
 
             if (blueprint.rxChannel1.enabled)
             {
@@ -1107,8 +1104,8 @@ namespace DortaTor.EvalClient.Adrv9001.Board
         {
             int result = 0;
             uint idataDelay = 0;
-            adrv9001_MailboxChannel_e[] mailboxChannels = new adrv9001_MailboxChannel_e[] { adrv9001_MailboxChannel_e.ADRV9001_MAILBOX_CH1, adrv9001_MailboxChannel_e.ADRV9001_MAILBOX_CH2 };
-            common_ChannelNumber_e[] channelNumbers = new common_ChannelNumber_e[] { common_ChannelNumber_e.COMMON_CH_0, common_ChannelNumber_e.COMMON_CH_1 };
+            adrv9001_MailboxChannel_e[] mailboxChannels = new adrv9001_MailboxChannel_e[] { adrv9001_MailboxChannel_e.ADRV9001_RX1, adrv9001_MailboxChannel_e.ADRV9001_RX2 };
+            common_ChannelNumber_e[] channelNumbers = new common_ChannelNumber_e[] { common_ChannelNumber_e.CHANNEL_1, common_ChannelNumber_e.CHANNEL_2 };
             for (int i = 0; i < channelNumbers.Length; i++)
             { 
                 if (initializedChannels.HasFlag(mailboxChannels[i]))
@@ -1178,13 +1175,13 @@ namespace DortaTor.EvalClient.Adrv9001.Board
             // Test config
             adrv9001_TxSsiTestModeCfg_t adrvTestCfg = new adrv9001_TxSsiTestModeCfg_t()
             {
-                testData = ((txSampleRateHz >= txMulticarbonSampleRateHz) && (ssiType == adrv9001_SsiType_e.ADRV9001_SSI_TYPE_CMOS)) ? adrv9001_SsiTestModeData_e.ADRV9001_SSI_TESTMODE_DATA_PRBS31 : adrv9001_SsiTestModeData_e.ADRV9001_SSI_TESTMODE_DATA_FIXED_PATTERN,
+                testData = ((txSampleRateHz >= txMulticarbonSampleRateHz) && (ssiType == adrv9001_SsiType_e.ADRV9001_SSI_TYPE_CMOS)) ? adrv9001_SsiTestModeData_e.ADRV9001_SSI_TESTMODE_DATA_PRBS15 : adrv9001_SsiTestModeData_e.ADRV9001_SSI_TESTMODE_DATA_FIXED_PATTERN,
                 fixedDataPatternToCheck = fixedTxDataPattern,
             };
 
             fpga9001_TxSsiTestModeCfg_t fpgaTestCfg = new fpga9001_TxSsiTestModeCfg_t()
             {
-                testData = ((txSampleRateHz >= txMulticarbonSampleRateHz) && (ssiType == adrv9001_SsiType_e.ADRV9001_SSI_TYPE_CMOS)) ? fpga9001_SsiTestModeData_e.FPGA9001_SSI_TESTMODE_DATA_PRBS31 : fpga9001_SsiTestModeData_e.FPGA9001_SSI_TESTMODE_DATA_FIXED_PATTERN,
+                testData = ((txSampleRateHz >= txMulticarbonSampleRateHz) && (ssiType == adrv9001_SsiType_e.ADRV9001_SSI_TYPE_CMOS)) ? fpga9001_SsiTestModeData_e.FPGA9001_SSI_TESTMODE_DATA_PRBS15 : fpga9001_SsiTestModeData_e.FPGA9001_SSI_TESTMODE_DATA_FIXED_PATTERN,
                 fixedDataPatternToTransmit = fixedTxDataPattern,
             };
 
@@ -1247,11 +1244,11 @@ namespace DortaTor.EvalClient.Adrv9001.Board
 
                 if (ssiType == adrv9001_SsiType_e.ADRV9001_SSI_TYPE_LVDS)
                 {
-                    adrvSsiTestAddress = (channels[channelIdx] == common_ChannelNumber_e.COMMON_CH_0) ? (ushort) 0x617 : (ushort) 0xA17;
+                    adrvSsiTestAddress = (channels[channelIdx] == common_ChannelNumber_e.CHANNEL_1) ? (ushort) 0x617 : (ushort) 0xA17;
                 }
                 else
                 {
-                    adrvSsiTestAddress = (channels[channelIdx] == common_ChannelNumber_e.COMMON_CH_0) ? (ushort) 0x625 : (ushort) 0xA25;
+                    adrvSsiTestAddress = (channels[channelIdx] == common_ChannelNumber_e.CHANNEL_1) ? (ushort) 0x625 : (ushort) 0xA25;
                 }
 
                 byte adrvSsiTestError = 0;
@@ -1326,9 +1323,9 @@ namespace DortaTor.EvalClient.Adrv9001.Board
         private int RestoreNormalSsiMode(DortaTor.Adrv9001.Adrv9001Blueprint blueprint)
         {
             int result = 0;
-            adrv9001_MailboxChannel_e[] mailboxChannelRx = new adrv9001_MailboxChannel_e[] { adrv9001_MailboxChannel_e.ADRV9001_MAILBOX_CH1, adrv9001_MailboxChannel_e.ADRV9001_MAILBOX_CH2 };
-            adrv9001_MailboxChannel_e[] mailboxChannelTx = new adrv9001_MailboxChannel_e[] { adrv9001_MailboxChannel_e.ADRV9001_MAILBOX_CH3, adrv9001_MailboxChannel_e.ADRV9001_MAILBOX_CH4 };
-            common_ChannelNumber_e[] channelNumbers = new common_ChannelNumber_e[] { common_ChannelNumber_e.COMMON_CH_0, common_ChannelNumber_e.COMMON_CH_1 };
+            adrv9001_MailboxChannel_e[] mailboxChannelRx = new adrv9001_MailboxChannel_e[] { adrv9001_MailboxChannel_e.ADRV9001_RX1, adrv9001_MailboxChannel_e.ADRV9001_RX2 };
+            adrv9001_MailboxChannel_e[] mailboxChannelTx = new adrv9001_MailboxChannel_e[] { adrv9001_MailboxChannel_e.ADRV9001_TX1, adrv9001_MailboxChannel_e.ADRV9001_TX2 };
+            common_ChannelNumber_e[] channelNumbers = new common_ChannelNumber_e[] { common_ChannelNumber_e.CHANNEL_1, common_ChannelNumber_e.CHANNEL_2 };
             
             adrv9001_TxSsiTestModeStatus_t adrvSsiTestStatus = new adrv9001_TxSsiTestModeStatus_t();
 
@@ -1428,7 +1425,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
             }
 
             // Step 3 - 6
-           adrv9001_MailboxChannel_e[] mailboxChannelTx = new adrv9001_MailboxChannel_e[] { adrv9001_MailboxChannel_e.ADRV9001_MAILBOX_CH3, adrv9001_MailboxChannel_e.ADRV9001_MAILBOX_CH4 };
+           adrv9001_MailboxChannel_e[] mailboxChannelTx = new adrv9001_MailboxChannel_e[] { adrv9001_MailboxChannel_e.ADRV9001_TX1, adrv9001_MailboxChannel_e.ADRV9001_TX2 };
             for (int i = 0; i < channels.Length; i++)           
             {
                 if (initializedChannels.HasFlag(mailboxChannelTx[i]))
@@ -1451,7 +1448,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
             }
 
             // The final FPGA delay apply uses Rx channel 1's SSI type for the whole link.
-            result = Fpga9001.ssi.Delay_Configure(blueprint.rxChannel1.ssiType, ssiCalibration);
+            result = Fpga9001.ssi.Delay_Configure((fpga9001_SsiType_e)blueprint.rxChannel1.ssiType, ssiCalibration);
             if (result != (int)HalError.NoError)
             {
                 return result;
@@ -1554,7 +1551,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
             }
             // Both hopTableIndex and gain index through GPIOs, for two ports are enabled
 
-            if ((fhCfg.tableIndexCtrl == adrv9001_TableIndexCtrl_e.ADRV9001_FH_TABLE_INDEX_CTRL_GPIO) && (true == fhCfg.gainSetupByPin))
+            if ((fhCfg.tableIndexCtrl == adrv9001_TableIndexCtrl_e.ADRV9001_TABLEINDEXCTRL_GPIO) && (true == fhCfg.gainSetupByPin))
             {
                 // Load the 9001 GPIO words
                 for (uint i = 0; i < hopIndexLength; i++)
@@ -1580,7 +1577,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
 
                 // Initialization check. Port 1, Port 2
 
-                if (initializedChannels.HasFlag(adrv9001_MailboxChannel_e.ADRV9001_MAILBOX_CH1) | initializedChannels.HasFlag(adrv9001_MailboxChannel_e.ADRV9001_MAILBOX_CH3))
+                if (initializedChannels.HasFlag(adrv9001_MailboxChannel_e.ADRV9001_RX1) | initializedChannels.HasFlag(adrv9001_MailboxChannel_e.ADRV9001_TX1))
                 {
                     // When both hop and gain go through GPIO, each initialized channel's gain list
                     // must match the hop list in length, because they share one word per entry.
@@ -1601,7 +1598,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
                         gpio9001PinStage[hopIndexCntrlLength + 1 + i] = gainIndexGpioPinCh1[i];
                     }
                 }
-                if (initializedChannels.HasFlag(adrv9001_MailboxChannel_e.ADRV9001_MAILBOX_CH2) | initializedChannels.HasFlag(adrv9001_MailboxChannel_e.ADRV9001_MAILBOX_CH4))
+                if (initializedChannels.HasFlag(adrv9001_MailboxChannel_e.ADRV9001_RX2) | initializedChannels.HasFlag(adrv9001_MailboxChannel_e.ADRV9001_TX2))
                 {
                     if (hopIndexLength != gainIndexCh2Length)
                     {
@@ -1627,7 +1624,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
             else
             {
                 // Hop Frame Pin Control - Two GPIO pins for each clock edge
-                if (fhCfg.tableIndexCtrl == adrv9001_TableIndexCtrl_e.ADRV9001_FH_TABLE_INDEX_CTRL_GPIO)
+                if (fhCfg.tableIndexCtrl == adrv9001_TableIndexCtrl_e.ADRV9001_TABLEINDEXCTRL_GPIO)
                 {
                     for (uint i = 0; i < hopIndexLength; i++)
                     {
@@ -1654,7 +1651,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
                 // lengths.
                 if (true == fhCfg.gainSetupByPin)
                 {
-                    if (initializedChannels.HasFlag(adrv9001_MailboxChannel_e.ADRV9001_MAILBOX_CH1) | initializedChannels.HasFlag(adrv9001_MailboxChannel_e.ADRV9001_MAILBOX_CH3))
+                    if (initializedChannels.HasFlag(adrv9001_MailboxChannel_e.ADRV9001_RX1) | initializedChannels.HasFlag(adrv9001_MailboxChannel_e.ADRV9001_TX1))
                     {
 
                         for (uint i = 0; i < gainIndexCh1Length; i++)
@@ -1668,7 +1665,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
                         }
                     }
 
-                    if (initializedChannels.HasFlag(adrv9001_MailboxChannel_e.ADRV9001_MAILBOX_CH2) | initializedChannels.HasFlag(adrv9001_MailboxChannel_e.ADRV9001_MAILBOX_CH4))
+                    if (initializedChannels.HasFlag(adrv9001_MailboxChannel_e.ADRV9001_RX2) | initializedChannels.HasFlag(adrv9001_MailboxChannel_e.ADRV9001_TX2))
                     {
                         for (uint i = 0; i < gainIndexCh2Length; i++)
                         {
@@ -1810,26 +1807,26 @@ namespace DortaTor.EvalClient.Adrv9001.Board
         public int TddDmaLength_Calculate(fpga9001_TddSelect_e dmaTddSelect, uint framePeriod_us, uint sampleRate_Hz, ref uint dmaFrameSize, ref uint dmaEnableCount)
         {
             int result = 0;
-            common_Port_e port = common_Port_e.COMMON_PORT_RX;
-            common_ChannelNumber_e channel = common_ChannelNumber_e.COMMON_CH_0;
+            common_Port_e port = common_Port_e.RX;
+            common_ChannelNumber_e channel = common_ChannelNumber_e.CHANNEL_1;
 
             switch (dmaTddSelect)
             {
                 case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_RX1:
-                    port = common_Port_e.COMMON_PORT_RX;
-                    channel = common_ChannelNumber_e.COMMON_CH_0;
+                    port = common_Port_e.RX;
+                    channel = common_ChannelNumber_e.CHANNEL_1;
                     break;
                 case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_RX2:
-                    port = common_Port_e.COMMON_PORT_RX;
-                    channel = common_ChannelNumber_e.COMMON_CH_1;
+                    port = common_Port_e.RX;
+                    channel = common_ChannelNumber_e.CHANNEL_2;
                     break;
                 case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_TX1:
-                    port = common_Port_e.COMMON_PORT_TX;
-                    channel = common_ChannelNumber_e.COMMON_CH_0;
+                    port = common_Port_e.TX;
+                    channel = common_ChannelNumber_e.CHANNEL_1;
                     break;
                 case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_TX2:
-                    port = common_Port_e.COMMON_PORT_TX;
-                    channel = common_ChannelNumber_e.COMMON_CH_1;
+                    port = common_Port_e.TX;
+                    channel = common_ChannelNumber_e.CHANNEL_2;
                     break;
                 default:
                     ExecutionContext.ErrorHandler?.HandleError(new ServerException((int)ApiServerError.InvalidParameter,
@@ -1849,18 +1846,17 @@ namespace DortaTor.EvalClient.Adrv9001.Board
             int frameWidth = 0;
             switch (config.ssiDataFormatSel)
             {
-                case fpga9001_SsiFormat_e.FPGA9001_SSIFORMAT_12BIT_I_Q_DATA:
+                case fpga9001_SsiFormat_e.FPGA9001_SSI_FORMAT_2_BIT_SYMBOL_DATA:
                     bits = 2; frameWidth = 8; break;
-                case fpga9001_SsiFormat_e.FPGA9001_SSIFORMAT_16BIT_I_AND_Q_DATA:
+                case fpga9001_SsiFormat_e.FPGA9001_SSI_FORMAT_8_BIT_SYMBOL_DATA:
                     bits = 8; frameWidth = 8; break;
-                case fpga9001_SsiFormat_e.FPGA9001_SSIFORMAT_16BIT_I_DATA_16BIT_Q_DATA:
+                case fpga9001_SsiFormat_e.FPGA9001_SSI_FORMAT_16_BIT_SYMBOL_DATA:
                     bits = 16; frameWidth = 4; break;
-                case fpga9001_SsiFormat_e.FPGA9001_SSIFORMAT_8BIT_I_DATA_8BIT_Q_DATA:
-                    bits = 16; frameWidth = 4; break;
-                case fpga9001_SsiFormat_e.FPGA9001_SSIFORMAT_16I_AND_Q_DATA_SAMPLES_PADDED_TO_32:
-                case fpga9001_SsiFormat_e.FPGA9001_SSIFORMAT_16BIT_IQ_DATA:
+                case fpga9001_SsiFormat_e.FPGA9001_SSI_FORMAT_12_BIT_I_Q_DATA:
+                case fpga9001_SsiFormat_e.FPGA9001_SSI_FORMAT_15_BIT_I_Q_DATA_1_BIT_GAIN_CHANGE:
+                case fpga9001_SsiFormat_e.FPGA9001_SSI_FORMAT_16_BIT_I_Q_DATA:
                     bits = 32; frameWidth = 2; break;
-                case fpga9001_SsiFormat_e.FPGA9001_SSIFORMAT_32BIT_IQ:
+                case fpga9001_SsiFormat_e.FPGA9001_SSI_FORMAT_22_BIT_I_Q_DATA_1_BIT_GAIN_CHANGE_8_BIT_GAIN_INDEX:
                     bits = 64; frameWidth = 1; break;
                 default:
                     break;
@@ -1923,22 +1919,22 @@ namespace DortaTor.EvalClient.Adrv9001.Board
 
             init.GetChannelMask();
 
-            if (initializedChannels.HasFlag(adrv9001_MailboxChannel_e.ADRV9001_MAILBOX_CH1))
+            if (initializedChannels.HasFlag(adrv9001_MailboxChannel_e.ADRV9001_RX1))
             {
                 rateHz = init.rx.rxChannelCfg[0].profile.rxInterfaceSampleRate_Hz;
                 ratioHz = dynamicProfile.dynamicProfileChannels[0].rxDynamicProfile.rxOutputate_Hz;
-                result = Fpga9001.ssi.RxSs_Ratio_Set(common_ChannelNumber_e.COMMON_CH_0, rateHz, ratioHz);
+                result = Fpga9001.ssi.RxSs_Ratio_Set(common_ChannelNumber_e.CHANNEL_1, rateHz, ratioHz);
                 if (result != (int)HalError.NoError)
                 {
                     return result;
                 }
             }
 
-            if (initializedChannels.HasFlag(adrv9001_MailboxChannel_e.ADRV9001_MAILBOX_CH2))
+            if (initializedChannels.HasFlag(adrv9001_MailboxChannel_e.ADRV9001_RX2))
             {
                 rateHz = init.rx.rxChannelCfg[1].profile.rxInterfaceSampleRate_Hz;
                 ratioHz = dynamicProfile.dynamicProfileChannels[1].rxDynamicProfile.rxOutputate_Hz;
-                result = Fpga9001.ssi.RxSs_Ratio_Set(common_ChannelNumber_e.COMMON_CH_1, rateHz, ratioHz);
+                result = Fpga9001.ssi.RxSs_Ratio_Set(common_ChannelNumber_e.CHANNEL_2, rateHz, ratioHz);
                 if (result != (int)HalError.NoError)
                 {
                     return result;
@@ -1947,57 +1943,57 @@ namespace DortaTor.EvalClient.Adrv9001.Board
 
             // Mailbox CH5 and CH6 are the ORx channels. They read rxChannelCfg[2] and [3] and the
             // ORx part of dynamic profile channels 0 and 1.
-            if (initializedChannels.HasFlag(adrv9001_MailboxChannel_e.ADRV9001_MAILBOX_CH5))
+            if (initializedChannels.HasFlag(adrv9001_MailboxChannel_e.ADRV9001_ORX1))
             {
                 rateHz = init.rx.rxChannelCfg[2].profile.rxInterfaceSampleRate_Hz;
                 ratioHz = dynamicProfile.dynamicProfileChannels[0].orxDynamicProfile.rxOutputate_Hz;
-                result = Fpga9001.ssi.OrxSs_Ratio_Set(common_ChannelNumber_e.COMMON_CH_0, rateHz, ratioHz);
+                result = Fpga9001.ssi.OrxSs_Ratio_Set(common_ChannelNumber_e.CHANNEL_1, rateHz, ratioHz);
                 if (result != (int)HalError.NoError)
                 {
                     return result;
                 }
             }
 
-            if (initializedChannels.HasFlag(adrv9001_MailboxChannel_e.ADRV9001_MAILBOX_CH6))
+            if (initializedChannels.HasFlag(adrv9001_MailboxChannel_e.ADRV9001_ORX2))
             {
                 rateHz = init.rx.rxChannelCfg[3].profile.rxInterfaceSampleRate_Hz;
                 ratioHz = dynamicProfile.dynamicProfileChannels[1].orxDynamicProfile.rxOutputate_Hz;
-                result = Fpga9001.ssi.OrxSs_Ratio_Set(common_ChannelNumber_e.COMMON_CH_1, rateHz, ratioHz);
+                result = Fpga9001.ssi.OrxSs_Ratio_Set(common_ChannelNumber_e.CHANNEL_2, rateHz, ratioHz);
                 if (result != (int)HalError.NoError)
                 {
                     return result;
                 }
             }
 
-            if (initializedChannels.HasFlag(adrv9001_MailboxChannel_e.ADRV9001_MAILBOX_CH3))
+            if (initializedChannels.HasFlag(adrv9001_MailboxChannel_e.ADRV9001_TX1))
             {
                 rateHz = init.tx.txProfile[0].txInterfaceSampleRate_Hz;
                 ratioHz = dynamicProfile.dynamicProfileChannels[0].txDynamicProfile.txInputRate_Hz;
-                result = Fpga9001.ssi.TxSs_Ratio_Set(common_ChannelNumber_e.COMMON_CH_0, rateHz, ratioHz);
+                result = Fpga9001.ssi.TxSs_Ratio_Set(common_ChannelNumber_e.CHANNEL_1, rateHz, ratioHz);
                 if (result != (int)HalError.NoError)
                 {
                     return result;
                 }
             }
 
-            if (initializedChannels.HasFlag(adrv9001_MailboxChannel_e.ADRV9001_MAILBOX_CH4))
+            if (initializedChannels.HasFlag(adrv9001_MailboxChannel_e.ADRV9001_TX2))
             {
                 rateHz = init.tx.txProfile[1].txInterfaceSampleRate_Hz;
                 ratioHz = dynamicProfile.dynamicProfileChannels[1].txDynamicProfile.txInputRate_Hz;
-                result = Fpga9001.ssi.TxSs_Ratio_Set(common_ChannelNumber_e.COMMON_CH_1, rateHz, ratioHz);
+                result = Fpga9001.ssi.TxSs_Ratio_Set(common_ChannelNumber_e.CHANNEL_2, rateHz, ratioHz);
                 if (result != (int)HalError.NoError)
                 {
                     return result;
                 }
             }
 
-            result = Fpga9001.ssi.TxSs_Mode_Set(common_ChannelNumber_e.COMMON_CH_0, 1);
+            result = Fpga9001.ssi.TxSs_Mode_Set(common_ChannelNumber_e.CHANNEL_1, 1);
             if (result != (int)HalError.NoError)
             {
                 return result;
             }
 
-            result = Fpga9001.ssi.TxSs_Mode_Set(common_ChannelNumber_e.COMMON_CH_1, 1);
+            result = Fpga9001.ssi.TxSs_Mode_Set(common_ChannelNumber_e.CHANNEL_2, 1);
             if (result != (int)HalError.NoError)
             {
                 return result;
@@ -2034,7 +2030,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
         /// </summary>
         private int GetChProfEnMask(ref uint[] chProfEnMask, adrv9001_Init_t initStruct, adrv9001_RadioCtrlInit_t radioCtrlInit)
         {
-            int chanIndex = (int)common_ChannelNumber_e.COMMON_CH_0 - 1;
+            int chanIndex = (int)common_ChannelNumber_e.CHANNEL_1 - 1;
             chProfEnMask[chanIndex] = ((initStruct.rx.rxInitChannelMask & 0x0001) >> (chanIndex)) | ((initStruct.rx.rxInitChannelMask & 0x0010) >> (3 + chanIndex)) | ((initStruct.rx.rxInitChannelMask & 0x0040) >> (4 + chanIndex)) | ((initStruct.rx.rxInitChannelMask & 0x0100) >> (5 + chanIndex)) | ((initStruct.tx.txInitChannelMask & 0x0004) << (3 + chanIndex));
 
             // Enable dynamic profile per channel mask, if port switch is used.
@@ -2043,7 +2039,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
                 chProfEnMask[chanIndex] = chProfEnMask[chanIndex] | (uint)FpgaProfMask_e.ADRV9001_FPGA_PROF_MASK_SW;
             }
 
-            chanIndex = (int)common_ChannelNumber_e.COMMON_CH_1 - 1;
+            chanIndex = (int)common_ChannelNumber_e.CHANNEL_2 - 1;
             chProfEnMask[chanIndex] = ((initStruct.rx.rxInitChannelMask & 0x0002) >> (chanIndex)) | ((initStruct.rx.rxInitChannelMask & 0x0020) >> (3 + chanIndex)) | ((initStruct.rx.rxInitChannelMask & 0x0080) >> (4 + chanIndex)) | ((initStruct.rx.rxInitChannelMask & 0x0200) >> (5 + chanIndex)) | ((initStruct.tx.txInitChannelMask & 0x0008) << (3 - chanIndex));
 
             if (true == radioCtrlInit.rxPortswitchConfig.enable)
@@ -2100,7 +2096,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
                 calSize = (uint)calHeaders[4 * i + 1];
                 calId = (uint)calHeaders[4 * i + 2];
                 ChMask = (uint)calHeaders[4 * i + 3];
-                for (var chanNum = (int)common_ChannelNumber_e.COMMON_CH_0; chanNum <= (int)common_ChannelNumber_e.COMMON_CH_1; chanNum++)
+                for (var chanNum = (int)common_ChannelNumber_e.CHANNEL_1; chanNum <= (int)common_ChannelNumber_e.CHANNEL_2; chanNum++)
                 {
                     // A cal's size must not exceed 6000 bytes, the buffer length.
                     byte[] calCoeffs = new byte[6000];
@@ -2176,7 +2172,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
                     // header table must have the same order as when the coefficients were read.
                     calAddress = (uint)calHeaders[4 * calNum];
                     calSize = (uint)calHeaders[4 * calNum + 1];
-                    result = Adrv9001.arm.Memory_Write(calAddress, calCoeffs, calSize, adrv9001_ArmSingleSpiWriteMode_e.ADRV9001_ARM_SW_MANUAL);
+                    result = Adrv9001.arm.Memory_Write(calAddress, calCoeffs, calSize, adrv9001_ArmSingleSpiWriteMode_e.ADRV9001_ARM_SINGLE_SPI_WRITE_MODE_STANDARD_BYTES_4);
                     if (result != (int)HalError.NoError)
                     {
                         return result;
@@ -2189,7 +2185,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
             }
             calAddress = (uint)calHeaders[4 * calNum];
             calSize = (uint)calHeaders[4 * calNum + 1];
-            result = Adrv9001.arm.Memory_Write(calAddress, calCoeffs, calSize, adrv9001_ArmSingleSpiWriteMode_e.ADRV9001_ARM_SW_MANUAL);
+            result = Adrv9001.arm.Memory_Write(calAddress, calCoeffs, calSize, adrv9001_ArmSingleSpiWriteMode_e.ADRV9001_ARM_SINGLE_SPI_WRITE_MODE_STANDARD_BYTES_4);
 
             return result;
         }
@@ -2234,7 +2230,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
                 uint calSize = (uint)calHeaders[4 * i + 1];
                 uint calId = (uint)calHeaders[4 * i + 2];
                 uint ChMask = (uint)calHeaders[4 * i + 3];
-                for (var chanNum = (int)common_ChannelNumber_e.COMMON_CH_0; chanNum <= (int)common_ChannelNumber_e.COMMON_CH_1; chanNum++)
+                for (var chanNum = (int)common_ChannelNumber_e.CHANNEL_1; chanNum <= (int)common_ChannelNumber_e.CHANNEL_2; chanNum++)
                 {
                     var chanIdx = chanNum - 1;
                     uint adrvWbDevProfEn_SpiMem_InitCalsMask = (uint) initCals.chanInitCalMask[chanIdx];
@@ -2295,7 +2291,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
                 uint calSize = (uint)calHeaders[4 * i + 1];
                 uint calId = (uint)calHeaders[4 * i + 2];
                 uint ChMask = (uint)calHeaders[4 * i + 3];
-                for (var chanNum = (int)common_ChannelNumber_e.COMMON_CH_0; chanNum <= (int)common_ChannelNumber_e.COMMON_CH_1; chanNum++)
+                for (var chanNum = (int)common_ChannelNumber_e.CHANNEL_1; chanNum <= (int)common_ChannelNumber_e.CHANNEL_2; chanNum++)
                 {
                     var chanIdx = chanNum - 1;
                     uint adrvWbDevProfEn_SpiMem_InitCalsMask = (uint)initCals.chanInitCalMask[chanIdx];
@@ -2307,7 +2303,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
                         {
                             calCoeffs[j] = initCalsCoefficients[i, j];
                         }
-                        result = Adrv9001.arm.Memory_Write(calAddress, calCoeffs, calSize, adrv9001_ArmSingleSpiWriteMode_e.ADRV9001_ARM_SW_MANUAL);
+                        result = Adrv9001.arm.Memory_Write(calAddress, calCoeffs, calSize, adrv9001_ArmSingleSpiWriteMode_e.ADRV9001_ARM_SINGLE_SPI_WRITE_MODE_STANDARD_BYTES_4);
                         if (result != (int)HalError.NoError)
                         {
                             return result;
@@ -2367,7 +2363,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
                 return result;
             }
             Adrv9001.utilities.WaitMs(300);
-            result = Fpga9001.core.Initialize(init, radioCtrlInit.fpga9001SsiConfig, radioCtrlInit.adrv9001DeviceClockOutputDivisor);
+            result = Fpga9001.core.Initialize(init, radioCtrlInit.fpga9001SsiConfig, (fpga9001_Mmcm_ClockOutput_Divisor_e)radioCtrlInit.adrv9001DeviceClockOutputDivisor);
             if (result != (int)HalError.NoError)
             {
                 return result;
@@ -2375,7 +2371,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
 
             if ((TX1 & init.tx.txInitChannelMask) == TX1)
             {
-                result = Adrv9001.tx.OutputPowerBoost_Set(common_ChannelNumber_e.COMMON_CH_0, radioCtrlInit.txOutputPowerBoostEnable[0]);
+                result = Adrv9001.tx.OutputPowerBoost_Set(common_ChannelNumber_e.CHANNEL_1, radioCtrlInit.txOutputPowerBoostEnable[0]);
                 if (result != (int)HalError.NoError)
                 {
                     return result;
@@ -2383,7 +2379,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
             }
             if ((TX2 & init.tx.txInitChannelMask) == TX2)
             {
-                result = Adrv9001.tx.OutputPowerBoost_Set(common_ChannelNumber_e.COMMON_CH_1, radioCtrlInit.txOutputPowerBoostEnable[1]);
+                result = Adrv9001.tx.OutputPowerBoost_Set(common_ChannelNumber_e.CHANNEL_2, radioCtrlInit.txOutputPowerBoostEnable[1]);
                 return result;
             }
             return result;
@@ -2483,7 +2479,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
 
                 if ((TX1 & init.tx.txInitChannelMask) == TX1)
                 {
-                    result = Adrv9001.tx.OutputPowerBoost_Set(common_ChannelNumber_e.COMMON_CH_0, radioCtrlInit.txOutputPowerBoostEnable[0]);
+                    result = Adrv9001.tx.OutputPowerBoost_Set(common_ChannelNumber_e.CHANNEL_1, radioCtrlInit.txOutputPowerBoostEnable[0]);
                     if (result != (int)HalError.NoError)
                     {
                         return result;
@@ -2491,7 +2487,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
                 }
                 if ((TX2 & init.tx.txInitChannelMask) == TX2)
                 {
-                    result = Adrv9001.tx.OutputPowerBoost_Set(common_ChannelNumber_e.COMMON_CH_1, radioCtrlInit.txOutputPowerBoostEnable[1]);
+                    result = Adrv9001.tx.OutputPowerBoost_Set(common_ChannelNumber_e.CHANNEL_2, radioCtrlInit.txOutputPowerBoostEnable[1]);
                     if (result != (int)HalError.NoError)
                     {
                         return result;
@@ -2523,52 +2519,52 @@ namespace DortaTor.EvalClient.Adrv9001.Board
             switch (ssiType)
             {
                 case fpga9001_SsiType_e.FPGA9001_SSI_TYPE_LVDS:
-                    result = Adrv9001.ssi.Delay_Configure(common_ChannelNumber_e.COMMON_CH_0, adrv9001_SsiType_e.ADRV9001_SSI_TYPE_LVDS, adrv9001SsiConfig);
+                    result = Adrv9001.ssi.Delay_Configure(common_ChannelNumber_e.CHANNEL_1, adrv9001_SsiType_e.ADRV9001_SSI_TYPE_LVDS, adrv9001SsiConfig);
                     if (result != (int)HalError.NoError)
                     {
                         return result;
                     }
-                    result = Adrv9001.ssi.Delay_Configure(common_ChannelNumber_e.COMMON_CH_1, adrv9001_SsiType_e.ADRV9001_SSI_TYPE_LVDS, adrv9001SsiConfig);                    
+                    result = Adrv9001.ssi.Delay_Configure(common_ChannelNumber_e.CHANNEL_2, adrv9001_SsiType_e.ADRV9001_SSI_TYPE_LVDS, adrv9001SsiConfig);                    
                     return result;
                 case fpga9001_SsiType_e.FPGA9001_SSI_TYPE_CMOS:
-                    result = Adrv9001.ssi.Delay_Configure(common_ChannelNumber_e.COMMON_CH_0, adrv9001_SsiType_e.ADRV9001_SSI_TYPE_CMOS, adrv9001SsiConfig);
+                    result = Adrv9001.ssi.Delay_Configure(common_ChannelNumber_e.CHANNEL_1, adrv9001_SsiType_e.ADRV9001_SSI_TYPE_CMOS, adrv9001SsiConfig);
                     if (result != (int)HalError.NoError)
                     {
                         return result;
                     }
-                    result = Adrv9001.ssi.Delay_Configure(common_ChannelNumber_e.COMMON_CH_1, adrv9001_SsiType_e.ADRV9001_SSI_TYPE_CMOS, adrv9001SsiConfig);
+                    result = Adrv9001.ssi.Delay_Configure(common_ChannelNumber_e.CHANNEL_2, adrv9001_SsiType_e.ADRV9001_SSI_TYPE_CMOS, adrv9001SsiConfig);
                     return result;
                 case fpga9001_SsiType_e.FPGA9001_SSI_TYPE_CH1LVDS_CH2CMOS:
-                    result = Adrv9001.ssi.Delay_Configure(common_ChannelNumber_e.COMMON_CH_0, adrv9001_SsiType_e.ADRV9001_SSI_TYPE_LVDS, adrv9001SsiConfig);
+                    result = Adrv9001.ssi.Delay_Configure(common_ChannelNumber_e.CHANNEL_1, adrv9001_SsiType_e.ADRV9001_SSI_TYPE_LVDS, adrv9001SsiConfig);
                     if (result != (int)HalError.NoError)
                     {
                         return result;
                     }
-                    result = Adrv9001.ssi.Delay_Configure(common_ChannelNumber_e.COMMON_CH_1, adrv9001_SsiType_e.ADRV9001_SSI_TYPE_CMOS, adrv9001SsiConfig);
+                    result = Adrv9001.ssi.Delay_Configure(common_ChannelNumber_e.CHANNEL_2, adrv9001_SsiType_e.ADRV9001_SSI_TYPE_CMOS, adrv9001SsiConfig);
                     return result;
                 case fpga9001_SsiType_e.FPGA9001_SSI_TYPE_CH1CMOS_CH2LVDS:
-                    result= Adrv9001.ssi.Delay_Configure(common_ChannelNumber_e.COMMON_CH_0, adrv9001_SsiType_e.ADRV9001_SSI_TYPE_CMOS, adrv9001SsiConfig);
+                    result= Adrv9001.ssi.Delay_Configure(common_ChannelNumber_e.CHANNEL_1, adrv9001_SsiType_e.ADRV9001_SSI_TYPE_CMOS, adrv9001SsiConfig);
                     if (result != (int)HalError.NoError)
                     {
                         return result;
                     }
-                    result = Adrv9001.ssi.Delay_Configure(common_ChannelNumber_e.COMMON_CH_1, adrv9001_SsiType_e.ADRV9001_SSI_TYPE_LVDS, adrv9001SsiConfig);
+                    result = Adrv9001.ssi.Delay_Configure(common_ChannelNumber_e.CHANNEL_2, adrv9001_SsiType_e.ADRV9001_SSI_TYPE_LVDS, adrv9001SsiConfig);
                     return result;
-                case fpga9001_SsiType_e.FPGA9001_SSI_TYPE_2LANE_LVDS:
-                    result = Adrv9001.ssi.Delay_Configure(common_ChannelNumber_e.COMMON_CH_0, adrv9001_SsiType_e.ADRV9001_SSI_TYPE_LVDS, adrv9001SsiConfig);
+                case fpga9001_SsiType_e.FPGA9001_SSI_TYPE_LVDS_COMMON_CLOCK:
+                    result = Adrv9001.ssi.Delay_Configure(common_ChannelNumber_e.CHANNEL_1, adrv9001_SsiType_e.ADRV9001_SSI_TYPE_LVDS, adrv9001SsiConfig);
                     if (result != (int)HalError.NoError)
                     {
                         return result;
                     }
-                    result = Adrv9001.ssi.Delay_Configure(common_ChannelNumber_e.COMMON_CH_1, adrv9001_SsiType_e.ADRV9001_SSI_TYPE_LVDS, adrv9001SsiConfig);
+                    result = Adrv9001.ssi.Delay_Configure(common_ChannelNumber_e.CHANNEL_2, adrv9001_SsiType_e.ADRV9001_SSI_TYPE_LVDS, adrv9001SsiConfig);
                     return result;
-                case fpga9001_SsiType_e.FPGA9001_SSI_TYPE_2LANE_CMOS:
-                    result = Adrv9001.ssi.Delay_Configure(common_ChannelNumber_e.COMMON_CH_0, adrv9001_SsiType_e.ADRV9001_SSI_TYPE_CMOS, adrv9001SsiConfig);
+                case fpga9001_SsiType_e.FPGA9001_SSI_TYPE_CMOS_COMMON_CLOCK:
+                    result = Adrv9001.ssi.Delay_Configure(common_ChannelNumber_e.CHANNEL_1, adrv9001_SsiType_e.ADRV9001_SSI_TYPE_CMOS, adrv9001SsiConfig);
                     if (result != (int)HalError.NoError)
                     {
                         return result;
                     }
-                    result = Adrv9001.ssi.Delay_Configure(common_ChannelNumber_e.COMMON_CH_1, adrv9001_SsiType_e.ADRV9001_SSI_TYPE_CMOS, adrv9001SsiConfig);
+                    result = Adrv9001.ssi.Delay_Configure(common_ChannelNumber_e.CHANNEL_2, adrv9001_SsiType_e.ADRV9001_SSI_TYPE_CMOS, adrv9001SsiConfig);
                     return result;
                 default:
                     return result;
@@ -2655,7 +2651,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
 
 
 
-            return fpga9001_SsiType_e.FPGA9001_SSI_TYPE_NONE;
+            return fpga9001_SsiType_e.FPGA9001_SSI_TYPE_DISABLE;
         }
 
         /// <summary>
@@ -2668,28 +2664,28 @@ namespace DortaTor.EvalClient.Adrv9001.Board
                 && ((init.rx.rxChannelCfg[1].profile.rxSsiConfig.ssiType == adrv9001_SsiType_e.ADRV9001_SSI_TYPE_LVDS) || (init.rx.rxChannelCfg[1].profile.rxSsiConfig.ssiType == adrv9001_SsiType_e.ADRV9001_SSI_TYPE_DISABLE))
                 && !((init.rx.rxChannelCfg[0].profile.rxSsiConfig.ssiType == adrv9001_SsiType_e.ADRV9001_SSI_TYPE_DISABLE) && (init.rx.rxChannelCfg[1].profile.rxSsiConfig.ssiType == adrv9001_SsiType_e.ADRV9001_SSI_TYPE_DISABLE)))
             {
-                return fpga9001_SsiType_e.FPGA9001_SSI_TYPE_2LANE_LVDS;
+                return fpga9001_SsiType_e.FPGA9001_SSI_TYPE_LVDS_COMMON_CLOCK;
             }
             else if (((init.rx.rxChannelCfg[0].profile.rxSsiConfig.ssiType == adrv9001_SsiType_e.ADRV9001_SSI_TYPE_CMOS) || (init.rx.rxChannelCfg[0].profile.rxSsiConfig.ssiType == adrv9001_SsiType_e.ADRV9001_SSI_TYPE_DISABLE))
                 && ((init.rx.rxChannelCfg[1].profile.rxSsiConfig.ssiType == adrv9001_SsiType_e.ADRV9001_SSI_TYPE_CMOS) || (init.rx.rxChannelCfg[1].profile.rxSsiConfig.ssiType == adrv9001_SsiType_e.ADRV9001_SSI_TYPE_DISABLE))
                 && !((init.rx.rxChannelCfg[0].profile.rxSsiConfig.ssiType == adrv9001_SsiType_e.ADRV9001_SSI_TYPE_DISABLE) && (init.rx.rxChannelCfg[1].profile.rxSsiConfig.ssiType == adrv9001_SsiType_e.ADRV9001_SSI_TYPE_DISABLE)))
             {
-                return fpga9001_SsiType_e.FPGA9001_SSI_TYPE_2LANE_CMOS;
+                return fpga9001_SsiType_e.FPGA9001_SSI_TYPE_CMOS_COMMON_CLOCK;
             }
 
             else if (((init.tx.txProfile[0].txSsiConfig.ssiType == adrv9001_SsiType_e.ADRV9001_SSI_TYPE_LVDS) || (init.tx.txProfile[0].txSsiConfig.ssiType == adrv9001_SsiType_e.ADRV9001_SSI_TYPE_DISABLE))
                 && ((init.tx.txProfile[1].txSsiConfig.ssiType == adrv9001_SsiType_e.ADRV9001_SSI_TYPE_LVDS) || (init.tx.txProfile[1].txSsiConfig.ssiType == adrv9001_SsiType_e.ADRV9001_SSI_TYPE_DISABLE))
                 && !((init.tx.txProfile[0].txSsiConfig.ssiType == adrv9001_SsiType_e.ADRV9001_SSI_TYPE_DISABLE) && (init.tx.txProfile[1].txSsiConfig.ssiType == adrv9001_SsiType_e.ADRV9001_SSI_TYPE_DISABLE)))
             {
-                return fpga9001_SsiType_e.FPGA9001_SSI_TYPE_2LANE_LVDS;
+                return fpga9001_SsiType_e.FPGA9001_SSI_TYPE_LVDS_COMMON_CLOCK;
             }
             else if (((init.tx.txProfile[0].txSsiConfig.ssiType == adrv9001_SsiType_e.ADRV9001_SSI_TYPE_CMOS) || (init.tx.txProfile[0].txSsiConfig.ssiType == adrv9001_SsiType_e.ADRV9001_SSI_TYPE_DISABLE))
                 && ((init.tx.txProfile[1].txSsiConfig.ssiType == adrv9001_SsiType_e.ADRV9001_SSI_TYPE_CMOS) || (init.tx.txProfile[1].txSsiConfig.ssiType == adrv9001_SsiType_e.ADRV9001_SSI_TYPE_DISABLE))
                 && !((init.tx.txProfile[0].txSsiConfig.ssiType == adrv9001_SsiType_e.ADRV9001_SSI_TYPE_DISABLE) && (init.tx.txProfile[1].txSsiConfig.ssiType == adrv9001_SsiType_e.ADRV9001_SSI_TYPE_DISABLE)))
             {
-                return fpga9001_SsiType_e.FPGA9001_SSI_TYPE_2LANE_CMOS;
+                return fpga9001_SsiType_e.FPGA9001_SSI_TYPE_CMOS_COMMON_CLOCK;
             }
-            return fpga9001_SsiType_e.FPGA9001_SSI_TYPE_NONE;
+            return fpga9001_SsiType_e.FPGA9001_SSI_TYPE_DISABLE;
         }
 
 

@@ -46,7 +46,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
         /// <summary>
         /// 9x Chip Version to load
         /// </summary>
-        public adrv9001_PartNumber_e EmulatedPartNumber = adrv9001_PartNumber_e.adrv9001_PartNumber_Unknown;
+        public adrv9001_PartNumber_e EmulatedPartNumber = adrv9001_PartNumber_e.ADRV9001_PART_NUMBER_UNKNOWN;
         /// <summary>
         /// Radio Initialization Structure
         /// </summary>

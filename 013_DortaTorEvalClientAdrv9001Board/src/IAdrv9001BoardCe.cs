@@ -1,4 +1,3 @@
-using DortaTor.Adrv9001.Api;
 using DortaTor.EvalClient.Adm1293;
 using DortaTor.EvalClient.Adm1293.Device;
 using DortaTor.EvalClient.Adrv9001ProfileTypes;

@@ -1,9 +1,4 @@
 using DortaTor.Adrv9001;
-using DortaTor.Adrv9001.Api;
-using DortaTor.Adrv9001.Arm;
-using DortaTor.Adrv9001.DataHelper;
-using DortaTor.Common.Logger;
-using DortaTor.EvalClient.Adrv9001.Board.DataHelper;
 using DortaTor.EvalClient.Adrv9001.Device;
 using DortaTor.EvalClient.Adrv9001ProfileTypes;
 using DortaTor.EvalClient.Fpga9001;

@@ -18,5 +18,6 @@ namespace DortaTor.EvalClient.Adrv9001.Board
         /// ALL sets all five bits, so its value is 31 (0x1F).
         /// </summary>
         ALL = RESET | JTAG | ANALOG | RESOURCES | RADIO,
+        InitializeEverything = ALL,
     };
 }

@@ -12,7 +12,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
     /// </summary>
     public class adrv9001_RadioCtrlInit_t : IEquatable<adrv9001_RadioCtrlInit_t>
     {
-        public adrv9001_DeviceClockDivisor_e adrv9001DeviceClockOutputDivisor = adrv9001_DeviceClockDivisor_e.ADRV9001_DEVICE_CLKOUT_DIV_4;
+        public adrv9001_DeviceClockDivisor_e adrv9001DeviceClockOutputDivisor = adrv9001_DeviceClockDivisor_e.ADRV9001_DEVICE_CLOCK_DIVISOR_4;
         public adrv9001_GpioCtrlInitCfg_t gpioCtrlInitCfg = new adrv9001_GpioCtrlInitCfg_t();
         public adrv9001_SlewRateLimiterCfg_t slewRateLimiterCfg = new adrv9001_SlewRateLimiterCfg_t();
         public adrv9001_Carrier_t[] rxCarriers = new adrv9001_Carrier_t[2].Populate();
