@@ -7,12 +7,7 @@ using System.Windows.Forms;
 using DortaTor.Argo.UserControls;
 using DortaTor.Argo.Utilities;
 using DortaTor.Argo.Models;
-using DortaTor.Adrv9001.ProfileTypes;
 using DortaTor.Argo.Interfaces;
-using DortaTor.Rosetta;
-using DortaTor.Rosetta.C;
-using DortaTor.Rosetta.Ophis;
-using DortaTor.Rosetta.Morpheus;
 using DortaTor.Argo.ViewModels;
 using DortaTor.Argo.UserControls.SuppressableForms;
 

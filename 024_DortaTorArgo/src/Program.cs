@@ -30,6 +30,9 @@ namespace DortaTor.Argo
 
                 // The splash runs its own message loop on a separate thread so it stays responsive
                 // while Argo boots.
+                // The splash is created before its thread starts, so Argo can close it even when
+                // it boots before the splash thread runs.
+                Splash = new SplashScreen();
                 Thread SplashThread = new Thread(new ThreadStart(DoSplash));
                 SplashThread.Start();
 
@@ -50,7 +53,6 @@ namespace DortaTor.Argo
 
         static void DoSplash()
         {
-            Splash = new SplashScreen();
             Application.Run(Splash);
         }
     }

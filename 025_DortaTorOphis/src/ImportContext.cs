@@ -8,6 +8,8 @@ namespace DortaTor.Ophis
     [Flags]
     public enum ImportContext
     {
+        None = 0,
+
         /// <summary>
         /// python class
         /// </summary>

@@ -1,7 +1,9 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Collections.Concurrent;
 using System.Diagnostics.CodeAnalysis;
 using System.Reflection;
-using System.Runtime.Loader;
 using System.Runtime.Versioning;
 using DortaTor.CodeGeneration.Types.ReflectionTypes.MethodEnumerators;
 using DortaTor.Ophis.ParentClassEnumerators;
@@ -99,7 +101,7 @@ public static class TypeExtensions
 	{
 		return self.IsGenericParameter
 			? !self.DeclaringType.ContainsGenericParameters || !self.DeclaringType.GetGenericArguments().Contains(self)
-			: self.IsGenericTypeParameter && (!self.DeclaringMethod.ContainsGenericParameters 
+			: (self.IsGenericParameter && self.DeclaringMethod == null) && (!self.DeclaringMethod.ContainsGenericParameters 
 												|| !self.DeclaringMethod.GetGenericArguments().Contains(self));
 	}
 

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 namespace DortaTor.Ophis.EvalClient;
 
 /// <summary>

@@ -1,4 +1,7 @@
+using System;
+using System.Linq;
 using DortaTor.Peitho;
+using OriginalName = DortaTor.Peitho.OriginalNameAttribute;
 using System.Reflection;
 
 

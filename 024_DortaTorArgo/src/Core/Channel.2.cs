@@ -2,18 +2,8 @@ namespace DortaTor.Argo.Core;
 
 using System;
 
-public class Channel : IEquatable<Channel>
+public partial class Channel : IEquatable<Channel>
 {
-    public Channel(Ports port, byte index)
-    {
-        this.Port = port;
-        this.Index = index;
-    }
-
-    public Ports Port { get; }
-
-    public byte Index { get; }
-
     public bool Equals(Channel? other) => (this.Port == other?.Port) && (this.Index == other.Index);
 
     public override bool Equals(object? other) => (other is Channel channel) && this.Equals(channel);

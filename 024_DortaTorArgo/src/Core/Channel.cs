@@ -9,7 +9,7 @@ namespace DortaTor.Argo.Core
     /// A channel index selects from a group of ports ... (Rx0, Tx0, ORx0) ... (Rx1, Tx1).
     /// When regarding an individual port, there is no ensemble by which a channel index separates one.
     /// </summary>
-    public class Channel
+    public partial class Channel
     {
         public Ports Port { get; }
         public byte Index { get; }
@@ -22,11 +22,5 @@ namespace DortaTor.Argo.Core
             Port = port;
             Index = index;
         }
-
-        /// <summary>
-        /// Answer a string so that the port name and index may be used to reference a Channel instance in which these properties are set.
-        /// </summary>
-        /// <returns>A concatenation of the human-readable port name and index with the same number base (10).</returns>
-        public override string ToString() => Port.ToString() + ":" + Index.ToString();
     }
 }

@@ -1,5 +1,3 @@
-using DortaTor.Argo.Models.Epistole;
-using DortaTor.VectorGeneration;
 using Raldaren.Thisavros.Forms;
 using Raldaren.Thisavros.Transactions;
 using System;

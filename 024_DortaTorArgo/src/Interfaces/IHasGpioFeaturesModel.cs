@@ -8,13 +8,13 @@ namespace DortaTor.Argo.Interfaces
     public interface IHasGpioFeaturesModel<K> : IModel where K : struct, System.IConvertible
     {
         string[] GpioFeatures { get; }
-        K UNASSIGNED { get; }
         /// <summary>
         /// Holds one entry per name in GpioFeatures after the model is constructed or cleared.
         /// </summary>
         IReadOnlyDictionary<string, K> GpioAssignments { get; }
 
         void AssignGpio(string feature, K crumbSelection);
-        void ClearGpioAssignments();
+        bool Enabled { get; set; }
+        bool IsAssigned(string featureName);
     }
 }

@@ -1,24 +1,36 @@
+#if ARGO_GRAPHS
 using DortaTor.Analysis.Fft;
+#endif
 using DortaTor.Argo.Core;
 using DortaTor.Argo.Models;
 using DortaTor.Argo.UserControls;
+#if ARGO_GRAPHS
 using DortaTor.Argo.UserControls.Graphing;
+#endif
 using DortaTor.Argo.Utilities;
+#if ARGO_GRAPHS
 using DortaTor.Argo.VectorGeneration;
+#endif
 using DortaTor.Argo.ViewModels;
+#if ARGO_GRAPHS
 using DortaTor.Argo.ViewModels.Epistole;
+#endif
+#if ARGO_CODEGEN
 using DortaTor.Rosetta.C;
 using DortaTor.Rosetta.Core;
 using DortaTor.Rosetta.Core.Schema;
 using DortaTor.Rosetta.Grafoi;
 using DortaTor.Rosetta.Morpheus;
 using DortaTor.Rosetta.Ophis;
+#endif
 using Microsoft.WindowsAPICodePack.Dialogs;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
+#if ARGO_CODEGEN
 using ParseData = System.Action<DortaTor.Rosetta.Core.Grafeas>;
+#endif
 
 namespace DortaTor.Argo.Interfaces
 {
@@ -44,6 +56,7 @@ namespace DortaTor.Argo.Interfaces
         void ProgramDevice();
         void ResetDevice();
 
+#if ARGO_GRAPHS
         /// <summary>
         /// The FFT result is paired with the receive port it was computed from.
         /// </summary>
@@ -51,6 +64,7 @@ namespace DortaTor.Argo.Interfaces
 
         void BeginReceiving(RxTemplate rxTemplate);
         void BeginTransmitting(TxTemplate txTemplate);
+#endif
         void CaptureData(Ports port);
         void TransmitData();
         void StopTransmitting();
@@ -65,8 +79,10 @@ namespace DortaTor.Argo.Interfaces
         void RegisterMainMenuStrip(MainMenuStrip mainMenuStrip);
         void RegisterMainTabs(MainTabs mainTabs);
         void RegisterLeftTabs(ConfigurationTabControl leftTabs);
+#if ARGO_GRAPHS
         void RegisterReceivePane(RxTemplate receivePane);
         void RegisterTransmitPane(TxTemplate transmitPane);
+#endif
         /// <summary>
         /// Interval in milliseconds between progress steps while the device is being programmed.
         /// </summary>
@@ -101,6 +117,7 @@ namespace DortaTor.Argo.Interfaces
         string GUI_RESOURCES { get; }
     }
 
+#if ARGO_CODEGEN
     public interface IPeriplousSupportsCodeGeneration : IPeriplous
     {
         CSharpGrafeas CSharpGrafeas(string suffix);
@@ -120,12 +137,16 @@ namespace DortaTor.Argo.Interfaces
         void SaveSessionFiles(string directory);
     }
 
+#endif
+
     // methods called by Argo to access all the Greek objects in Periplous
     public interface IEpistole : IModel
     {
         bool IsStateValidToTransmit { get; }
         UserControl ShortFormEditor { get; }
+#if ARGO_GRAPHS
         EpistoleViewModel ViewModel { get; }
+#endif
         IReadOnlyCollection<int> InterleavedData { get; }
     }
 
@@ -143,7 +164,9 @@ namespace DortaTor.Argo.Interfaces
 
         IReadOnlyCollection<int> InterleavedData { get; set; }
 
+#if ARGO_GRAPHS
         void ContributeSupplementalPlot(Graph timeGraph, double step);
+#endif
         UdpModel UDP { get; }
     }
 

@@ -1,8 +1,5 @@
 using DortaTor.Argo.Interfaces;
 using DortaTor.Argo.Models;
-using DortaTor.Argo.Models.Epistole;
-using DortaTor.Argo.Shared;
-using DortaTor.Argo.UserControls.Boily;
 using Raldaren.Thisavros.Forms;
 using System;
 using System.Windows.Forms;

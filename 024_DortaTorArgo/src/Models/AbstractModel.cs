@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Reflection;
 using DortaTor.Argo.Core;
 using DortaTor.Argo.Interfaces;
-using DortaTor.Rosetta;
-using DortaTor.Rosetta.IO;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using System.Runtime.CompilerServices;

@@ -1,16 +1,13 @@
-using TaxidiUtilities.Validation;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using DortaTor.Argo.Interfaces;
 using System.Reflection;
-using TaxidiUtilities.Logging;
 using DortaTor.Argo.ViewModels;
-using NationalInstruments.Restricted;
 using DortaTor.EvalClient;
-using NationalInstruments.Analysis.Conversion;
-using Newtonsoft.Json.Linq;
+#if ARGO_GRAPHS
 using DortaTor.Argo.UserControls.Graphing;
+#endif
 
 namespace DortaTor.Argo.Models
 {
@@ -322,9 +319,11 @@ namespace DortaTor.Argo.Models
         return Port.ToString() + ChannelIndex.ToString();
     }
 
+#if ARGO_GRAPHS
     public virtual void ContributeSupplementalPlot(Graph timeGraph, double step)
     {
     }
+#endif
 
     /// <summary>
     /// Ordered by sample rate only.

@@ -1,6 +1,4 @@
 using DortaTor.Argo.Interfaces;
-using DortaTor.Rosetta;
-using DortaTor.Rosetta.IO;
 
 namespace DortaTor.Argo.Models
 {

@@ -10,8 +10,6 @@ using DortaTor.Argo.Properties;
 using DortaTor.Argo.Utilities;
 using DortaTor.Argo.UserControls;
 using DortaTor.EvalClient;
-using DortaTor.EvalClient.Firmware;
-using DortaTor.EvalClient.Installers;
 using DortaTor.EvalClient.ServerInterface;
 using DortaTor.Peitho;
 using Raldaren.Thisavros.Forms;
@@ -184,6 +182,7 @@ namespace DortaTor.Argo.Models
         }
 
         /// <summary>Allows/disallows connection attempt</summary>
+        [TaxidiIgnore]
         public bool AllowConnectAttempt
         {
             get { return ConnectionStatus.Disconnected == ConnectionStatus && _allowConnectAttempt; }

@@ -18,6 +18,14 @@ namespace DortaTor.Argo.Models
         public abstract K UNASSIGNED { get; }
 
         /// <summary>
+        /// The pins of these features are always usable once assigned.
+        /// </summary>
+        [TaxidiIgnore]
+        public bool Enabled { get; set; } = true;
+
+        public bool IsAssigned(string feature) => !UNASSIGNED.Equals(GpioAssignments[feature]);
+
+        /// <summary>
         /// Calls the abstract GpioFeatures and UNASSIGNED during construction, so overrides must
         /// not depend on derived-class fields set in its constructor.
         /// </summary>

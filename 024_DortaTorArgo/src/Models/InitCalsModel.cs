@@ -1,6 +1,5 @@
 using DortaTor.Argo.Interfaces;
 using System.Windows.Forms;
-using static Raldaren.Thisavros.Diagnostics;
 
 namespace DortaTor.Argo.Models
 {

@@ -20,7 +20,7 @@ namespace DortaTor.Argo.Models
     [Flags]
     public enum RadioStatus
     {
-        None = 0,
+        RadioIdle = 0,
         Transmitting = 1 << 0,
         Receiving = 1 << 1,
         Observing = 1 << 2

@@ -20,6 +20,9 @@ namespace DortaTor.Argo.UserControls
             InitializeComponent();
             TransactionUtilities.Logger = this;
             _queue = new Queue<String>();
+            _timer = new Timer { Interval = 100 };
+            _timer.Tick += clearQueue;
+            _timer.Start();
         }
 
         private Utilities.Log _log { get; set; }
@@ -71,6 +74,10 @@ namespace DortaTor.Argo.UserControls
 
         public void WriteLine(string newLine)
         {
+            lock (_queue)
+                {
+                _queue.Enqueue(newLine);
+                }
         }
 
         private void scriptingInputPane_KeyDown(object sender, KeyEventArgs e)

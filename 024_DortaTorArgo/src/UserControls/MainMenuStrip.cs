@@ -4,16 +4,24 @@ using Raldaren.Thisavros.Forms;
 using DortaTor.Argo.Interfaces;
 using DortaTor.Argo.IronPython;
 using DortaTor.Argo.Models;
+#if ARGO_CODEGEN
 using DortaTor.Argo.UserControls.DriverDebugger;
+#endif
 using DortaTor.Argo.UserControls.UDP;
+#if ARGO_CODEGEN
 using DortaTor.Rosetta.Core;
+#endif
 using Microsoft.WindowsAPICodePack.Dialogs;
 using System.Windows.Forms;
+#if ARGO_CODEGEN
 using DortaTor.Rosetta.C;
 using DortaTor.Rosetta.Grafoi;
+#endif
 using Raldaren.Thisavros.Transactions;
+#if ARGO_CODEGEN
 using DortaTor.Rosetta.Morpheus;
 using DortaTor.Rosetta.Ophis;
+#endif
 using Array = System.Array;
 
 namespace DortaTor.Argo.UserControls
@@ -69,6 +77,7 @@ namespace DortaTor.Argo.UserControls
             plugin.ModularViewManager.ContributeModularView<DeprecatedIronPython>(null);
             pythonToolStripMenuItem.Enabled = true;
 
+#if ARGO_CODEGEN
             if (this._plugin is IPeriplousSupportsCodeGeneration generation)
             {
                 plugin.ModularViewManager.ContributeModularView((DriverDebuggerForm f) =>
@@ -154,6 +163,9 @@ namespace DortaTor.Argo.UserControls
             {
                 this.sampleToolStripMenuItem.Visible = false;
             }
+#else
+            this.sampleToolStripMenuItem.Visible = false;
+#endif
 
             LoadSession = new DoTransaction(
                 new SetterDelegate(filename =>
@@ -349,7 +361,9 @@ namespace DortaTor.Argo.UserControls
 
         private void advancedToolStripMenuItem_Click(object sender, EventArgs e)
         {
+#if ARGO_CODEGEN
             _plugin.ModularViewManager.CreateOrFocus<AdvancedSampleCodeForm>();
+#endif
         }
 
         private void saveSessionToolStripMenuItem_Click(object sender, EventArgs e)

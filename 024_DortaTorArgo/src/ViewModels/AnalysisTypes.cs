@@ -1,4 +1,3 @@
-using NationalInstruments.UI.WindowsForms;
 using System.Windows.Forms;
 
 namespace DortaTor.Argo.ViewModels

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Net.Sockets;
 
-using PinInfo = DortaTor.EvalClient.ServerInterface.DeviceInterface.Cm.ApiCommandCmGeneralControlGPIOInformationOutputInfoType;
 
 namespace DortaTor.Argo.ViewModels
 {

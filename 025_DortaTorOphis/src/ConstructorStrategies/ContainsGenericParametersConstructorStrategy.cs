@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using DortaTor.Ophis.Annotators;
-using DortaTor.Ophis.ConstructorAnnotators;
 using DortaTor.Ophis.Resources;
 
 namespace DortaTor.Ophis.ConstructorStrategies

@@ -1,5 +1,4 @@
 using DortaTor.CodeGeneration.Strings;
-using DortaTor.Ophis.ConstructorStrategies.ParentClassStrategy.ConstructorStrategy;
 using DortaTor.Ophis.Resources;
 
 namespace DortaTor.Ophis.ConstructorStrategies

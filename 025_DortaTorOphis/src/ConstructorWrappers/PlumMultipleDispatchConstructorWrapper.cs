@@ -1,3 +1,4 @@
+using DortaTor.Ophis.DefaultValueProviders;
 using System;
 using DortaTor.CodeGeneration.Strings;
 using DortaTor.Ophis.ConstructorAnnotator;

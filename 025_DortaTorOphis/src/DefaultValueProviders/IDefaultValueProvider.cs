@@ -14,12 +14,22 @@ namespace DortaTor.Ophis.DefaultValueProviders
         /// <returns></returns>
         string GetDefaultValue(Type type, bool hasDefault = true, object defaultValue = null);
 
+    }
+
+    public static class DefaultValueProviderExtensions
+    {
         /// <summary>
-        /// Tells you whether a ParameterInfo can have a default value.
+        /// Tells you whether a ParameterInfo can have a default value: the provider gives one for
+        /// its type and declared default.
         /// </summary>
         /// <param name="parameterInfo">ParameterInfo object to check if it can have a default value.</param>
         /// <param name="value">The default value if it has one.</param>
         /// <returns>Whether the passed ParameterInfo can have a default value.</returns>
-        bool CanHaveDefaultValue(ParameterInfo parameterInfo, out string value);
+        public static bool CanHaveDefaultValue(this IDefaultValueProvider provider, ParameterInfo parameterInfo, out string value)
+        {
+            var defaultValue = parameterInfo.DefaultValue == DBNull.Value ? null : parameterInfo.DefaultValue;
+            value = provider.GetDefaultValue(parameterInfo.ParameterType.UnwrapRefType(), parameterInfo.HasDefaultValue, defaultValue);
+            return value != null;
+        }
     }
 }

@@ -1,6 +1,5 @@
 using DortaTor.CodeGeneration.Strings;
 using DortaTor.CodeGeneration.Types;
-using DortaTor.Ophis.Interfaces;
 using DortaTor.Ophis.Resources;
 using System;
 using System.Collections.Generic;

@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
 namespace DortaTor.Ophis.GenericHandlingConventions;
 
 /// <summary>

@@ -1,3 +1,4 @@
+using System;
 namespace DortaTor.Ophis.HeaderComments
 {
     /// <summary>

@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using DortaTor.CodeGeneration.Types;
 
 namespace DortaTor.Ophis.ImportAliasingConventions
@@ -57,7 +60,7 @@ namespace DortaTor.Ophis.ImportAliasingConventions
             }
             else if (type.IsGenericParameter)
             {
-                if (type.IsGenericMethodParameter)
+                if (type.IsGenericParameter && type.DeclaringMethod != null)
                 {
                     return type.OphisGetNameWithoutGenericArity() + "_cs";
                 }

@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using DortaTor.CodeGeneration.Documentation.Types;
 using DortaTor.CodeGeneration.Strings;
 using DortaTor.CodeGeneration.Types;

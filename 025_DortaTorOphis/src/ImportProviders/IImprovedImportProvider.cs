@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
 namespace DortaTor.Ophis.ImportProviders;
 
 /// <summary>

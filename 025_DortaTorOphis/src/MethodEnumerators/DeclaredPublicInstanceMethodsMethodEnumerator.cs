@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
 using DortaTor.CodeGeneration.Types.ReflectionTypes.MethodEnumerators;
 
 namespace DortaTor.Ophis.MethodEnumerators;

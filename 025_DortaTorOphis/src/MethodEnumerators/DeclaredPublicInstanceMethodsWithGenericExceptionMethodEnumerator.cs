@@ -1,3 +1,7 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using DortaTor.CodeGeneration.Types.ReflectionTypes.MethodEnumerators;
 // ReSharper disable SimplifyLinqExpressionUseAll
 

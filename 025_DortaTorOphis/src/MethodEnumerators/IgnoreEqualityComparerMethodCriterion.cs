@@ -1,3 +1,5 @@
+using System;
+using System.Reflection;
 namespace DortaTor.Ophis.MethodEnumerators;
 
 public class IgnoreEqualityComparerMethodCriterion : IMethodCriterion

@@ -1,3 +1,5 @@
+using System;
+using System.Text;
 namespace DortaTor.Ophis.MethodMetaWrappers;
 
 /// <summary>

@@ -1,3 +1,8 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Text;
 using DortaTor.CodeGeneration.Types.WrapperTypes.TypeHintProviders;
 using DortaTor.Ophis.TypeHintProviders.StrategyOverriders;
 

@@ -1,3 +1,5 @@
+using System;
+using System.Text;
 namespace DortaTor.Ophis.MethodMetaWrappers;
 
 public class TypicalMethodMetaWrapper : IMethodMetaWrapper
@@ -17,7 +19,7 @@ public class TypicalMethodMetaWrapper : IMethodMetaWrapper
         foreach (var method in methods)
         {
             _ophis.MethodWrapper.WrapMethod(builder, method, type);
-            _ophis.ReturnValueStrategy.Return(builder, method, numSpacedTabs: 2);
+            _ophis.ReturnValueStrategy.Return(builder, method, indents: 2);
         }
     }
 }

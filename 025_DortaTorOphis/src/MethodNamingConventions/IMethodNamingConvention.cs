@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Reflection;
 namespace DortaTor.Ophis.MethodNamingConventions;
 
 /// <summary>

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Reflection;
 using DortaTor.CodeGeneration.Strings;
 
 namespace DortaTor.Ophis.MethodNamingConventions;

@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using DortaTor.CodeGeneration.Strings;
 
 namespace DortaTor.Ophis.MethodNamingConventions;

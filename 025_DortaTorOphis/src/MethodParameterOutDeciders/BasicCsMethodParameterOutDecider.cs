@@ -1,3 +1,4 @@
+using System.Reflection;
 namespace DortaTor.Ophis.MethodParameterOutDeciders;
 
 public class BasicCsMethodParameterOutDecider : IMethodParameterOutDecider
@@ -16,7 +17,7 @@ public class BasicCsMethodParameterOutDecider : IMethodParameterOutDecider
         if (parameterInfo.IsIn) return false;
         
         // The return value is reported through a ParameterInfo, so it counts as an out value.
-        if((parameterInfo.Member as MethodInfo)?.ReturnParameter == parameterInfo) return true;
+        if(parameterInfo.Member is MethodInfo && parameterInfo.Position == -1) return true;
 
         return false;
     }

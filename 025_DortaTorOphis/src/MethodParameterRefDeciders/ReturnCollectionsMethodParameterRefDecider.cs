@@ -1,3 +1,5 @@
+using System;
+using System.Reflection;
 using DortaTor.Ophis.TypeHintProviders;
 
 namespace DortaTor.Ophis.MethodParameterRefDeciders;

@@ -1,3 +1,6 @@
+using System;
+using System.Reflection;
+using System.Text;
 namespace DortaTor.Ophis.MethodWrappers;
 
 /// <summary>

@@ -1,3 +1,6 @@
+using System;
+using System.Reflection;
+using System.Text;
 using DortaTor.Ophis.MethodAnnotators;
 
 namespace DortaTor.Ophis.MethodWrappers;

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Reflection;
 using System;
 
 namespace DortaTor.Ophis.OphisPackageProviders;

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 namespace DortaTor.Ophis.ParameterTransformers;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using DortaTor.CodeGeneration.Types;
-using DortaTor.Ophis.Clients;
 using System;
 using System.Collections.Generic;
 using System.Reflection;

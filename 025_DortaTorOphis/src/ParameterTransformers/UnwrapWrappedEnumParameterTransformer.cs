@@ -2,7 +2,6 @@ using System;
 using DortaTor.CodeGeneration.Strings;
 using DortaTor.CodeGeneration.Types;
 using DortaTor.CodeGeneration.Types.TypeDiscriminator;
-using DortaTor.Ophis.ParameterTransformers.XmldocSupport;
 using DortaTor.Ophis.Resources;
 
 namespace DortaTor.Ophis.ParameterTransformers

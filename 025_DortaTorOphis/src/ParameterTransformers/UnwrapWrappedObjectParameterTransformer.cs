@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using DortaTor.CodeGeneration.Types;
-using DortaTor.Ophis.ParameterTransformers.XmldocSupport;
 
 namespace DortaTor.Ophis.ParameterTransformers
 {

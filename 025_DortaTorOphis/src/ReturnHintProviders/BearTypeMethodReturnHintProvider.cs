@@ -1,6 +1,5 @@
+using System.Linq;
 using DortaTor.CodeGeneration.Types;
-using DortaTor.Ophis.CamelCase.Interfaces;
-using DortaTor.Ophis.Constraints;
 using System.Reflection;
 
 namespace DortaTor.Ophis.ReturnHintProviders

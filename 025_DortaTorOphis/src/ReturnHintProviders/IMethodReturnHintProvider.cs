@@ -1,3 +1,4 @@
+using System.Reflection;
 namespace DortaTor.Ophis.ReturnHintProviders;
 
 /// <summary>

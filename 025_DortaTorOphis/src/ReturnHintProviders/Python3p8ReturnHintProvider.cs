@@ -1,4 +1,5 @@
-using DortaTor.Ophis.Constraints;
+using System;
+using System.Linq;
 using System.Reflection;
 
 namespace DortaTor.Ophis.ReturnHintProviders

@@ -1,7 +1,8 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using DortaTor.CodeGeneration.Types.WrapperTypes.ReturnValueEnumerators;
 using DortaTor.CodeGeneration.Types;
-using DortaTor.Ophis.CamelCase.Interfaces;
-using DortaTor.Ophis.Constraints;
 using DortaTor.Ophis.ParameterTransformers;
 using DortaTor.Ophis.Shared;
 using System.Reflection;
@@ -56,7 +57,7 @@ namespace DortaTor.Ophis.ReturnValueEnumerators
                 {
                     originalParameter = p,
                 };
-                var invert = _ophis.ParameterTransformInverter.TransformParameter(type, csName, indents: 2, context: context);
+                var invert = _ophis.ParameterTransformInverter.TransformParameter(type, csName, indents: 2, additionalContext: context);
                 if (invert != null && !string.IsNullOrWhiteSpace(invert.InLine))
                 {
                     return true;

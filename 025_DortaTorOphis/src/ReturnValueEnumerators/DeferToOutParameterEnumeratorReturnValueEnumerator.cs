@@ -1,7 +1,8 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using DortaTor.CodeGeneration.Types.WrapperTypes.ReturnValueEnumerators;
 using DortaTor.CodeGeneration.Types;
-using DortaTor.Ophis.CamelCase.Interfaces;
-using DortaTor.Ophis.Constraints;
 using System.Reflection;
 
 namespace DortaTor.Ophis.ReturnValueEnumerators

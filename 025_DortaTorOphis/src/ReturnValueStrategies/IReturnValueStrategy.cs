@@ -1,3 +1,5 @@
+using System.Reflection;
+using System.Text;
 namespace DortaTor.Ophis.ReturnValueStrategies;
 
 /// <summary>

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using DortaTor.Ophis.ParameterTransformers;
 using System.Linq;
 using System.Text;
@@ -42,7 +43,7 @@ namespace DortaTor.Ophis.ReturnValueStrategies
                     originalParameter = parameter
                 };
                 // Each value is read from "<name>_cs" and converted back to a Python value.
-                inversionParameters.Add((parameter, _ophis.ParameterTransformInverter.TransformParameter(type, csName, indents: indents, context: context)));
+                inversionParameters.Add((parameter, _ophis.ParameterTransformInverter.TransformParameter(type, csName, indents: indents, additionalContext: context)));
             }
 
             foreach (var inverseParameter in inversionParameters)

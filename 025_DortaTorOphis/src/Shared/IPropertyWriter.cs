@@ -1,3 +1,7 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Text;
 namespace DortaTor.Ophis.Shared;
 
 /// <summary>

@@ -1,11 +1,8 @@
 using DortaTor.CodeGeneration.Strings.Interfaces;
-using DortaTor.Ophis.CamelCase.Interfaces;
-using DortaTor.Ophis.CamelCase.Strings.Interfaces;
 using DortaTor.Ophis.ParameterTransformers;
 using DortaTor.Ophis.ParameterTransformers.StrategyOverriders;
 using DortaTor.Ophis.ParameterTransformers.WrapParameterTransformers.WrapPropertyParameterTransformers;
 using DortaTor.Ophis.Resources;
-using DortaTor.Ophis.VariableNameSanitizers.Interfaces;
 using DortaTor.CodeGeneration.Types;
 using System.Collections.Generic;
 using System.Linq;
@@ -112,7 +109,7 @@ namespace DortaTor.Ophis.Shared
                     }
 
                     // Unpack any index parameters that need unwrapped
-                    var indexParameter = _ophis.ParameterTransformer.TransformParameter(parameter.ParameterType, parameterName, indents: indents + 1, parent: "self");
+                    var indexParameter = _ophis.ParameterTransformer.TransformParameter(parameter.ParameterType, parameterName, indents: indents + 1, parentName: "self");
                     if (!string.IsNullOrWhiteSpace(indexParameter.Code))
                     {
                         prologueBuilder.AppendLine($"{_ophis.Indenter.Indent(indents + 1)}{indexParameter.Code}");
@@ -188,7 +185,7 @@ namespace DortaTor.Ophis.Shared
                     // infoObject must be a PropertyInfo when propertyClass is Property and a
                     // FieldInfo otherwise, or the cast throws.
                     case PropertyClass.Property:
-                        docstring = _ophis.ClassDocProvider.GetClassPropertyDocstring(contextType, (System.Reflection.PropertyInfo)infoObject, indents: indents + 1).ToLongComment(
+                        docstring = _ophis.ClassDocProvider.GetClassPropertyDocstring(contextType, (System.Reflection.PropertyInfo)infoObject, indentations: indents + 1).ToLongComment(
                             makeEvenComments: false,
                             longCommentDelimiter: "\"\"\"",
                             commentStart: "",
@@ -196,7 +193,7 @@ namespace DortaTor.Ophis.Shared
                         );
                         break;
                     default:
-                        docstring = _ophis.ClassDocProvider.GetClassFieldDocstring(contextType, (System.Reflection.FieldInfo)infoObject, indents: indents + 1).ToLongComment(
+                        docstring = _ophis.ClassDocProvider.GetClassFieldDocstring(contextType, (System.Reflection.FieldInfo)infoObject, indentations: indents + 1).ToLongComment(
                             makeEvenComments: false,
                             longCommentDelimiter: "\"\"\"",
                             commentStart: "",
@@ -268,20 +265,20 @@ namespace DortaTor.Ophis.Shared
                         selfUpdatingPropertyContext.selfUpdatingPropertyParentSetter = parameterSetterName ?? "";
                         using (var strategyOverrideContext = new StrategyOverriderBlueprints.InterfaceOverriderContext<IParameterTransformer>(_metaclassParameterTransformerEnumerableStrategyOverrider))
                         {
-                            parameterInvertal = _ophis.ParameterTransformInverter.TransformParameter(propertyType, csPropertyName + "_cs", indents: indents + 1, parent: inline, context: selfUpdatingPropertyContext);
+                            parameterInvertal = _ophis.ParameterTransformInverter.TransformParameter(propertyType, csPropertyName + "_cs", indents: indents + 1, parentName: inline, additionalContext: selfUpdatingPropertyContext);
                         }
                     }
                     else
                     {
                         using (var strategyOverrideContext = new StrategyOverriderBlueprints.InterfaceOverriderContext<IParameterTransformer>(_parameterTransformerEnumerableStrategyOverrider))
                         {
-                            parameterInvertal = _ophis.ParameterTransformInverter.TransformParameter(propertyType, csPropertyName + "_cs", indents: indents + 1, parent: inline, context: selfUpdatingPropertyContext);
+                            parameterInvertal = _ophis.ParameterTransformInverter.TransformParameter(propertyType, csPropertyName + "_cs", indents: indents + 1, parentName: inline, additionalContext: selfUpdatingPropertyContext);
                         }
                     }
                 }
                 else
                 {
-                    parameterInvertal = _ophis.ParameterTransformInverter.TransformParameter(propertyType, csPropertyName + "_cs", indents: indents + 1, parent: inline, context: selfUpdatingPropertyContext);
+                    parameterInvertal = _ophis.ParameterTransformInverter.TransformParameter(propertyType, csPropertyName + "_cs", indents: indents + 1, parentName: inline, additionalContext: selfUpdatingPropertyContext);
                 }
 
                 if (!string.IsNullOrWhiteSpace(parameterInvertal.Code))
@@ -326,7 +323,7 @@ namespace DortaTor.Ophis.Shared
                         setterPrologueBuilder.AppendLine($"{_ophis.Indenter.Indent(indents + 2)}raise TypeError(f\"{{{value}}} is not type {{{metaclassSelfPrefix}{propertyHintName}}}\")");
                     }
 
-                    var valueInvertal = _ophis.ParameterTransformer.TransformParameter(propertyType, value, indents: indents + 1, parent: "", context: selfUpdatingPropertyContext);
+                    var valueInvertal = _ophis.ParameterTransformer.TransformParameter(propertyType, value, indents: indents + 1, parentName: "", additionalContext: selfUpdatingPropertyContext);
 
                     if (!string.IsNullOrEmpty(valueInvertal.Code))
                     {

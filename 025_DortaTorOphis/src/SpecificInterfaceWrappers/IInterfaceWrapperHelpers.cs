@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 namespace DortaTor.Ophis.SpecificInterfaceWrappers;
 
 /// <summary>

@@ -2,8 +2,6 @@ using DortaTor.Ophis.TypeEnumerators;
 using DortaTor.CodeGeneration.Types.WrapperTypes.TypeCheckers;
 using System.Text;
 using System.Linq;
-using Ophis.CodeGeneration.CodeBlockGenerators.DecoratorGenerators;
-using Ophis.Reflection;
 
 namespace DortaTor.Ophis.TypeCheckers
 {

@@ -1,7 +1,5 @@
 using DortaTor.CodeGeneration.Types;
 using DortaTor.CodeGeneration.Types.WrapperTypes.TypeCheckers;
-using Ophis.CodeGeneration.CodeBlockGenerators.DecoratorGenerators;
-using Ophis.Reflection;
 using System.Linq;
 using System.Text;
 

@@ -1,4 +1,3 @@
-using Ophis.Reflection;
 using DortaTor.Ophis.TypeEnumerators;
 using DortaTor.CodeGeneration.Types.WrapperTypes.TypeDiscriminators;
 using System.Collections.Generic;

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using DortaTor.CodeGeneration.Types.WrapperTypes.TypeHintProviders;
 
 namespace DortaTor.Ophis.TypeHintProviders;

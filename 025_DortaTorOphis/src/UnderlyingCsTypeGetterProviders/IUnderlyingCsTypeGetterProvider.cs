@@ -1,3 +1,4 @@
+using System.Text;
 using System;
 
 namespace DortaTor.Ophis.UnderlyingCsTypeGetterProviders;

@@ -1,3 +1,4 @@
+using System;
 using DortaTor.CodeGeneration.Types.WrapperTypes.UnderlyingCsTypeGetterProviders;
 using System.Text;
 

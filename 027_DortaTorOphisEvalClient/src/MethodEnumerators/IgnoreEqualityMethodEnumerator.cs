@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using DortaTor.Ophis.MethodEnumerators;
 using System.Reflection;
 

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Reflection;
 using DortaTor.CodeGeneration.Strings;
 using DortaTor.Ophis.MethodParameterOutDeciders;

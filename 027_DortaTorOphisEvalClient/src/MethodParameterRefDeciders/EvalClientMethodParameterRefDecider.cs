@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using DortaTor.Ophis.MethodParameterRefDeciders;
 using System.Reflection;
 using DortaTor.CodeGeneration.Strings;

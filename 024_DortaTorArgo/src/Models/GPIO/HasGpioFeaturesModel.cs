@@ -20,15 +20,4 @@ namespace DortaTor.Argo.Models.GPIO
         bool RequestContiguousPins(K[] pins);
     }
 
-    public interface IHasGpioFeaturesModel<K> : Interfaces.IModel where K : struct, IConvertible
-    {
-        /// <summary>
-        /// Maps feature names to the pins they are assigned; read-only, so changes go through
-        /// AssignGpio.
-        /// </summary>
-        IReadOnlyDictionary<string, K> GpioAssignments { get; }
-        void AssignGpio(string feature, K crumbSelection);
-        bool Enabled { get; set; }
-        bool IsAssigned(string featureName);
-    }
 }

@@ -1,4 +1,3 @@
-using DortaTor.Argo.Common;
 using DortaTor.Argo.Interfaces;
 using DortaTor.Argo.Models.Flags;
 using System;

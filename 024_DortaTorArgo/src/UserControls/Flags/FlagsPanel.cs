@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace DortaTor.Argo.UserControls.Flags
 {
-    public class FlagsPanel:Argo.UserControls.ArgoCollapsiblePanel
+    public class FlagsPanel:ArgoCollapsiblePanel
     {
         protected FlowLayoutPanel layout;
 

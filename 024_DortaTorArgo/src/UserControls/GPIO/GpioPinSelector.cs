@@ -1,6 +1,5 @@
 using Raldaren.Thisavros.Forms;
 using Raldaren.Thisavros.Transactions;
-using DortaTor.Argo.Common;
 using DortaTor.Argo.Interfaces;
 using DortaTor.Argo.Models.GPIO;
 using System;

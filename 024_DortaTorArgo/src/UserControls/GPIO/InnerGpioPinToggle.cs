@@ -1,6 +1,5 @@
 using Raldaren.Thisavros.Forms;
 using Raldaren.Thisavros.Transactions;
-using DortaTor.Argo.Common;
 using DortaTor.Argo.Interfaces;
 using DortaTor.Argo.Models;
 using DortaTor.Argo.Models.GPIO;
@@ -43,7 +42,7 @@ namespace DortaTor.Argo.UserControls.GPIO
             viewModel.AddSubscriber(this);
             // Also subscribing to the feature model lets the toggle follow its Enabled flag, not
             // just the level.
-            viewModel.HasGpioFeatures.AddSubscriber(this);
+            viewModel.HasGpioFeatures.AddSubscriber<IHasGpioFeaturesModel<K>>(this);
 
             panel1.SetModel(reservationsModel, viewModel);
         }

@@ -5,7 +5,6 @@ using DortaTor.Argo.Models;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using static Raldaren.Thisavros.Conditions;
 
 namespace DortaTor.Argo.UserControls.InitCals
 {

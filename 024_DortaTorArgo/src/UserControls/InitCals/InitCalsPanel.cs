@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DortaTor.Argo.Models;
-using static Raldaren.Thisavros.Conditions;
-using static Raldaren.Thisavros.Diagnostics;
 
 namespace DortaTor.Argo.UserControls.InitCals
 {

@@ -34,14 +34,14 @@ namespace DortaTor.Ophis.ClassWrappers.ClassFunctionWriters
         public IEnumerable<IClassFunction> GetClassFunctionsByName(string functionName)
         {
             // An unknown name yields a fresh empty list, never null.
-            return _classFunctionsByName.GetValueOrDefault(functionName, new List<IClassFunction>()) ;
+            return (_classFunctionsByName.TryGetValue(functionName, out var byName) ? byName : new List<IClassFunction>()) ;
         }
 
         public void RegisterClassFunction(IClassFunction classFunction)
         {
             var functionName = classFunction.GetFunctionName();
             
-            var currentByName = _classFunctionsByName.GetValueOrDefault(functionName, new List<IClassFunction>()) ;
+            var currentByName = (_classFunctionsByName.TryGetValue(functionName, out var byName) ? byName : new List<IClassFunction>()) ;
             // Append returns a new sequence and leaves the old one untouched, so the result must
             // be stored back.
             currentByName = currentByName.Append(classFunction);
@@ -54,7 +54,7 @@ namespace DortaTor.Ophis.ClassWrappers.ClassFunctionWriters
             
             // Null means the name was never registered. ToList gives a mutable copy for Remove,
             // which drops only the first Equals match.
-            var currentByName = _classFunctionsByName.GetValueOrDefault(functionName, null)?.ToList();
+            var currentByName = (_classFunctionsByName.TryGetValue(functionName, out var byName) ? byName : null)?.ToList();
 
             if (currentByName == null)
             {
@@ -70,7 +70,7 @@ namespace DortaTor.Ophis.ClassWrappers.ClassFunctionWriters
         public IEnumerable<IClassFunction> RemoveClassFunctionsByName(string functionName)
         {
             // An unknown name returns an empty list and leaves the dictionary unchanged.
-            var currentByName = _classFunctionsByName.GetValueOrDefault(functionName, new List<IClassFunction>()) ;
+            var currentByName = (_classFunctionsByName.TryGetValue(functionName, out var byName) ? byName : new List<IClassFunction>()) ;
             _classFunctionsByName.Remove(functionName);
             return currentByName;
         }

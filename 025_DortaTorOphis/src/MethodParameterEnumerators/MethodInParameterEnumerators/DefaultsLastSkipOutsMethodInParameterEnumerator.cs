@@ -1,3 +1,6 @@
+using DortaTor.Ophis.DefaultValueProviders;
+using System.Collections.Generic;
+using System.Reflection;
 using DortaTor.CodeGeneration.Types.ReflectionTypes.MethodParameterEnumerators;
 
 namespace DortaTor.Ophis.MethodParameterEnumerators.MethodInParameterEnumerators;

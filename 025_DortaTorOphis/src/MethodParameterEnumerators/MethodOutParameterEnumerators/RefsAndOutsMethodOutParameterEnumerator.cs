@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using DortaTor.CodeGeneration.Types.ReflectionTypes.MethodParameterEnumerators;
 using DortaTor.Ophis.MethodParameterOutDeciders;
 

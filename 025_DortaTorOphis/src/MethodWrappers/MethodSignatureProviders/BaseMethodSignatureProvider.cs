@@ -1,3 +1,8 @@
+using System.Text.RegularExpressions;
+using DortaTor.Ophis.DefaultValueProviders;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 namespace DortaTor.Ophis.MethodWrappers.MethodSignatureProviders;
 
 /// <summary>
@@ -103,6 +108,14 @@ public class BaseMethodSignatureProvider : IMethodSignatureProvider
             
             yield return (parameter, hint);
         }
+    }
+
+    public string GetSignatureReturnTypeHint(
+        MethodInfo method,
+        IEnumerable<ParameterInfo>? justTheseInParameters = null,
+        IEnumerable<ParameterInfo>? justTheseOutParameters = null)
+    {
+        return _ophis.MethodReturnHintProvider.GetReturnHint(method);
     }
 
     public IEnumerable<(ParameterInfo, string?)> GetSignatureParamTypeHints(

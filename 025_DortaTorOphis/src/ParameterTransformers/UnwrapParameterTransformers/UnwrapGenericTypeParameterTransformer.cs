@@ -1,6 +1,5 @@
 using System;
 using DortaTor.CodeGeneration.Strings;
-using DortaTor.Ophis.GenericTypeHandlingConventions;
 
 namespace DortaTor.Ophis.ParameterTransformers.UnwrapParameterTransformers
 {

@@ -1,10 +1,7 @@
 using DortaTor.CodeGeneration.Strings;
 using DortaTor.CodeGeneration.Types;
-using DortaTor.Ophis.ParameterTransformers.XmldocSupport;
 using DortaTor.Ophis.ParameterTransformers.UnwrapParameterTransformers;
-using DortaTor.Ophis.ParameterTransformers.UnwrapParameterTransformers.ArrayParameter;
-using DortaTor.Ophis.ParameterTransformers.UnwrapParameterTransformers.TupleParameter;
-using DortaTor.Ophis.PythonTypes;
+using static DortaTor.Ophis.PythonTypes;
 
 namespace DortaTor.Ophis.ParameterTransformers.WrapParameterTransformers
 {

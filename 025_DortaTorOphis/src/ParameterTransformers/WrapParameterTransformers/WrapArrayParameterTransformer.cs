@@ -4,9 +4,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using DortaTor.CodeGeneration.Strings;
 using DortaTor.CodeGeneration.Types;
-using DortaTor.Ophis.ParameterTransformers.UnwrapParameterTransformers.ArrayParameter;
-using DortaTor.Ophis.ParameterTransformers.XmldocSupport;
-using DortaTor.Ophis.PythonTypes;
+using static DortaTor.Ophis.PythonTypes;
 
 namespace DortaTor.Ophis.ParameterTransformers.WrapParameterTransformers
 {

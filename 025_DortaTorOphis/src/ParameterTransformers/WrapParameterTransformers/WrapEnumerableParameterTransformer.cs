@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DortaTor.CodeGeneration.Strings;
 using DortaTor.CodeGeneration.Types;
-using DortaTor.Ophis.ParameterTransformers.XmldocSupport;
 using Array = System.Array;
 using Dictionary = System.Collections.Generic.Dictionary<int, int>;
 using Enumerable = System.Linq.Enumerable;

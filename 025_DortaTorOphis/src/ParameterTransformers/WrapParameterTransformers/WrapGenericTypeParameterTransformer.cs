@@ -1,8 +1,7 @@
 using System;
 using DortaTor.CodeGeneration.Types;
 using System.Text.RegularExpressions;
-using DortaTor.Ophis.ParameterTransformers.XmldocSupport;
-using DortaTor.Ophis.PythonTypes;
+using static DortaTor.Ophis.PythonTypes;
 
 namespace DortaTor.Ophis.ParameterTransformers.WrapParameterTransformers
 {
@@ -32,7 +31,7 @@ namespace DortaTor.Ophis.ParameterTransformers.WrapParameterTransformers
             if (parameterType.IsGenericParameter)
             {
                 var outparam = Regex.Replace(parameterName, "_cs$", string.Empty) + "_out";
-                if (parameterType.IsGenericMethodParameter)
+                if (parameterType.IsGenericParameter && parameterType.DeclaringMethod != null)
                 {
                     // A generic method parameter calls a named wrapper function with a leading 0
                     // argument.

@@ -1,7 +1,6 @@
 using System;
-using DortaTor.Ophis.ParameterTransformers.XmldocSupport;
 using DortaTor.CodeGeneration.Types;
-using DortaTor.Ophis.PythonTypes;
+using static DortaTor.Ophis.PythonTypes;
 
 namespace DortaTor.Ophis.ParameterTransformers.WrapParameterTransformers
 {

@@ -5,7 +5,6 @@ using System.Text;
 using System.Text.RegularExpressions;
 using DortaTor.CodeGeneration.Strings;
 using DortaTor.CodeGeneration.Types;
-using DortaTor.Ophis.ParameterTransformers.XmldocSupport;
 using Array = System.Array;
 using Dictionary = System.Collections.Generic.Dictionary<int, int>;
 using Enumerable = System.Linq.Enumerable;

@@ -1,5 +1,4 @@
 using System;
-using DortaTor.Ophis.ParameterTransformers.XmldocSupport;
 
 namespace DortaTor.Ophis.ParameterTransformers.WrapParameterTransformers
 {

@@ -2,8 +2,7 @@ using System;
 using System.Linq;
 using System.Text.RegularExpressions;
 using DortaTor.CodeGeneration.Types;
-using DortaTor.Ophis.ParameterTransformers.XmldocSupport;
-using DortaTor.Ophis.PythonTypes;
+using static DortaTor.Ophis.PythonTypes;
 using DortaTor.Ophis.Resources;
 using Boolean = System.Boolean;
 

@@ -2,8 +2,7 @@ using System;
 using System.Text;
 using DortaTor.CodeGeneration.Types;
 using DortaTor.CodeGeneration.Types.TypeDiscriminator;
-using DortaTor.Ophis.ParameterTransformers.XmldocSupport;
-using DortaTor.Ophis.PythonTypes;
+using static DortaTor.Ophis.PythonTypes;
 using DortaTor.Ophis.Resources;
 
 namespace DortaTor.Ophis.ParameterTransformers.WrapParameterTransformers

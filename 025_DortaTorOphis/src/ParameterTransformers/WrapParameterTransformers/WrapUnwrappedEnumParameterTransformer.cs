@@ -2,8 +2,7 @@ using System;
 using DortaTor.CodeGeneration.Types;
 using System.Text.RegularExpressions;
 using DortaTor.CodeGeneration.Types.TypeDiscriminator;
-using DortaTor.Ophis.ParameterTransformers.XmldocSupport;
-using DortaTor.Ophis.PythonTypes;
+using static DortaTor.Ophis.PythonTypes;
 
 namespace DortaTor.Ophis.ParameterTransformers.WrapParameterTransformers
 {

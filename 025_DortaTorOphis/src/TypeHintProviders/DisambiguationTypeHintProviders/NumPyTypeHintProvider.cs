@@ -1,8 +1,5 @@
 using DortaTor.CodeGeneration.Types.WrapperTypes.TypeDiscriminators;
 using DortaTor.CodeGeneration.Types.WrapperTypes.TypeHintProviders;
-using DortaTor.Ophis.TypeHashers;
-using DortaTor.Ophis.TypeTransforms;
-using Ophis.Reflection;
 using System;
 using System.Numerics;
 

@@ -2,11 +2,7 @@ using DortaTor.CodeGeneration.Types.WrapperTypes.GenericHandlingConventions;
 using DortaTor.CodeGeneration.Types.WrapperTypes.TypeCheckers;
 using DortaTor.CodeGeneration.Types.WrapperTypes.TypeDiscriminators;
 using DortaTor.CodeGeneration.Types.WrapperTypes.TypeHintProviders;
-using DortaTor.Ophis.TypeHashers;
 using DortaTor.Ophis.TypeHintProviders.ParameterTypeHintProviders;
-using DortaTor.Ophis.TypeTransforms;
-using Ophis.CodeGeneration.CodeBlockGenerators.DecoratorGenerators;
-using Ophis.Reflection;
 using DortaTor.Ophis.Resources;
 using System;
 

@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Reflection;
 using DortaTor.Ophis.EvalClient;
 using DortaTor.Ophis.EvalClient.MethodEnumerators;

@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Reflection;
 using DortaTor.CodeGeneration.Strings;
 using DortaTor.Ophis.EvalClient;
@@ -45,7 +47,7 @@ public class EvalClientThrowErrorParameterTransformer : WrapOtherParameterTransf
             }
 
             // Only the return value is checked; out parameters pass through untouched.
-            if (paramInfo != method.ReturnParameter) {
+            if (paramInfo.Position != -1) {
                 return null;
             }
 

@@ -1,8 +1,7 @@
 using DortaTor.CodeGeneration.Strings;
 using DortaTor.CodeGeneration.Types;
 using DortaTor.Ophis.ParameterTransformers.WrapParameterTransformers;
-using DortaTor.Ophis.ParameterTransformers.XmldocSupport;
-using DortaTor.Ophis.PythonTypes;
+using static DortaTor.Ophis.PythonTypes;
 using DortaTor.Ophis.Resources;
 
 namespace DortaTor.Ophis.ParameterTransformers.WrapParameterTransformers.WrapPropertyParameterTransformers
