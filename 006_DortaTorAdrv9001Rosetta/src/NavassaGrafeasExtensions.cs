@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-#if ROSETTA_CLIENT_SIDE // the Python, MATLAB and C# presets wait for their generators
 using DortaTor.CodeGeneration.Documentation.DoxygenScraper.DocProviderFactories;
 using DortaTor.CodeGeneration.Documentation.Navassa.ScraperDocStringProviders;
 using DortaTor.CodeGeneration.Documentation.Types;
@@ -21,10 +20,8 @@ using DortaTor.Ophis.ParameterNamingConventions;
 using DortaTor.Ophis.PropertyNamingConventions;
 using DortaTor.Ophis.TypeEnumerators;
 using DortaTor.Plophis.TypeEnumerators;
-using DortaTor.Rosetta.ErrorHandling;
 using DortaTor.Rosetta.Morpheus;
 using DortaTor.Rosetta.Ophis;
-#endif
 using DortaTor.Rosetta.BinaryFileDiscriminators;
 using DortaTor.Rosetta.C;
 using DortaTor.Rosetta.Core;
@@ -211,7 +208,6 @@ namespace DortaTor.Adrv9001.Rosetta
     }
 
 
-#if ROSETTA_CLIENT_SIDE
     /// <summary>
     /// C# generator. It connects through the offline direct web RPC client and shares the naming
     /// and discriminator settings of the other generators.
@@ -228,7 +224,6 @@ namespace DortaTor.Adrv9001.Rosetta
     }
 
 
-#endif
     public static class NavassaGrafeasPropertiesBag
     {
         /// <summary>
@@ -248,7 +243,6 @@ namespace DortaTor.Adrv9001.Rosetta
         }
     }
 
-#if ROSETTA_CLIENT_SIDE
     public class NavassaMorpheusGrafeas : MorpheusGrafeas
     {
         private static MorpheusEvalClient GetBaseMorpheusForAdrv9001(System.Reflection.Assembly[] assemblies)
@@ -443,7 +437,6 @@ namespace DortaTor.Adrv9001.Rosetta
         }
     }
 
-#endif
     /// <summary>
     /// Builds variable names from the method parameter name, adding more elements for large byte
     /// arrays, a calibration-mode tag for InitCals_Run, and the suffix.

@@ -2,19 +2,13 @@ using DortaTor.CodeGeneration.Types.WrapperTypes;
 using DortaTor.CodeGeneration.Types.WrapperTypes.TypeHintProviders;
 using DortaTor.EvalClient;
 using DortaTor.Ophis;
-using DortaTor.Ophis.ConstructorParameterMappers;
-using DortaTor.Ophis.Documentation;
 using DortaTor.Ophis.PackageNameGetters;
 using DortaTor.Ophis.ReturnValueEnumerators;
 using DortaTor.Ophis.TypeHintProviders.StrategyOverriders;
 using DortaTor.Rosetta.ArrayShapeDiscriminators;
 using DortaTor.Rosetta.CodeBuilderTypes;
 using DortaTor.Rosetta.Core;
-using DortaTor.Rosetta.Documentation;
 using DortaTor.Rosetta.Grafoi;
-using DortaTor.Rosetta.Heuristics;
-using DortaTor.Rosetta.IOMap;
-using DortaTor.Rosetta.MemoryManagement;
 using DortaTor.Rosetta.Ophis.CodeBuilderTypes;
 using DortaTor.Rosetta.Ophis.CodeProviders;
 using DortaTor.Rosetta.Ophis.PackageNameGetters;
@@ -29,7 +23,6 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using DortaTor.CodeGeneration.Strings;
-using DortaTor.CodeGeneration.Documentation.SlicerFilters;
 
 namespace DortaTor.Rosetta.Ophis
 {

@@ -7,5 +7,9 @@ namespace DortaTor.Rosetta.Ophis
     {
         PyFile,
         JupyterNotebook,
+        /// <summary>
+        /// The script runs where its data files are: they are found beside the script, not in the working directory.
+        /// </summary>
+        KARABO,
     }
 }

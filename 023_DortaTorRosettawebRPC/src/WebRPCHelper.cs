@@ -38,7 +38,6 @@ namespace DortaTor.Rosetta.webRPC
                         "    printf(\"Error message: %s \\n\", device_context->common.error.errormessage); \\\r\n" +
                         "}";
             }
-#if ROSETTA_CSHARP // CSharpGrafeas (the C# generator) is not written yet
             if (self is CSharpGrafeas csGrafeas)
             {
                 // Generated C# projects get these package references at the application root;
@@ -51,7 +50,6 @@ namespace DortaTor.Rosetta.webRPC
                         "    <PackageReference Include=\"Newtonsoft.Json\" Version=\"13.0.3\" />\r\n" +
                         "  </ItemGroup>", CodeSnippetType.ApplicationRoot));
             }
-#endif
         }
     }
 }

@@ -4,6 +4,7 @@ namespace DortaTor.Rosetta.webRPC.CodeProviders
     using DortaTor.Rosetta.CodeProviders;
     using DortaTor.Rosetta.Core;
     using DortaTor.Rosetta.webRPC.ProxyLogging;
+    using DortaTor.Rosetta.Utility;
     using System;
     using System.Collections.Generic;
     using System.Linq;

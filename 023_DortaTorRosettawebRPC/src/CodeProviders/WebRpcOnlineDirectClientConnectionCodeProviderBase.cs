@@ -1,4 +1,8 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Text;
+using DortaTor.EvalClient.ServerInterface;
 using DortaTor.Rosetta.CodeProviders;
 
 namespace DortaTor.Rosetta.webRPC.CodeProviders
@@ -35,6 +39,14 @@ namespace DortaTor.Rosetta.webRPC.CodeProviders
             // generated script starts the server before the client tries to reach it.
             new TcpServerManagementCodeProvider(_serverProperties, _snippetProvider).WriteServerManagementCode(builder);
             base.WriteClientConnectionCode(builder);
+        }
+
+        /// <summary>
+        /// The server management code uses <see cref="ServerManager"/>.
+        /// </summary>
+        protected override IEnumerable<Type> getTypes()
+        {
+            return base.getTypes().Concat(new[] { typeof(ServerManager) });
         }
 
         #endregion

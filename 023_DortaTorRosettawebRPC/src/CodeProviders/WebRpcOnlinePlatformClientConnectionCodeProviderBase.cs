@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Text;
+using DortaTor.EvalClient.ServerInterface;
 using DortaTor.Rosetta.CodeProviders;
 
 namespace DortaTor.Rosetta.webRPC.CodeProviders
@@ -42,6 +45,14 @@ namespace DortaTor.Rosetta.webRPC.CodeProviders
             // would have the generated client connect before any server is running.
             new TcpServerManagementCodeProvider(_serverProperties, _snippetProvider).WriteServerManagementCode(builder);
             base.WriteClientConnectionCode(builder);
+        }
+
+        /// <summary>
+        /// The server management code uses <see cref="ServerManager"/>.
+        /// </summary>
+        protected override IEnumerable<Type> getTypes()
+        {
+            return base.getTypes().Concat(new[] { typeof(ServerManager) });
         }
 
         #endregion

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using DortaTor.CodeGeneration.Documentation.DocStringProviders;
 using DortaTor.Rosetta.CodeBuilderTypes;
 using DortaTor.Rosetta.CodeProviders;
 using DortaTor.Rosetta.Core;
@@ -23,6 +24,17 @@ namespace DortaTor.Rosetta.Grafoi
         public IClientConnectionCodeProvider ConnectionCodeProvider { get; set; }
 
         public DotNetVersion ClientDLLsDotNetVersion { get; set; } = DotNetVersion.DotNetFramework;
+
+        /// <summary>
+        /// Documentation of the client types and methods, from the wrapper generator of the language.
+        /// </summary>
+        public IClassDocStringProvider<string> ClassDocStringProvider { get; set; }
+
+        public IMethodDocStringProvider<string> MethodDocStringProvider { get; set; }
+
+        public IEnumDocStringProvider<string> EnumDocStringProvider { get; set; }
+
+        public IConstructorDocStringProvider<string> ConstructorDocStringProvider { get; set; }
 
         /// <summary>
         /// Where the client DLLs are installed on the machine running the generated code.

@@ -1197,7 +1197,7 @@ namespace DortaTor.Rosetta.Grafoi
                 {
                     WriteDocumentationHeader(builder);
                     WriteIncludes(task, builder, obj);
-                    builder.AddCodeSnippet(new CodeSnippet(VariableDeclaration(name, type, obj, 0) + " = " + ToExplicitValue(type, first => name, obj) + LineSuffix(),
+                    builder.AddCodeSnippet(new CodeSnippet(StandAloneDeclaration(name, type, obj, ToExplicitValue(type, first => name, obj)),
                         CodeSnippetType.FunctionInitialization, 0));
                 }
             }
@@ -1206,6 +1206,14 @@ namespace DortaTor.Rosetta.Grafoi
                 _priorInitializationBuilder = previousBuilder;
             }
             return new CodeModule(name, IncludeFileExtension, builder);
+        }
+
+        /// <summary>
+        /// The statement of a stand-alone module that defines its variable.
+        /// </summary>
+        protected virtual string StandAloneDeclaration(string name, Type type, object obj, string value)
+        {
+            return VariableDeclaration(name, type, obj, 0) + " = " + value + LineSuffix();
         }
 
         /// <summary>
