@@ -33,6 +33,13 @@ namespace Raldaren.VectorGeneration {
             ForceCoherent = forceCoherent;
             return this;
         }
+        /// <summary>
+        /// STRICTLY_COHERENT moves every tone onto a whole number of periods in the buffer, as
+        /// ForceCoherent does.
+        /// </summary>
+        public SignalBuilder SetCoherency(SignalCoherency coherency) {
+            return SetForceCoherent(SignalCoherency.STRICTLY_COHERENT == coherency);
+        }
         private List<AnalogSignalGenerator> _signalGenerators { get; set; }
         public System.Collections.ObjectModel.ReadOnlyCollection<AnalogSignalGenerator> SignalGenerators {
             get {

@@ -147,6 +147,83 @@ namespace Raldaren.VectorGeneration
             return totalSamples;
         }
 
+        /// <summary>
+        /// The same search on decimal frequencies, so fractional tones such as 0.5 Hz keep their
+        /// period: a 1000 Hz rate with tones 250 and 300 gives gcd 50 and 20-sample frames.
+        /// </summary>
+        public static ulong OptimumBufferLength(ulong minimumBufferLength, ulong maximumBufferLength, decimal sampleRateHz, ref bool isCoherent, params decimal[] toneFrequenciesHz)
+        {
+            if ((decimal.Zero == sampleRateHz) || (0 == maximumBufferLength))
+            {
+                return 0;
+            }
+
+            decimal gcd = GCD(sampleRateHz, GCD(toneFrequenciesHz));
+            ulong binsPerLongestCoherentFrame = (ulong)Math.Abs(sampleRateHz / gcd);
+
+            uint numberOfFrames = 1;
+            while (numberOfFrames * binsPerLongestCoherentFrame < minimumBufferLength && numberOfFrames * (binsPerLongestCoherentFrame + 1) < maximumBufferLength)
+            {
+                ++numberOfFrames;
+            }
+
+            ulong totalSamples = numberOfFrames * binsPerLongestCoherentFrame;
+            isCoherent = true;
+
+            if (totalSamples > maximumBufferLength)
+            {
+                isCoherent = false;
+                totalSamples = maximumBufferLength;
+            }
+
+            return totalSamples;
+        }
+
+        /// <summary>
+        /// Empty or null input yields 0; folds from the right as the integer form does.
+        /// </summary>
+        public static decimal GCD(params decimal[] values)
+        {
+            if ((null == values) || (0 == values.Length))
+            {
+                return decimal.Zero;
+            }
+
+            if (1 == values.Length)
+            {
+                return values[0];
+            }
+
+            if (2 == values.Length)
+            {
+                return GCD(values[0], values[1]);
+            }
+
+            return GCD(values[0], GCD(values.Skip(1).ToArray()));
+        }
+
+        /// <summary>
+        /// Euclid's method by remainder on decimals, e.g. gcd(0.5, 1.5) = 0.5.
+        /// </summary>
+        protected static decimal GCD(decimal a, decimal b)
+        {
+            a = Math.Abs(a);
+            b = Math.Abs(b);
+            while (decimal.Zero != a && decimal.Zero != b)
+            {
+                if (a > b)
+                {
+                    a %= b;
+                }
+                else
+                {
+                    b %= a;
+                }
+            }
+
+            return decimal.Zero != a ? a : b;
+        }
+
         public static ulong GCD(params long[] values)
         {
             // Math.Abs throws OverflowException for long.MinValue.

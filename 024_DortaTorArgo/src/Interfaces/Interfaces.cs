@@ -1,24 +1,14 @@
-#if ARGO_GRAPHS
-using DortaTor.Analysis.Fft;
-#endif
+using DortaTor.Shared.FftAnalysis.Interfaces;
 using DortaTor.Argo.Core;
 using DortaTor.Argo.Models;
 using DortaTor.Argo.UserControls;
-#if ARGO_GRAPHS
 using DortaTor.Argo.UserControls.Graphing;
-#endif
 using DortaTor.Argo.Utilities;
-#if ARGO_GRAPHS
-using DortaTor.Argo.VectorGeneration;
-#endif
 using DortaTor.Argo.ViewModels;
-#if ARGO_GRAPHS
 using DortaTor.Argo.ViewModels.Epistole;
-#endif
 #if ARGO_CODEGEN
 using DortaTor.Rosetta.C;
 using DortaTor.Rosetta.Core;
-using DortaTor.Rosetta.Core.Schema;
 using DortaTor.Rosetta.Grafoi;
 using DortaTor.Rosetta.Morpheus;
 using DortaTor.Rosetta.Ophis;
@@ -29,7 +19,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 #if ARGO_CODEGEN
-using ParseData = System.Action<DortaTor.Rosetta.Core.Grafeas>;
 #endif
 
 namespace DortaTor.Argo.Interfaces
@@ -56,7 +45,6 @@ namespace DortaTor.Argo.Interfaces
         void ProgramDevice();
         void ResetDevice();
 
-#if ARGO_GRAPHS
         /// <summary>
         /// The FFT result is paired with the receive port it was computed from.
         /// </summary>
@@ -64,7 +52,6 @@ namespace DortaTor.Argo.Interfaces
 
         void BeginReceiving(RxTemplate rxTemplate);
         void BeginTransmitting(TxTemplate txTemplate);
-#endif
         void CaptureData(Ports port);
         void TransmitData();
         void StopTransmitting();
@@ -79,10 +66,8 @@ namespace DortaTor.Argo.Interfaces
         void RegisterMainMenuStrip(MainMenuStrip mainMenuStrip);
         void RegisterMainTabs(MainTabs mainTabs);
         void RegisterLeftTabs(ConfigurationTabControl leftTabs);
-#if ARGO_GRAPHS
         void RegisterReceivePane(RxTemplate receivePane);
         void RegisterTransmitPane(TxTemplate transmitPane);
-#endif
         /// <summary>
         /// Interval in milliseconds between progress steps while the device is being programmed.
         /// </summary>
@@ -144,9 +129,7 @@ namespace DortaTor.Argo.Interfaces
     {
         bool IsStateValidToTransmit { get; }
         UserControl ShortFormEditor { get; }
-#if ARGO_GRAPHS
         EpistoleViewModel ViewModel { get; }
-#endif
         IReadOnlyCollection<int> InterleavedData { get; }
     }
 
@@ -164,9 +147,7 @@ namespace DortaTor.Argo.Interfaces
 
         IReadOnlyCollection<int> InterleavedData { get; set; }
 
-#if ARGO_GRAPHS
         void ContributeSupplementalPlot(Graph timeGraph, double step);
-#endif
         UdpModel UDP { get; }
     }
 

@@ -5,9 +5,7 @@ using DortaTor.Argo.Interfaces;
 using System.Reflection;
 using DortaTor.Argo.ViewModels;
 using DortaTor.EvalClient;
-#if ARGO_GRAPHS
 using DortaTor.Argo.UserControls.Graphing;
-#endif
 
 namespace DortaTor.Argo.Models
 {
@@ -319,11 +317,9 @@ namespace DortaTor.Argo.Models
         return Port.ToString() + ChannelIndex.ToString();
     }
 
-#if ARGO_GRAPHS
     public virtual void ContributeSupplementalPlot(Graph timeGraph, double step)
     {
     }
-#endif
 
     /// <summary>
     /// Ordered by sample rate only.

@@ -6,9 +6,7 @@ using DortaTor.Argo.Core;
 using DortaTor.Argo.Interfaces;
 using DortaTor.Argo.Models;
 using DortaTor.Argo.Utilities;
-#if ARGO_GRAPHS
 using DortaTor.Argo.UserControls.Graphing;
-#endif
 
 using Raldaren.Thisavros.Forms;
 using Raldaren.Thisavros.Transactions;
@@ -29,11 +27,9 @@ namespace DortaTor.Argo.UserControls
         public MainTabs MainTabs { get; }
         public ConfigurationTabControl ConfigurationTabControl { get; }
         public AtlasConsole AtlasConsole { get; }
-#if ARGO_GRAPHS
         public RxTemplate RxTemplate { get; }
         public RxTemplate ORxTemplate { get; }
         public TxTemplate TxTemplate { get; }
-#endif
 
         // Connection bar
         private TextBox ipAddressBox { get; }
@@ -88,14 +84,12 @@ namespace DortaTor.Argo.UserControls
             body.Panel1.Controls.Add(ConfigurationTabControl);
             body.Panel2.Controls.Add(rightSide);
 
-#if ARGO_GRAPHS
             RxTemplate = new RxTemplate(Ports.Rx) { Dock = DockStyle.Fill };
             ORxTemplate = new RxTemplate(Ports.ORx) { Dock = DockStyle.Fill };
             TxTemplate = new TxTemplate { Dock = DockStyle.Fill };
             MainTabs.ContributeMainTab("Receive", RxTemplate);
             MainTabs.ContributeMainTab("Observe", ORxTemplate);
             MainTabs.ContributeMainTab("Transmit", TxTemplate);
-#endif
 
             // Docked controls are laid out last-added first, so the fill goes in first.
             Controls.Add(body);
@@ -142,11 +136,9 @@ namespace DortaTor.Argo.UserControls
 
             plugin.RegisterLeftTabs(ConfigurationTabControl);
             plugin.RegisterMainTabs(MainTabs);
-#if ARGO_GRAPHS
             RxTemplate.RegisterPlugin(plugin);
             ORxTemplate.RegisterPlugin(plugin);
             TxTemplate.RegisterPlugin(plugin);
-#endif
 
             // The connection bar reads the model through getters and writes it through setters, so
             // the same values can be set from a script ("set IpAddress 127.0.0.1").

@@ -5,28 +5,24 @@ using System.Collections;
 
 using DortaTor.Rosetta;
 using DortaTor.Rosetta.C;
-using DortaTor.Rosetta.Atlas;
 using DortaTor.Rosetta.CodeBuilderTypes;
-using DortaTor.Rosetta.VersionDetection;
 using DortaTor.Rosetta.Ophis;
 using DortaTor.Rosetta.Morpheus;
 using DortaTor.Rosetta.Grafoi;
 using DortaTor.Rosetta.StandAloneDiscriminators;
-using DortaTor.Rosetta.StaticInitializerCodeBuilder;
 
-using CpuControlProtocol = DortaTor.Peitho.CpuControlProtocol;
 
 using DortaTor.Argo.Models;
 using DortaTor.Argo.Interfaces;
 
-using RosettaTypes = DortaTor.Rosetta.Types;
-using Sanitation = DortaTor.Rosetta.Sanitation;
 
 namespace DortaTor.Argo.ViewModels
 {
     public class DriverDebuggerViewModel : AbstractModel<DriverDebuggerViewModel>, IModelSubscriber<DriverDebuggerModel>
     {
         private int index;
+
+        protected override string SettingsPrefix => nameof(DriverDebuggerViewModel);
 
         public CGrafeas cGrafeas { get; private set; }
         public CSharpGrafeas cSharpGrafeas { get; private set; }
@@ -121,7 +117,7 @@ namespace DortaTor.Argo.ViewModels
         {
             index = 0;
 
-            cGrafeas = plugin.LegaCGrafeas("");
+            cGrafeas = plugin.LegaCGrafeas("", false);
             cSharpGrafeas = plugin.CSharpGrafeas("");
             pythonGrafeas = plugin.PythonGrafeas("");
             matlabGrafeas = plugin.MatlabGrafeas("");
@@ -142,7 +138,7 @@ namespace DortaTor.Argo.ViewModels
         public void NotifyPropertyChanged(DriverDebuggerModel model, string propertyName)
         {
             // Reacts only to changes of the model's Log, and only when a last entry exists.
-            if (propertyName == nameof(model.Log))
+            if (propertyName == DriverDebuggerModel.LOG)
             {
                 if (model.Last != null)
                 {

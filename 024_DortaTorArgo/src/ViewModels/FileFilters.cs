@@ -13,6 +13,12 @@ namespace DortaTor.Argo.ViewModels
         TXT = 1 << 1,
         JSON = 1 << 2,
 		BIN = 1 << 3,
-        TSV = 1 << 4
+        TSV = 1 << 4,
+        // The plugin's spellings of the same filters.
+        Csv = CSV,
+        Json = JSON,
+        TextFile = TXT,
+        TxtCsv = TXT | CSV,
+        PaRamp = CSV | TXT
     }
 }

@@ -1,6 +1,6 @@
 using DortaTor.Argo.Interfaces;
 using DortaTor.Argo.UserControls.Epistole;
-using DortaTor.VectorGeneration;
+using Raldaren.VectorGeneration;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -111,9 +111,9 @@ namespace DortaTor.Argo.Models.Epistole
         public void NotifyPropertyChanged(IPortModel model, string propertyName)
         {
             if (
-                propertyName == nameof(PortModel.IsComplex) ||
-                propertyName == nameof(PortModel.SampleRate_Hz) ||
-                propertyName == nameof(PortModel.Precision)
+                propertyName == nameof(IPortModel.IsComplex) ||
+                propertyName == nameof(IPortModel.SampleRate_Hz) ||
+                propertyName == nameof(IPortModel.Precision)
                 )
             {
                 // Only changes to complex mode, sample rate or precision rebuild the waveform.

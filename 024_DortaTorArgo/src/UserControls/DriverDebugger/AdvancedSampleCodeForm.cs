@@ -4,11 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using DortaTor.EvalClient;
-using DortaTor.EvalClient.Aquisition;
-using DortaTor.Argo.Plugins.GenerateCode;
 using Raldaren.ucCollapsiblePanel;
 using DortaTor.Argo.Interfaces;
-using DortaTor.Argo.SequencerUtils;
 
 using DortaTor.Rosetta;
 using DortaTor.Rosetta.Core;

@@ -2,12 +2,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using DortaTor.Argo.Common;
 using DortaTor.Argo.Interfaces;
-using DortaTor.Argo.SequencerUtils;
 using Raldaren.Thisavros.Transactions;
-using Raldaren.Thisavros.Forms.ViewModels;
-using Raldaren.Thisavros.Forms.Views;
 
 namespace DortaTor.Argo.UserControls.DriverDebugger
 {

@@ -1,6 +1,4 @@
 using DortaTor.Argo.Models;
-using DortaTor.Rosetta.Core.Schema;
-using DortaTor.Rosetta.Core.Parsing;
 using DortaTor.Argo.Interfaces;
 using DortaTor.Rosetta.Core;
 using System.Windows.Forms;

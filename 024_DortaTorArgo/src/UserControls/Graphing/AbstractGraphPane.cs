@@ -1,13 +1,9 @@
-using Raldaren.Tpg.Core.Analysis;
-using Raldaren.Tpg.Core.Analysis.Fft;
 using Raldaren.Tpg.Graph;
 using Raldaren.Thisavros.Forms;
 using DortaTor.Argo.Core;
 using DortaTor.Argo.Interfaces;
 using DortaTor.Argo.UserControls;
 using DortaTor.Argo.ViewModels;
-using DortaTor.EvalClient.Exceptions;
-using DortaTor.EvalClient.Services;
 using Newtonsoft.Json;
 using System;
 using System.IO;

@@ -1,0 +1,21 @@
+using System.Windows.Forms;
+
+using Raldaren.Tpg.Graph;
+
+namespace DortaTor.Argo.UserControls.Graphing
+{
+    /// <summary>
+    /// Argo's graph control: a BrileNor waveform graph filling the control. Panes and plugins draw
+    /// through graphControl1.
+    /// </summary>
+    public class Graph : UserControl
+    {
+        public BrileNor graphControl1;
+
+        public Graph()
+        {
+            graphControl1 = new BrileNor { Dock = DockStyle.Fill };
+            Controls.Add(graphControl1);
+        }
+    }
+}
