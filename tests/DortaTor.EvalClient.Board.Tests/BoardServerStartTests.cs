@@ -29,12 +29,14 @@ namespace DortaTor.EvalClient.Board.Tests
 
             int port = StandIn.FreePort();
             string serverDir = remote + "Raldaren.Adrv9001.Server/";
-            // Watches and stops only this test's server: its folder is in the command line, so servers of other runs are left alone.
-            var thisServer = ServerManager.CreateServerManager(Ip, User, Password, serverDir, tag + "*Adrv9001Server_C0");
+            // The start script runs under a name of this test's own, so only this test's server is watched and stopped, and
+            // an online connect of Argo's tests running at the same time (ConnectionModel stops every "Adrv9001Server*") leaves it alone.
+            var thisServer = ServerManager.CreateServerManager(Ip, User, Password, serverDir, tag + "_C0");
+            thisServer.RunCommand($"mv {serverDir}Adrv9001Server_C0 {serverDir}{tag}_C0", true);
             Zc706Sd20Platform platform = null;
             try
             {
-                ServerManager.CreateServerManager(Ip, User, Password, serverDir, "Adrv9001Server_C0").Start("--port " + port);
+                thisServer.Start("--port " + port);
                 for (int i = 0; i < 100 && !thisServer.IsRunning; i++)
                     Thread.Sleep(50);
                 Assert.True(thisServer.IsRunning);
