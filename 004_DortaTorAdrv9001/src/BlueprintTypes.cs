@@ -14,6 +14,7 @@ namespace DortaTor.Adrv9001
     {
         TDD = 0,
         FDD = 1,
+        TETRA = 2,
     }
 
     public enum LoSource : int
@@ -63,6 +64,7 @@ namespace DortaTor.Adrv9001
         First = 1,
         Second = 2,
         FiftyPercentOverlap = 3,
+        FOURTH_ORDER_LOW_PASS = 4,
     }
 
     /// <summary>
@@ -103,6 +105,7 @@ namespace DortaTor.Adrv9001
     {
         BandwidthratioAbove80 = 0,
         BandwidthratioAbove92 = 1,
+        WB_1_MHZ_BW = 2,
     }
 
     /// <summary>

@@ -37,6 +37,24 @@ namespace DortaTor.Adrv9001
         {
             File.WriteAllText(filename, JsonConvert.SerializeObject(streamSettings, Formatting.Indented));
         }
+
+        /// <summary>
+        /// The stream image for these stream settings. The stream processor sources named by
+        /// topLevel are not in the tree, so the image is 007's stand-in built from the settings
+        /// (see StandInStreamImage); topLevel is not read.
+        /// </summary>
+        public byte[] StreamImage_Get(string topLevel, string device)
+        {
+            var settings = new System.Collections.Generic.Dictionary<string, ushort>();
+            foreach (var property in typeof(StreamSettings).GetProperties())
+            {
+                if (property.PropertyType == typeof(bool) || property.PropertyType == typeof(ushort))
+                {
+                    settings[property.Name] = Convert.ToUInt16(property.GetValue(streamSettings));
+                }
+            }
+            return DortaTor.StreamGen.StandInStreamImage.Build(device, settings);
+        }
     }
 
     public class ChannelFilter

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Text;
-using DortaTor.Adrv9001.ProfileTypes;
+using DortaTor.EvalClient.Adrv9001ProfileTypes;
 using DortaTor.Argo.Core;
 using DortaTor.Argo.Interfaces;
 using DortaTor.Argo.Models;
@@ -74,7 +74,7 @@ namespace Navassa.Periplous
                             _lastBoard = board;
                             // Reads Board again after _lastBoard is set. The cache check then
                             // passes, so this does not recurse.
-                            Board.ProxyDescendants();
+                            ProxyLoggingWebRPCHelper.ProxyDescendants(Board);
                         }
                         else
                         {
@@ -150,9 +150,9 @@ namespace Navassa.Periplous
             switch (channelIndex)
             {
                 case 1:
-                    return common_ChannelNumber_e._1;
+                    return common_ChannelNumber_e.CHANNEL_1;
                 case 2:
-                    return common_ChannelNumber_e._2;
+                    return common_ChannelNumber_e.CHANNEL_2;
                 default:
                     throw new Exception("Unrecognized channel index: " + channelIndex.ToString());
             }

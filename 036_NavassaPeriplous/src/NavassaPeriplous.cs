@@ -1,7 +1,7 @@
 using Raldaren.Thisavros.Transactions;
 using DortaTor.Adrv9001;
 using DortaTor.Adrv9001.Rosetta;
-using DortaTor.Analysis.Fft;
+using DortaTor.Shared.FftAnalysis;
 using DortaTor.Argo;
 using DortaTor.Argo.Core;
 using DortaTor.Argo.Interfaces;
@@ -22,6 +22,9 @@ using DortaTor.EvalClient.Fpga9001.Device;
 using DortaTor.Rosetta.C;
 using DortaTor.Rosetta.Castle;
 using DortaTor.Rosetta.Core;
+using DortaTor.Rosetta.StandAloneDiscriminators;
+using DortaTor.Shared.FftAnalysis.Interfaces;
+using DortaTor.EvalClient.ServerInterface;
 using DortaTor.Rosetta.Grafoi;
 using DortaTor.Rosetta.Ophis;
 using DortaTor.Rosetta.Ophis.CodeProviders;
@@ -293,16 +296,16 @@ namespace Navassa.Periplous
 
 		public void StopTransmitting()
 		{
-			if (DataSource.TxaVector == DeviceModel.DataSource) {
-				RadioStateManager.RequestStates(ExpandedFlag(Ports.Tx | Ports.ObservationRx), ChannelState.RF_ENABLED, ChannelState.PRIMED);
+			if (DataSources.ThroughFpga == DeviceModel.DataSource) {
+				RadioStateManager.RequestStates(ExpandedFlag(Ports.Tx | Ports.ORx), ChannelState.RF_ENABLED, ChannelState.PRIMED);
 			} else {
-				RadioStateManager.RequestStates(ExpandedFlag(Ports.Tx | Ports.ObservationRx), ChannelState.RF_ENABLED, ChannelState.CALIBRATED);
+				RadioStateManager.RequestStates(ExpandedFlag(Ports.Tx | Ports.ORx), ChannelState.RF_ENABLED, ChannelState.CALIBRATED);
 			}
 		}
 
 		public void StopReceiving()
 		{
-			RadioStateManager.RequestStates(ExpandedFlag(Ports.Rx | Ports.ObservationRx), ChannelState.RF_ENABLED, ChannelState.PRIMED);
+			RadioStateManager.RequestStates(ExpandedFlag(Ports.Rx | Ports.ORx), ChannelState.RF_ENABLED, ChannelState.PRIMED);
 		}
 
 		public void NotifyGraphUpdated(Ports port)
@@ -322,7 +325,7 @@ namespace Navassa.Periplous
 					}
                     
 					if ((!DeviceModel.FrequencyHoppingEnabled) || (!DeviceModel.FrequencyHopping.DynamicTableLoad)) {
-						if (adrv9001_RxGainControlMode_e.Untracked == portModel.GainIndex.GainControlMode
+						if (adrv9001_RxGainControlMode_e.ADRV9001_RX_GAIN_CONTROL_MODE_SPI == portModel.GainIndex.GainControlMode
 							|| DeviceModel.FrequencyHoppingEnabled) // MGC + FH: Driver Gain_Set does not update legacy API flag
 						{
 							byte runtimeRxGain = portModel.GainIndex.RuntimeRxGain;
@@ -332,7 +335,7 @@ namespace Navassa.Periplous
 							}
 						}
 
-						if (adrv9001_RxInterfaceGainCtrlMode_e.Manual == portModel.InterfaceGain.ControlMode) {
+						if (adrv9001_RxInterfaceGainCtrlMode_e.ADRV9001_RX_INTERFACE_GAIN_CONTROL_MANUAL == portModel.InterfaceGain.ControlMode) {
 							adrv9001_RxInterfaceGain_e gain_dB = portModel.InterfaceGain.Gain_dB;
 							Platform.Adrv9001Device.rx.InterfaceGain_Get(portModel.Channel_e, out gain_dB);
 							portModel.InterfaceGain.Gain_dB = gain_dB;
@@ -342,7 +345,7 @@ namespace Navassa.Periplous
 			}
 
 			if (ConnectionModel.IsProgrammed
-				&& DeviceModel.MonitorMode.PowerSavingsPin.ViewModel.Level == GpioPinState.Low
+				&& DeviceModel.MonitorMode.PowerSavingsPin.ViewModel.Level == GpioPinState.PIN_LOW
 				&& ModularViewManager.IsOpen<PowerMonitoring>()) {
 				PowerMonitoring.lastTempC = readTemperature();
 			}
@@ -378,7 +381,7 @@ namespace Navassa.Periplous
 						rx2.ReportResults(analysis);
 					}
 					break;
-				case Ports.ObservationRx:
+				case Ports.ORx:
 					if (rxPort.ChannelIndex == 1) {
 						orx1.ReportResults(analysis);
 					} else if (rxPort.ChannelIndex == 2) {
@@ -494,7 +497,7 @@ namespace Navassa.Periplous
 		{
 			mainMenuStrip.ContributeFileMenuItem(4, "Generate Profile File", null, (x, y) => {
 				SaveFileDialog dialog = new SaveFileDialog();
-				dialog.Filter = FileFilterViewModel.GetFilter(DortaTor.Argo.ViewModels.FileFilters.xml);
+				dialog.Filter = FileFilterViewModel.GetFilter(DortaTor.Argo.ViewModels.FileFilters.JSON);
 				dialog.InitialDirectory = UserSettings.ReadDirectorySetting("ProfileDirectory");
 				if (DialogResult.OK == dialog.ShowDialog()) {
 					string directory = Path.GetDirectoryName(dialog.FileName);
@@ -505,7 +508,7 @@ namespace Navassa.Periplous
 			});
 			mainMenuStrip.ContributeFileMenuItem(5, "Generate Stream Image", null, (x, y) => {
 				SaveFileDialog dialog = new SaveFileDialog();
-				dialog.Filter = FileFilterViewModel.GetFilter(DortaTor.Argo.ViewModels.FileFilters.bin);
+				dialog.Filter = FileFilterViewModel.GetFilter(DortaTor.Argo.ViewModels.FileFilters.BIN);
 				dialog.InitialDirectory = UserSettings.ReadDirectorySetting("StreamImageDirectory");
 				if (DialogResult.OK == dialog.ShowDialog()) {
 					string directory = Path.GetDirectoryName(dialog.FileName);
@@ -516,7 +519,7 @@ namespace Navassa.Periplous
 			});
 			mainMenuStrip.ContributeFileMenuItem(6, "Save Stream Settings", null, (x, y) => {
 				SaveFileDialog dialog = new SaveFileDialog();
-				dialog.Filter = FileFilterViewModel.GetFilter(DortaTor.Argo.ViewModels.FileFilters.xml);
+				dialog.Filter = FileFilterViewModel.GetFilter(DortaTor.Argo.ViewModels.FileFilters.JSON);
 				dialog.InitialDirectory = UserSettings.ReadDirectorySetting("StreamSettingsDirectory");
 				if (DialogResult.OK == dialog.ShowDialog()) {
 					string directory = Path.GetDirectoryName(dialog.FileName);
@@ -535,14 +538,14 @@ namespace Navassa.Periplous
 				DirectoryDescriptor directory = ConnectionModel.RemoteDirectory(rootDir);
 				directory.GetFiles().ToList().ForEach(f => { ConnectionModel.RemoteFile(f).Delete(); });
 
-				fpga9001_Platform_e platform = fpga9001_Platform_e.UNKNOWN;
+				fpga9001_Platform_e platform = fpga9001_Platform_e.FPGA9001_PLATFORM_UNSUPPORTED;
 				Platform.Fpga9001Device.hal.CurrentPlatform_Get(out platform);
 				string descriptor = string.Empty;
 				switch (platform) {
-					case fpga9001_Platform_e.ZC706:
+					case fpga9001_Platform_e.FPGA9001_PLATFORM_ZC706:
 						descriptor = "adrv9001_zc706_boot.tar.gz";
 						break;
-					case fpga9001_Platform_e.ZCU102_FH532A:
+					case fpga9001_Platform_e.FPGA9001_PLATFORM_ZCU102:
 						descriptor = "adrv9001_zc102_boot.tar.gz";
 						break;
 					default:
@@ -550,7 +553,7 @@ namespace Navassa.Periplous
 						return;
 				}
 
-				string platformName = (fpga9001_Platform_e.ZC706 == platform) ? "ZC706" : "ZCU102";
+				string platformName = (fpga9001_Platform_e.FPGA9001_PLATFORM_ZC706 == platform) ? "ZC706" : "ZCU102";
 				DialogResult res = MessageBox.Show($"This action will delete any existing boot files on the {platformName}, extract clean boot files from the installation directory, and reboot the platform. During this time, do not touch any controls or unplug your board. Do you wish to proceed?", "Proceed?", MessageBoxButtons.YesNo);
 				if (DialogResult.Yes != res) {
 					return;
@@ -825,7 +828,7 @@ namespace Navassa.Periplous
 			Platform.Board.PowerMonitors_Configure();
 		}
 
-		public void SetLogger(ILogger logger)
+		public void SetLogger(DortaTor.Rosetta.Core.ILogger logger)
 		{
 			if (Platform.Board != null) {
 				ProxyLoggingWebRPCHelper.SetLoggerForDescendants(Platform.Board, logger);

@@ -11,7 +11,6 @@ namespace Navassa.Periplous
 	using DortaTor.EvalClient.Adrv9001;
 	using DortaTor.EvalClient.Adrv9001.Board;
 	using DortaTor.EvalClient.Adrv9001ProfileTypes;
-	using DortaTor.EvalClient.Tabs;
 	using DortaTor.Peitho;
 	using Navassa.Periplous.Models;
 	using Navassa.Periplous.Models.FrequencyHopping;
@@ -111,7 +110,7 @@ namespace Navassa.Periplous
 					carrierFrequency_Hz = cm.RxPort.CarrierFrequency_Hz,
 					intermediateFrequency_Hz = cm.RxPort.LO.IntermediateFrequency_kHz * 1000,
 					loGenOptimization = cm.RxPort.LO.Optimization,
-					manualRxport = adrv9001_RxRfInputSel_e.Auto
+					manualRxport = adrv9001_RxRfInputSel_e.ADRV9001_RX_A
                 };
 				ret.txCarriers[cm.ChannelIndex - 1] = new adrv9001_Carrier_t
                 {
@@ -131,11 +130,11 @@ namespace Navassa.Periplous
 				// GPIO_08 for Rx, channel 2 uses GPIO_15 and GPIO_16. When the front end is
 				// disabled the slot keeps whatever the constructor put there.
 				if (cm.TxPort.FrontEnd.Enabled) ret.gpioCtrlInitCfg.tx_ext_frontend_ctrl[cm.ChannelIndex - 1] = new adrv9001_GpioCfg_t {
-						master = adrv9001_GpioMaster_e.GPIO_DIGITAL, pin = (1 == cm.ChannelIndex ? adrv9001_GpioPin_e.GPIO_07 : adrv9001_GpioPin_e.GPIO_15), polarity = adrv9001_GpioPolarity_e.NON_INVERTED
+						master = adrv9001_GpioMaster_e.GPIO_DIGITAL, pin = (1 == cm.ChannelIndex ? adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_06 : adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_14), polarity = adrv9001_GpioPolarity_e.ADRV9001_GPIO_POLARITY_NORMAL
 				};
 				if ((cm.RxPort as RxPortModel).FrontEnd.Enabled) ret.gpioCtrlInitCfg.rx_ext_frontend_ctrl[cm.ChannelIndex - 1] = new adrv9001_GpioCfg_t
 				{
-						master = adrv9001_GpioMaster_e.GPIO_DIGITAL, pin = (1 == cm.ChannelIndex ? adrv9001_GpioPin_e.GPIO_08 : adrv9001_GpioPin_e.GPIO_16), polarity = adrv9001_GpioPolarity_e.NON_INVERTED
+						master = adrv9001_GpioMaster_e.GPIO_DIGITAL, pin = (1 == cm.ChannelIndex ? adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_07 : adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_15), polarity = adrv9001_GpioPolarity_e.ADRV9001_GPIO_POLARITY_NORMAL
 				};
 			}
 
@@ -181,7 +180,7 @@ namespace Navassa.Periplous
 				{
 					LoExternalBlueprint le = new LoExternalBlueprint() {
 						loDivisor = lo.Divisor,
-						loSignalingType = adrv9001_ExtLoType_e.LO_CML
+						loSignalingType = adrv9001_ExtLoType_e.ADRV9001_EXT_LO_DIFFERENTIAL
 					};
 					workingBlueprint.LoExternals_Set(le, lo.LoIndex);
 				}
@@ -214,7 +213,7 @@ namespace Navassa.Periplous
 				// Without hopping, the MCS minimum frequency is the lowest carrier among enabled
 				// transceiver ports. Min throws if no such port is enabled.
 				if (this.deviceModel.FrequencyHoppingEnabled) minOpFreq = this.deviceModel.FrequencyHopping.MinOperatingFrequency_Hz;
-				else minOpFreq = this.deviceModel.EnabledPortModels(Ports.Transceiver).Select(x => x.CarrierFrequency_Hz).Min();
+				else minOpFreq = this.deviceModel.EnabledPortModels(Ports.Rx | Ports.Tx).Select(x => x.CarrierFrequency_Hz).Min();
 
 				// The MCS feature takes its minimum frequency in kHz, so the Hz value is divided
 				// by 1000.
@@ -341,7 +340,7 @@ namespace Navassa.Periplous
 			return new RxChannelBlueprint()
 			{
 				analogFilterOrder = rxPortModel.AnalogFilterOrder,
-				channelSignalType = RxChannelSignalTypes.FrequencyDeviation == rxPortModel.SignalType ? adrv9001_RxSignalType_e.FrequencyReceiver : adrv9001_RxSignalType_e.StandardReceiver,
+				channelSignalType = RxChannelSignalTypes.FrequencyDeviation == rxPortModel.SignalType ? adrv9001_RxSignalType_e.ADRV9001_RX_FREQUENCY_DEVIATION : adrv9001_RxSignalType_e.ADRV9001_RX_IQ,
 				channelSignalSetup = rxPortModel.SignalSetup,
 				adcType = rxPortModel.AdcOptimization,
 				analogFilterCorner_kHz = (uint)(0.001 * rxPortModel.Lpf1dBFrequency_Hz * (DortaTor.Adrv9001.AnalogFilterOrder.FiftyPercentOverlap == rxPortModel.AnalogFilterOrder ? 2.0 : 1.414)),
@@ -374,7 +373,7 @@ namespace Navassa.Periplous
 				channelFilter = txPortModel.ChannelFilters[0].FilterCoefficients,
 				channelFilterType = txPortModel.ChannelFilters[0].Type,
 				channelFilterInterpolation = (ChannelFilterInterpolation)(int)txPortModel.Interpolation,
-				channelSignalType = txPortModel.PortEnabled ? txPortModel.SignalType : adrv9001_TxSignalType_e.Clip,
+				channelSignalType = txPortModel.PortEnabled ? txPortModel.SignalType : (adrv9001_TxSignalType_e)1234,
 				enabled = channelModel.ChannelEnabled && txPortModel.PortEnabled,
 				frequencyDeviation_Hz = (uint)channelModel.FrequencyDeviation_Hz,
 				frequencyOffsetCorrectionEnable = txPortModel.FrequencyCorrection.Enable,

@@ -1,4 +1,3 @@
-using Medusa;
 
 namespace Navassa.Periplous
 {

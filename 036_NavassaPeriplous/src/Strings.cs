@@ -98,7 +98,7 @@ namespace Navassa.Periplous
         public static string TDD_SIGNAL_NEVER_ON_F(Models.PortModels.PortModel portModel)
         {
             // RX or B ports are described as receive, all others as transmit.
-            string except = (Ports.RX_or_B == portModel.Port) ? "receive" : "transmit";
+            string except = (Ports.Rx == portModel.Port) ? "receive" : "transmit";
 
             return string.Format(TDD_SIGNAL_NEVER_ON, portModel.ToString(), except);
         }

@@ -1,3 +1,4 @@
+using DortaTor.Argo.Core;
 using DortaTor.Argo.Models;
 using Navassa.Periplous.Models;
 using Navassa.Periplous.StateMachine;
@@ -42,13 +43,13 @@ namespace Navassa.Periplous
                         break;
                     case " Gain Control ":
                         // Only the RX or B ports are moved to CALIBRATED.
-                        radioStateManager.RequestStates(Ports.RX_or_B, ChannelState.CALIBRATED);
+                        radioStateManager.RequestStates(Ports.Rx, ChannelState.CALIBRATED);
                         break;
                     case " Tx Front End ":
-                        radioStateManager.RequestStates(Ports.TX_or_A, ChannelState.CALIBRATED);
+                        radioStateManager.RequestStates(Ports.Tx, ChannelState.CALIBRATED);
                         break;
                     case " Digital Pre-Distortion ":
-                        radioStateManager.RequestStates(Ports.TX_or_A, ChannelState.CALIBRATED);
+                        radioStateManager.RequestStates(Ports.Tx, ChannelState.CALIBRATED);
                         break;
                     case " Automated TDD ":
                     case " TDD Enablement Delays ":
@@ -68,7 +69,7 @@ namespace Navassa.Periplous
                         break;
                     case " Transmit ":
                         // The Transmit tab requests states only when the data source is Sample.
-                        if (Models.DataSources.Sample == DeviceModel.DataSource)
+                        if (Models.DataSources.ThroughFpga == DeviceModel.DataSource)
                             radioStateManager.RequestStates(ChannelState.CALIBRATED, ChannelState.PRIMED);
                         break;
                 }

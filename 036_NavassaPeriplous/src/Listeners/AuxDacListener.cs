@@ -37,11 +37,11 @@ namespace Navassa.Periplous.Listeners
         /// </summary>
         private void assignEnable()
         {
-            if (adrv9001_AuxDac_e.AuxDacTx1 == model.Index && deviceModel.Channel1.TxPort.PortEnabled && deviceModel.Channel1.TxPort.FrontEnd.Enabled)
+            if (adrv9001_AuxDac_e.ADRV9001_AUXDAC_0 == model.Index && deviceModel.Channel1.TxPort.PortEnabled && deviceModel.Channel1.TxPort.FrontEnd.Enabled)
             {
                 return;
             }
-            else if (adrv9001_AuxDac_e.AuxDacRx2 == model.Index && deviceModel.Channel1.RxPort.PortEnabled && (deviceModel.Channel1.RxPort as RxPortModel).FrontEnd.Enabled)
+            else if (adrv9001_AuxDac_e.ADRV9001_AUXDAC_1 == model.Index && deviceModel.Channel1.RxPort.PortEnabled && (deviceModel.Channel1.RxPort as RxPortModel).FrontEnd.Enabled)
             {
                 return;
             }

@@ -5,7 +5,6 @@ using System;
 using DortaTor.EvalClient.Adrv9001;
 using DortaTor.EvalClient.Adrv9001ProfileTypes;
 using Navassa.Periplous.ViewModels;
-using Navassa.Periplous.Extensions;
 using Navassa.Periplous.StateMachine;
 
 namespace Navassa.Periplous.Listeners
@@ -34,9 +33,9 @@ namespace Navassa.Periplous.Listeners
                                 {
                                     //requires a 128-tap buffer.
                                     numCoeff = 128,
-                                    tapsSel = adrv9001_PfirNumTaps_e.Tap128,
-                                    symmetricSel = adrv9001_PfirSymmetric_e.NoSymmetry,
-                                    gainSel = adrv9001_PfirGain_e.Gain00_dB,
+                                    tapsSel = adrv9001_PfirNumTaps_e.ADRV9001_PFIR_128_TAPS,
+                                    symmetricSel = adrv9001_PfirSymmetric_e.ADRV9001_PFIR_COEF_NON_SYMMETRIC,
+                                    gainSel = adrv9001_PfirGain_e.ADRV9001_PFIR_GAIN_ZERO_DB,
                                     coefficients = plugin.DeviceModel.Channel1.RxPort.ChannelFilters[plugin.DeviceModel.CurrentProfile].FilterCoefficients
                                 };
                                 // Dynamic profiles are indexed in reverse, e.g. with 4 profiles,

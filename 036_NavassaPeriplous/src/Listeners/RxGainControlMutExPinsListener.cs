@@ -27,7 +27,7 @@ namespace Navassa.Periplous.Listeners
         bool ReadoutEnabled()
         {
             // Readout is allowed only in automatic gain control mode.
-            if(adrv9001_RxGainControlMode_e.Auto != _index.GainControlMode)
+            if(adrv9001_RxGainControlMode_e.ADRV9001_RX_GAIN_CONTROL_MODE_AUTO != _index.GainControlMode)
             {
                 return false;
             }

@@ -56,12 +56,12 @@ namespace Navassa.Periplous.Listeners
             if (!(connectionModel.IsProgrammed)) return false;
             // No enabled port model for this port means nothing to play.
             if (DeviceModel.EnabledPortModels(port).Count() == 0) return false;
-            if (GpioPinState.Asserted == DeviceModel.MonitorMode.PowerSavingsPin.ViewModel.Level) return false;
+            if (GpioPinState.PIN_HIGH == DeviceModel.MonitorMode.PowerSavingsPin.ViewModel.Level) return false;
             // Only enabled channels count; an asserted pin on a disabled channel does not block
             // play.
             if (
                 0 < DeviceModel.EnabledChannelModels.ToList()
-                .Where((channel) => (GpioPinState.Asserted == channel.PowerSavings.PinConfiguration.ViewModel.Level))
+                .Where((channel) => (GpioPinState.PIN_HIGH == channel.PowerSavings.PinConfiguration.ViewModel.Level))
                 .Count()
                 ) return false;
 
@@ -71,35 +71,26 @@ namespace Navassa.Periplous.Listeners
                 // A port not listed here falls through to the duplex switch.
                 switch (port)
                 {
-                    case Ports.RECEIVE: return !connectionModel.IsReceiving;
-                    case Ports.TRANSMIT: return !connectionModel.IsTransmitting;
+                    case Ports.Rx: return !connectionModel.IsReceiving;
+                    case Ports.Tx: return !connectionModel.IsTransmitting;
                     // Observe needs transmit already running, so it never starts alone.
-                    case Ports.OBSERVE: return !connectionModel.IsObserving && connectionModel.IsTransmitting;
+                    case Ports.ORx: return !connectionModel.IsObserving && connectionModel.IsTransmitting;
                 }
             }
 
             // Finally, branch per duplex mode
             switch (DeviceModel.Duplex)
             {
-                case Duplex.FULL:
-                case Duplex.TIMING_BASED_TDD:
+                case Duplex.FDD:
+                case Duplex.TDD:
                     switch (port)
                     {
-                        case Ports.RECEIVE:
+                        case Ports.Rx:
                         // Receive and transmit may only start while the whole radio is stopped.
-                        case Ports.TRANSMIT: return RadioStatus.Stopped == connectionModel.RadioStatus;
+                        case Ports.Tx: return RadioStatus.RadioIdle == connectionModel.RadioStatus;
                         // Observe is the opposite: allowed only while the radio is already
                         // running.
-                        case Ports.OBSERVE: return RadioStatus.Running == connectionModel.RadioStatus;
-                    }
-                    break;
-                case Duplex.PIN_BASED_TDD:
-                    switch (port)
-                    {
-                        case Ports.RECEIVE: return !connectionModel.IsReceiving;
-                        case Ports.TRANSMIT: return !connectionModel.IsTransmitting;
-                        // Observe is never offered in pin-based TDD.
-                        case Ports.OBSERVE: return false;
+                        case Ports.ORx: return RadioStatus.RadioIdle != connectionModel.RadioStatus;
                     }
                     break;
             }

@@ -39,7 +39,7 @@ namespace Navassa.Periplous.Models
     public class TxEnableDelayModel : ChannelEnableDelayModel
     {
         public TxEnableDelayModel(NavassaDeviceModel DeviceModel, ChannelModel channelModel, PortModel portModel, common_ChannelNumber_e channel, string parentPrefix)
-            : base(DeviceModel, channelModel, portModel, channel, common_Port_e.ADRV9001_TX, parentPrefix)
+            : base(DeviceModel, channelModel, portModel, channel, common_Port_e.TX, parentPrefix)
         { }
         public override uint PropagationDelay_ns
         {
@@ -114,7 +114,7 @@ namespace Navassa.Periplous.Models
         {
             switch (portModel.Port)
             {
-                case Ports.RxPort:
+                case Ports.Rx:
                     switch (DeviceModel.Setup)
                     {
                         case Setups.LTE:
@@ -141,7 +141,7 @@ namespace Navassa.Periplous.Models
                         default: break;
                     }
                     break;
-                case Ports.TxPort:
+                case Ports.Tx:
                     switch (DeviceModel.Setup)
                     {
                         case Setups.LTE:
@@ -162,9 +162,9 @@ namespace Navassa.Periplous.Models
                             // gives null and reading SignalType throws.
                             switch ((portModel as TxPortModel).SignalType)
                             {
-                                case adrv9001_TxSignalType_e.NCO_SINE: PropagationDelay_ns = 926000; break;
-                                case adrv9001_TxSignalType_e.RF_DPD_CAL: PropagationDelay_ns = 188000; break;
-                                case adrv9001_TxSignalType_e.SPORT_DATA: PropagationDelay_ns = 214000; break;
+                                case adrv9001_TxSignalType_e.ADRV9001_TX_IQ_FM_FSK: PropagationDelay_ns = 926000; break;
+                                case adrv9001_TxSignalType_e.ADRV9001_TX_DIRECT_FM_FSK: PropagationDelay_ns = 188000; break;
+                                case adrv9001_TxSignalType_e.ADRV9001_TX_IQ: PropagationDelay_ns = 214000; break;
                                 default: break;
                             }
                             break;

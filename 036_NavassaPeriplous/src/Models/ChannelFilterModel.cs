@@ -24,7 +24,7 @@ namespace Navassa.Periplous.Models
         public byte ProfileIndex { get; }
 
         int[] LtePfir { get; }
-        public ChannelFilterModel(string parentPrefix, common_ChannelNumber_e channel, byte profileIndex) : base(channel, common_Port_e.ADRV9001_RX)
+        public ChannelFilterModel(string parentPrefix, common_ChannelNumber_e channel, byte profileIndex) : base(channel, common_Port_e.RX)
         {
             SettingsPrefix = parentPrefix + $".ChannelFilter{profileIndex}";
             ProfileIndex = profileIndex;

@@ -64,7 +64,7 @@ namespace Navassa.Periplous.Models
 
             // Set before the ports are added as children; the strobe type is not copied to the
             // sister channel, so each channel keeps its own.
-            SsiStrobeType = adrv9001_SsiStrobeType_e.SsiStrobeType_FrameBased;
+            SsiStrobeType = adrv9001_SsiStrobeType_e.ADRV9001_SSI_LONG_STROBE;
             RxPort.ReadDelay = 1;
             TxPort.ReadDelay = 5;
 
@@ -96,9 +96,9 @@ namespace Navassa.Periplous.Models
 
                     // CMOS forces the power-down mode; the caller's earlier choice is overwritten
                     // and a change notice is raised for it.
-                    if (value == adrv9001_SsiType_e.SsiType_CMOS)
+                    if (value == adrv9001_SsiType_e.ADRV9001_SSI_TYPE_CMOS)
                     {
-                        SsiPowerDown = adrv9001_SsiPowerDown_e.SsiPowerDown_DoNotAssertOnSsiTxEqualsRx;
+                        SsiPowerDown = adrv9001_SsiPowerDown_e.ADRV9001_SSI_POWER_DOWN_DISABLED;
                     }
                     // In a non-custom setup the sister was just set to the same value, so this
                     // branch is only reached in custom setups where the two channels now use
@@ -106,8 +106,8 @@ namespace Navassa.Periplous.Models
                     // clock pin.
                     if (SisterChannel().SsiType != value)
                     {
-                        TxPort.SsiRefClock = adrv9001_SsiTxRefClockPin_e.SsiTxRefclock_ClkTx_Direct;
-                        SisterChannel().TxPort.SsiRefClock = adrv9001_SsiTxRefClockPin_e.SsiTxRefclock_ClkTx_Direct;
+                        TxPort.SsiRefClock = adrv9001_SsiTxRefClockPin_e.ADRV9001_SSI_TX_REF_CLOCK_PIN_DCLK_OUT_ENABLED;
+                        SisterChannel().TxPort.SsiRefClock = adrv9001_SsiTxRefClockPin_e.ADRV9001_SSI_TX_REF_CLOCK_PIN_DCLK_OUT_ENABLED;
                     }
                     PropertyChanged(nameof(SsiType));
                 }
@@ -181,7 +181,7 @@ namespace Navassa.Periplous.Models
                     // Automated TDD is allowed only in the normal high-priority SPI mode; any
                     // other mode turns it off on the device, and it is not turned back on when
                     // that mode is chosen again.
-                    if (adrv9001_ChannelEnableMode_e.NormalHighPrioritySpiMode != value)
+                    if (adrv9001_ChannelEnableMode_e.ADRV9001_SPI_MODE != value)
                     {
                         DeviceModel.AutomatedTddEnable = false;
                     }

@@ -31,12 +31,12 @@ namespace Navassa.Periplous.Models
             // These run after the pin models exist, because the CsSource setter enables or
             // disables them.
             BaudRateDiv = 0;
-            CsSource = adrv9001_spiMasterSource_e.Analog;
+            CsSource = adrv9001_spiMasterSource_e.ADRV9001_SPI_MASTER_CS_SOURCE_GPIO_ANALOG;
             SpiTrigger = () =>
             {
                 // The pin is taken from whichever pin model matches the chip-select source at send
                 // time, not from the Pin property.
-                Struct.pin = CsSource == adrv9001_spiMasterSource_e.Analog ? AnalogPin.Pin : DigitalPin.Pin;
+                Struct.pin = CsSource == adrv9001_spiMasterSource_e.ADRV9001_SPI_MASTER_CS_SOURCE_GPIO_ANALOG ? AnalogPin.Pin : DigitalPin.Pin;
                 // A fresh 30-byte buffer each send; a selection longer than 30 bytes makes CopyTo
                 // throw, and a null selection leaves all zeros.
                 Struct.spiData = new byte[30];
@@ -62,12 +62,12 @@ namespace Navassa.Periplous.Models
         /// Pin enables are updated on every assignment, even an unchanged one; only the struct
         /// write and notification depend on a change.
         /// </summary>
-        public adrv9001_spiMasterSource_e CsSource { get => Struct.csSource; set { var analog = value == adrv9001_spiMasterSource_e.Analog; AnalogPin.Enabled = Enabled && analog; DigitalPin.Enabled = Enabled && !analog; if (!CsSource.Equals(value)) { Struct.csSource = value;  PropertyChanged(nameof(CsSource)); } } }
+        public adrv9001_spiMasterSource_e CsSource { get => Struct.csSource; set { var analog = value == adrv9001_spiMasterSource_e.ADRV9001_SPI_MASTER_CS_SOURCE_GPIO_ANALOG; AnalogPin.Enabled = Enabled && analog; DigitalPin.Enabled = Enabled && !analog; if (!CsSource.Equals(value)) { Struct.csSource = value;  PropertyChanged(nameof(CsSource)); } } }
         public adrv9001_GpioPin_e Pin { get => Struct.pin; set { if (!Pin.Equals(value)) { Struct.pin = value; PropertyChanged(nameof(Pin)); } } }
         /// <summary>
         /// Any trigger source other than the wakeup timer clears the timer to 0.
         /// </summary>
-        public adrv9001_spiMasterTriggerSource_e TriggerSource { get => Struct.triggerSource; set { if (!TriggerSource.Equals(value)) { Struct.triggerSource = value; if (adrv9001_spiMasterTriggerSource_e.UseWakeupTimer != value) WakeupTimer_us = 0; PropertyChanged(nameof(TriggerSource)); } } }
+        public adrv9001_spiMasterTriggerSource_e TriggerSource { get => Struct.triggerSource; set { if (!TriggerSource.Equals(value)) { Struct.triggerSource = value; if (adrv9001_spiMasterTriggerSource_e.ADRV9001_SPI_MASTER_TRIGGER_SOURCE_REF_TIMER != value) WakeupTimer_us = 0; PropertyChanged(nameof(TriggerSource)); } } }
         public uint WakeupTimer_us { get => Struct.wakeupTimer_us; set { if (!WakeupTimer_us.Equals(value)) { Struct.wakeupTimer_us = value; PropertyChanged(nameof(WakeupTimer_us)); } } }
         [TaxidiIgnore]
         public byte[] SpiData { get => Struct.spiData; set { if (SpiData is null || !SpiData.Equals(value)) { Struct.spiData = value; PropertyChanged(nameof(SpiData)); } } }

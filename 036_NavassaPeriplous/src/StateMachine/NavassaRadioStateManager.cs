@@ -30,7 +30,7 @@ namespace Navassa.Periplous.StateMachine
             // Ports that are not enabled are dropped; channel indices are zero-based here but
             // one-based in the device model.
             channels = new Restriction(channels.Where(x => DeviceModel.GetChannelModelByIndex(x.Index + 1u).GetPortModelByPort(x.Port).PortEnabled));
-            var restrictableChannels = channels.Restrict(Ports.B | Ports.B_Only);
+            var restrictableChannels = channels.Restrict(Ports.Rx | Ports.ORx);
 
             // Narrows the B-side set to channels that are RF_ENABLED.
             radioState.WhichChannelsInState(ref restrictableChannels, ChannelState.RF_ENABLED);

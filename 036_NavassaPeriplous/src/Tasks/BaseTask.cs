@@ -1,13 +1,8 @@
-using DortaTor.Argo.Common;
-using DortaTor.Argo.Constants;
 using DortaTor.Argo.Interfaces;
 using DortaTor.Argo.Models;
-using DortaTor.Argo.Profiles;
-using DortaTor.Argo.Project;
 using DortaTor.Argo.Utilities;
 
-using DortaTor.Adrv9001.ProfileTypes;
-using DortaTor.Adrv9001.ProfileGen;
+using DortaTor.EvalClient.Adrv9001ProfileTypes;
 using DortaTor.EvalClient;
 using DortaTor.EvalClient.Adrv9001;
 using DortaTor.EvalClient.Adrv9001.Board;
@@ -16,13 +11,10 @@ using DortaTor.EvalClient.Fpga9001.Device;
 using DortaTor.EvalClient.Adm1293.Device;
 using DortaTor.EvalClient.Zc706Sd20.Platform;
 using DortaTor.Rosetta;
-using DortaTor.VectorGeneration;
+using Raldaren.VectorGeneration;
 using DortaTor.Rosetta.Ophis;
 using System.Windows.Forms;
 using System.Numerics;
-using Navassa.Periplous.Dialogs;
-using DortaTor.EvalClient.Fpga9001.Device.Dac3182;
-using DortaTor.Argo.Project.SubTasks;
 using Navassa.Periplous.Models;
 
 namespace Navassa.Periplous.Tasks

@@ -171,7 +171,7 @@ namespace Navassa.Periplous.Tasks
 
             // Steps that recorded nothing are dropped. For example, the hardware reset at the
             // start is made before any logger is attached, so it never appears.
-            return Procedures.Where(task => 0 < task.Procedure.Count).ToArray();
+            return Procedures.Where(task => 0 < task.Procedure.Count()).ToArray();
         }
     }
 }

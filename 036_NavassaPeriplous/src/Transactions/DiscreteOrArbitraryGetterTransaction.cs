@@ -13,6 +13,28 @@ namespace Navassa.Periplous.Transactions
     public class DiscreteOrArbitraryGetterTransaction : Transaction
     {
         /// <summary>
+        /// Shows the model value in the text box in the custom setup, otherwise as the matching entry
+        /// of the combo box, whose entries dataSourceGetter supplies.
+        /// </summary>
+        public DiscreteOrArbitraryGetterTransaction(Models.NavassaDeviceModel deviceModel, ComboBox combobox,
+            Raldaren.Thisavros.Forms.BoundedTextBox<double> textbox, string baseUnit,
+            ConvertibleGetterDelegate<ulong> modelValueGetter, ConvertibleSetterDelegate<ulong> modelValueSetter,
+            Func<ReduceAndPrefixViewModel[]> dataSourceGetter, string name)
+            : this(new DisplayValueGetter
+            {
+                deviceModel = deviceModel,
+                combobox = combobox,
+                textbox = textbox,
+                baseUnit = baseUnit,
+                modelValueGetter = modelValueGetter,
+                modelValueSetter = modelValueSetter,
+                dataSourceGetter = dataSourceGetter
+            }, name) { }
+
+        private DiscreteOrArbitraryGetterTransaction(DisplayValueGetter getter, string name)
+            : base(new GetterDelegate(getter.GetDisplayValue), $"get {name}") { }
+
+        /// <summary>
         /// Returns null when Invoke returns null, so callers must handle a missing value.
         /// </summary>
         public string Get() => Invoke()?.ToString();
@@ -52,7 +74,7 @@ namespace Navassa.Periplous.Transactions
                         modelValueSetter((ulong)divideBy);
 
                     // reduce the divider according to our UnitPreferences
-                    double reduced = divideBy / ((Models.Frequencies.kHz == deviceModel.UnitPreferences.ForFrequency) ? 1e3 : 1e6);
+                    double reduced = divideBy / ((ViewModels.FrequencyUnits.Kilohertz == deviceModel.UnitPreferences.ForFrequency) ? 1e3 : 1e6);
 
                     // set the Text in these controls to reduced strings
                     ControlUtilities.ExecuteThreadSafe(textbox, (TrivialDelegate)(() => textbox.Text = reduced.ToString()));

@@ -32,7 +32,7 @@ namespace Navassa.Periplous.Transactions
                     double arbitrary = double.Parse(((Control)sender).Text);
 
                     // Scales the displayed unit back to Hz, e.g. 2400.5 in MHz gives 2400500000.
-                    arbitrary *= (Models.Frequencies.kHz == deviceModel.UnitPreferences.ForFrequency) ? 1e3 : 1e6;
+                    arbitrary *= (ViewModels.FrequencyUnits.Kilohertz == deviceModel.UnitPreferences.ForFrequency) ? 1e3 : 1e6;
 
                     // Rounding removes the fraction so the ulong conversion does not fail on
                     // values like "2400000000.4".

@@ -38,11 +38,11 @@ namespace Navassa.Periplous.UserControls
             // Port text and channel index are joined with no separator.
             label1.Text = portModel.Port.ToString() + channelModel.ChannelIndex.ToString() + " Overview";
             // Any port other than CHANNEL_TX gets the converter wording ADC and Decimation.
-            adcSamplingFreqLabel.Text = (Ports.CHANNEL_TX == portModel.Port ? "DAC" : "ADC") + " Sampling Frequency";
-            decimationFactorLabel.Text = (Ports.CHANNEL_TX == portModel.Port ? "Interpolation" : "Decimation") + " Factor";
+            adcSamplingFreqLabel.Text = (Ports.Tx == portModel.Port ? "DAC" : "ADC") + " Sampling Frequency";
+            decimationFactorLabel.Text = (Ports.Tx == portModel.Port ? "Interpolation" : "Decimation") + " Factor";
             // This tests CHANNEL_RX, not CHANNEL_TX, so only RX reads Input and every other port
             // reads Output.
-            rfInputLabel.Text = $"{portModel.Port.ToString()} RF {(Ports.CHANNEL_RX == portModel.Port ? "Input" : "Output")}";
+            rfInputLabel.Text = $"{portModel.Port.ToString()} RF {(Ports.Rx == portModel.Port ? "Input" : "Output")}";
 
             // Subscribing comes after the captions are set, so notifications only ever fill
             // readouts under finished captions.

@@ -1,5 +1,5 @@
-using DortaTor.Adrv9001.ProfileTypes;
-using DortaTor.Analysis.Fft;
+using DortaTor.Shared.FftAnalysis;
+using DortaTor.Shared.FftAnalysis.Wrappers;
 using DortaTor.Argo.Interfaces;
 using DortaTor.Argo.Models;
 using DortaTor.Argo.UserControls.Graphing;
@@ -91,7 +91,7 @@ namespace Navassa.Periplous.UserControls
                 }
                 // The port rate times the Tx interpolation, divided by 2^index. For example,
                 // 1,000,000 Hz with interpolation 2 at index 1 gives fs = 1,000,000.
-                double fs = (ulong)(portModel.SampleRate_Hz * interpolation)/Math.Pow(2, index);
+                double fs = (ulong)(portModel.SampleRate_Hz * (ulong)interpolation)/Math.Pow(2, index);
 
                 string units = String.Empty;
                 string prefix = String.Empty;

@@ -1,11 +1,8 @@
-using Navassa.Periplous.DataConverters;
 using Navassa.Periplous.Models;
 using Navassa.Periplous.ViewModels;
 using Navassa.Periplous.ViewModels.DeviceConfigTab;
 using DortaTor.Argo.Interfaces;
-using DortaTor.EvalClient.Adm1293Device;
 using DortaTor.EvalClient.Adrv9001;
-using DortaTor.EvalClient.Adrv9001Device;
 using Navassa.Periplous.Models.PortModels;
 using Raldaren.Thisavros.Forms.Controls;
 using DortaTor.EvalClient.Adrv9001ProfileTypes;

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Navassa.Periplous.Contexts;
 
 namespace Navassa.Periplous.UserControls
 {
@@ -7,7 +6,6 @@ namespace Navassa.Periplous.UserControls
     using ViewModels;
     using Models.PortModels;
     using DortaTor.Rosetta;
-    using Navassa.Periplous.Forms;
 
     public partial class DpdPanel : UserControl
     {

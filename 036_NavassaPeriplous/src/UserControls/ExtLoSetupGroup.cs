@@ -106,7 +106,7 @@ namespace Navassa.Periplous.UserControls
             enabled = () =>
 				{
                     Text = $"External LO{(int)loModel.LoIndex} {driving()}";
-					return loModel.Source == LoSource.LO_EXTERNAL
+					return loModel.Source == LoSource.External
                         && 0 < loModel.AssociatedPorts.Count()
                         && !deviceModel.SwapLoMapping;
 				};
@@ -116,7 +116,7 @@ namespace Navassa.Periplous.UserControls
             // source give "(Off)".
             driving = () =>
                 {
-                    return ((deviceModel.SwapLoMapping ? loModel.Sister.Source : loModel.Source) != LoSource.LO_DISABLED)
+                    return ((deviceModel.SwapLoMapping ? loModel.Sister.Source : loModel.Source) != (LoSource)(-1))
                     && loModel.AssociatedPorts.Any() ?
                     $"(Driving {String.Join(", ", loModel.AssociatedPorts.Select(port => $"{port}"))})" :
                     "(Off)";

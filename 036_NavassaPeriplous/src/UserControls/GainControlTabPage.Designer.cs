@@ -35,8 +35,8 @@ namespace Navassa.Periplous.UserControls
             this.flowLayoutPanel2 = new System.Windows.Forms.FlowLayoutPanel();
             this.gainControlChannelGroup1 = new Navassa.Periplous.UserControls.GainControlChannelGroup();
             this.gainControlChannelGroup2 = new Navassa.Periplous.UserControls.GainControlChannelGroup();
-            this.gainTablePanel1 = new Navassa.Periplous.NavassaCollapsiblePanel();
-            this.gainTablePanel2 = new Navassa.Periplous.NavassaCollapsiblePanel();
+            this.gainTablePanel1 = new Navassa.Periplous.UserControls.NavassaCollapsiblePanel();
+            this.gainTablePanel2 = new Navassa.Periplous.UserControls.NavassaCollapsiblePanel();
             this.gainTableGrid1 = new Navassa.Periplous.UserControls.GainControlTab.GainTableGrid();
             this.gainTableGrid2 = new Navassa.Periplous.UserControls.GainControlTab.GainTableGrid();
             this.peakModeCollapsiblePanel = new DortaTor.Argo.UserControls.ArgoCollapsiblePanel();

@@ -1,4 +1,3 @@
-using Navassa.Periplous.EvalBoardData;
 using Navassa.Periplous.Models;
 using Navassa.Periplous.Models.PortModels;
 using System.Drawing.Design;

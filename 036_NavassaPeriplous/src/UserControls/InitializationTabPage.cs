@@ -1,11 +1,7 @@
 using Raldaren.Thisavros.Forms;
 using Raldaren.ucCollapsiblePanel;
-using Raldaren.Utilities.MathExt;
-using DortaTor.Argo.Adrv9001;
 using DortaTor.Argo.Models;
-using DortaTor.Argo.Translators;
 using DortaTor.Argo.UserControls;
-using DortaTor.Argo.UserControls.BitGroupModel;
 using DortaTor.Argo.UserControls.InitCals;
 using DortaTor.Argo.Interfaces;
 using DortaTor.EvalClient.Adrv9001;
@@ -17,7 +13,6 @@ using Navassa.Periplous.UserControls.InitializationTab.MonitorModePanel;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using DortaTor.Argo.UserControls.RadioControl;
 
 namespace Navassa.Periplous.UserControls
 {

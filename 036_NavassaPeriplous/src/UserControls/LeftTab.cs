@@ -77,7 +77,7 @@ namespace Navassa.Periplous.UserControls
                 {
                   // Enabled only when connected and not yet programmed. It is disabled when not
                   // connected or once the device is programmed.
-                  grandchild.Enabled = !(model.IsProgrammed || ConnectionStatus.NotConnected == model.ConnectionStatus);
+                  grandchild.Enabled = !(model.IsProgrammed || ConnectionStatus.Disconnected == model.ConnectionStatus);
                 }
                 catch (Exception)
                 {

@@ -15,17 +15,17 @@ namespace Navassa.Periplous.UserControls
       {
         new EnumViewModel<adrv9001_ComponentPowerLevel_e>
         {
-          Enum = adrv9001_ComponentPowerLevel_e.HighPower,
+          Enum = adrv9001_ComponentPowerLevel_e.ADRV9001_COMPONENT_POWER_LEVEL_HIGH,
           Label = "High Power"
         },
         new EnumViewModel<adrv9001_ComponentPowerLevel_e>
         {
-          Enum = adrv9001_ComponentPowerLevel_e.MediumPower,
+          Enum = adrv9001_ComponentPowerLevel_e.ADRV9001_COMPONENT_POWER_LEVEL_MEDIUM,
           Label = "Medium Power"
         },
         new EnumViewModel<adrv9001_ComponentPowerLevel_e>
         {
-          Enum = adrv9001_ComponentPowerLevel_e.LowPower,
+          Enum = adrv9001_ComponentPowerLevel_e.ADRV9001_COMPONENT_POWER_LEVEL_LOW,
           Label = "Low Power"
         }
       };

@@ -8,7 +8,7 @@ namespace Navassa.Periplous.UserControls
         private System.Windows.Forms.Timer timer2;
         private System.Windows.Forms.SplitContainer splitContainer1;
         private System.Windows.Forms.Label accuracyLabel;
-        private PowerMonitoringView powerMonitoringView1;
+        private Navassa.Periplous.UserControls.Graphing.PowerMonitoringView powerMonitoringView1;
 
         protected override void Dispose(bool disposing)
         {
@@ -26,7 +26,7 @@ namespace Navassa.Periplous.UserControls
             this.timer2 = new System.Windows.Forms.Timer(this.components);
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
             this.accuracyLabel = new System.Windows.Forms.Label();
-            this.powerMonitoringView1 = new PowerMonitoringView();
+            this.powerMonitoringView1 = new Navassa.Periplous.UserControls.Graphing.PowerMonitoringView();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).BeginInit();
             this.splitContainer1.Panel1.SuspendLayout();
             this.splitContainer1.Panel2.SuspendLayout();

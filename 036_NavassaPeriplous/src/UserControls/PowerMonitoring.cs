@@ -10,7 +10,6 @@ using DortaTor.Argo.ViewModels;
 using DortaTor.EvalClient.Adrv9001.Board;
 using DortaTor.EvalClient.Adm1293;
 using DortaTor.Argo.Models;
-using DortaTor.EvalClient.Installers;
 using Raldaren.Thisavros.Transactions;
 using Navassa.Periplous.ViewModels.PowerMonitoring;
 
@@ -68,7 +67,7 @@ namespace Navassa.Periplous.UserControls
             {
                 // Temperature is read only when not receiving or observing, when programmed, and
                 // when the power-savings pin is low; otherwise lastTempC keeps its last value.
-                if (plugin.ConnectionModel.IsReceiving == false && plugin.ConnectionModel.IsObserving == false && plugin.ConnectionModel.IsProgrammed == true && (plugin.DeviceModel.MonitorMode.PowerSavingsPin.ViewModel.Level == GpioPinState.Low))
+                if (plugin.ConnectionModel.IsReceiving == false && plugin.ConnectionModel.IsObserving == false && plugin.ConnectionModel.IsProgrammed == true && (plugin.DeviceModel.MonitorMode.PowerSavingsPin.ViewModel.Level == GpioPinState.PIN_LOW))
                 {
                     short temp;
                     plugin.Platform.Adrv9001Device.core.Temperature_Get(plugin.DeviceModel.PowerMonitoring.TempReadMode, out temp);

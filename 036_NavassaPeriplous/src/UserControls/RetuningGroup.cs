@@ -1,4 +1,3 @@
-using Raldaren.Thisavros.FrameworkExtensions.MaybeMonad;
 using Raldaren.Thisavros.Transactions;
 using DortaTor.Adrv9001;
 using DortaTor.Argo.Interfaces;

@@ -143,17 +143,17 @@ namespace Navassa.Periplous.UserControls
                 // Any ADC type other than these two leaves the previous text in place.
                 switch ((model as RxPortModel).AdcOptimization)
                 {
-                    case adrv9001_AdcType_e.ADRV9001_LOW_POWER_ADC:
+                    case adrv9001_AdcType_e.ADRV9001_ADC_LP:
                         adcTypeReadout.Text = "Low Power";
                         break;
-                    case adrv9001_AdcType_e.ADRV9001_HIGH_PERFORMANCE_ADC:
+                    case adrv9001_AdcType_e.ADRV9001_ADC_HP:
                         adcTypeReadout.Text = "High Performance";
                         break;
                 }
             }
             else if (propertyName == nameof(RxPortModel.RfInput))
             {
-                rfInputReadout.Text = (model as RxPortModel).RfInput == adrv9001_RxRfInputSel_e.ADRV9001_RX_INPUT_RFA ? $"Rx{model.ChannelIndex}A" : $"Rx{model.ChannelIndex}B";
+                rfInputReadout.Text = (model as RxPortModel).RfInput == adrv9001_RxRfInputSel_e.ADRV9001_RX_A ? $"Rx{model.ChannelIndex}A" : $"Rx{model.ChannelIndex}B";
             }
             else if (propertyName == nameof(RxPortModel.IntermediateFrequency_kHz))
             {

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using DortaTor.CommonApi.Rx;
 
 namespace Navassa.Periplous.UserControls
 {

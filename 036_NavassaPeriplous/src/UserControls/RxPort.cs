@@ -1,23 +1,16 @@
 using Raldaren.Thisavros.Forms;
-using Raldaren.Thisavros.Forms.Extensions;
 using Raldaren.Thisavros.Transactions;
 using DortaTor.Argo.Models;
 using Navassa.Periplous.Models;
 using Navassa.Periplous.Models.PortModels;
-using Navassa.Periplous.UserControls.ModelView;
 using Navassa.Periplous.ViewModels.DeviceConfigTab;
 using System.Windows.Forms;
-using Raldaren.Thisavros.Forms.Controls.BaseControls;
 using DortaTor.Argo.Interfaces;
 using DortaTor.Argo.Utilities;
-using Raldaren.Thisavros.Forms.OldStuff;
 using DortaTor.EvalClient.Adrv9001ProfileTypes;
 using Raldaren.Thisavros.Forms.Controls;
 using DortaTor.Adrv9001;
 using DortaTor.Argo;
-using DortaTor.Argo.Validations;
-using DortaTor.Argo.Extensions;
-using Raldaren.Thisavros.Argo.Forms.Controls;
 
 namespace Navassa.Periplous.UserControls
 {

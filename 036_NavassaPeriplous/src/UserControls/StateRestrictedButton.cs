@@ -27,7 +27,7 @@ namespace Navassa.Periplous.UserControls
             // True when some enabled port's RadioState has a flag missing from stateFlag. A port
             // whose state is a subset of stateFlag counts as already there.
             anyPortNotInState = stateFlag =>
-                0 < plugin.DeviceModel.EnabledPortModels(Ports.Rx1 | Ports.Rx2 | Ports.Tx1 | Ports.Tx2)
+                0 < plugin.DeviceModel.EnabledPortModels(Ports.Rx | Ports.Tx)
                     .Where(port => {
                         ChannelState flag = port.ViewModel.RadioState;
                         // Subset test: with stateFlag A|B, a port in A passes, a port in A|C does

@@ -24,7 +24,7 @@ namespace Navassa.Periplous.UserControls
             // True when no enabled port has a flag outside stateFlag; with no enabled ports it is
             // true, so the control enables.
             allPortsInStates = stateFlag =>
-                plugin.DeviceModel.EnabledPortModels(Ports.Rx1 | Ports.Rx2 | Ports.Tx1 | Ports.Tx2)
+                plugin.DeviceModel.EnabledPortModels(Ports.Rx | Ports.Tx)
                     .Where(port => {
                         ChannelState flag = port.ViewModel.RadioState;
                         return (stateFlag & flag) != flag;

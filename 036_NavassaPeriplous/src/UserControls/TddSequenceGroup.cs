@@ -1,4 +1,3 @@
-using DortaTor.Argo.Constraints;
 using DortaTor.Argo.Interfaces;
 using DortaTor.Argo.Models;
 using Navassa.Periplous.Models.TDD;

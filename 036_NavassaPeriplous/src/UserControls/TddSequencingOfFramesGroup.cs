@@ -52,9 +52,9 @@ namespace Navassa.Periplous.UserControls
 
 			NumberFramesGet = new BoundedTextBoxGetterTransaction<UInt32>(
 				numberOfFramesTextbox, () => model.NumberFrames,
-				model.PrefixedProperty(() => model.NumberFrames));
+				model.PrefixedProperty(nameof(model.NumberFrames)));
 			NumberFramesSet = new BoundedTextBoxSetterTransaction<UInt32>(x => model.NumberFrames = x,
-				model.PrefixedProperty(() => model.NumberFrames));
+				model.PrefixedProperty(nameof(model.NumberFrames)));
 			// The frame count is written on every key release as well as on submit, while the
 			// frame duration below is written only on submit.
 			numberOfFramesTextbox.KeyUp += NumberFramesSet.Set;
@@ -63,19 +63,19 @@ namespace Navassa.Periplous.UserControls
 			SequencingOfFramesGet = new ComboBoxEnumGetterTransaction<SequencingOfFrames>(sequencingOfFramesSelector, () => {
 				// Each refresh of the selector also enables the frame count box, but only when the
 				// mode is not SINGLE_FRAME.
-				numberOfFramesTextbox.Enabled = (viewModel.SequencingOfFrames != SequencingOfFrames.SINGLE_FRAME);
+				numberOfFramesTextbox.Enabled = (viewModel.SequencingOfFrames != SequencingOfFrames.RepeatOneFrame);
 				return viewModel.SequencingOfFrames;
 			},
-			viewModel.PrefixedProperty(() => viewModel.SequencingOfFrames));
+			viewModel.PrefixedProperty(nameof(viewModel.SequencingOfFrames)));
 			SequencingOfFramesSet = new ComboBoxEnumSetterTransaction<SequencingOfFrames>(x => viewModel.SequencingOfFrames = x,
-				viewModel.PrefixedProperty(() => viewModel.SequencingOfFrames));
+				viewModel.PrefixedProperty(nameof(viewModel.SequencingOfFrames)));
 			sequencingOfFramesSelector.SelectedIndexChanged += SequencingOfFramesSet.Set;
 
 			FrameDurationGet = new BoundedTextBoxGetterTransaction<UInt32>(
 				frameDurationTextbox, () => model.FramePeriod,
-				model.PrefixedProperty(() => model.FramePeriod));
+				model.PrefixedProperty(nameof(model.FramePeriod)));
 			FrameDurationSet = new BoundedTextBoxSetterTransaction<UInt32>(x => model.FramePeriod = x,
-				model.PrefixedProperty(() => model.FramePeriod));
+				model.PrefixedProperty(nameof(model.FramePeriod)));
 			frameDurationTextbox.Submit += FrameDurationSet.Set;
 
 			DeviceModel.TDD.AddSubscriber(this);

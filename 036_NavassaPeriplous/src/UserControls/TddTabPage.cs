@@ -160,7 +160,7 @@ namespace Navassa.Periplous.UserControls
         case nameof(ChannelModel.ChannelEnableMode):
           // The enable box stays usable only while channel 1 is RADIO_ON. Any other mode greys it
           // out.
-          this.ExecuteThreadSafe(new Action(() => this.enableBox.Enabled = adrv9001_ChannelEnableMode_e.RADIO_ON ==
+          this.ExecuteThreadSafe(new Action(() => this.enableBox.Enabled = adrv9001_ChannelEnableMode_e.ADRV9001_PIN_MODE ==
             model.ChannelEnableMode));
           break;
       }

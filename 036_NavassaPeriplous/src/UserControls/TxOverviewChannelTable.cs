@@ -1,7 +1,6 @@
 using DortaTor.EvalClient.Adrv9001ProfileTypes;
 using Navassa.Periplous.Models;
 using Navassa.Periplous.Models.PortModels;
-using Navassa.Periplous.UserControls.ProjectTab;
 using Navassa.Periplous.ViewModels;
 using static Raldaren.Thisavros.Transactions.TransactionUtilities;
 
@@ -70,8 +69,8 @@ namespace Navassa.Periplous.UserControls
             if (propertyName == nameof(TxPortModel.SignalType))
             {                                
                 // The ADC sampling row is hidden only for the CLGC ARM signal type.
-                adcSamplingFreqLabel.Visible = (adrv9001_TxSignalType_e.ADRV9001_TX_CLGC_ARM == txPortModel.SignalType) ? false : true;
-                adcSamplingFreqReadout.Visible = (adrv9001_TxSignalType_e.ADRV9001_TX_CLGC_ARM == txPortModel.SignalType) ? false : true;
+                adcSamplingFreqLabel.Visible = ((adrv9001_TxSignalType_e)ViewModels.DeviceConfigTab.TxChannelSignalTypeViewModel.DISABLED == txPortModel.SignalType) ? false : true;
+                adcSamplingFreqReadout.Visible = ((adrv9001_TxSignalType_e)ViewModels.DeviceConfigTab.TxChannelSignalTypeViewModel.DISABLED == txPortModel.SignalType) ? false : true;
                 // Deviation visibility depends on both the device and the port, so
                 // ChannelViewModel decides it.
                 frequencyDeviationLabel.Visible = ChannelViewModel.IsFrequencyDeviationVisible(DeviceModel, txPortModel);

@@ -3,19 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using Navassa.Periplous.Models;
 using System.Drawing.Drawing2D;
-using Navassa.Periplous.ThreadedTasks;
-using Navassa.Periplous.UserControls.SettingsFormDialog;
-using Navassa.Periplous.Services;
-using Navassa.Periplous.UserControls.ToggleSelectOptionMenu;
 using NationalInstruments.UI.WindowsForms;
-using Navassa.Periplous.Helpers;
 using DortaTor.Adrv9001.TiDi;
-using Raldaren.Thisavros.ParserGetterObject;
-using Navassa.Periplous.Dialogs;
-using static Navassa.Periplous.UserControls.SettingsFormDialog.SettingsFormDialog;
-using DortaTor.EvalClient.Shared;
-using DortaTor.EvalClient.Shared.Devices;
-using DortaTor.Adrv9001.Rosetta.Devices;
 
 namespace Navassa.Periplous.UserControls
 {

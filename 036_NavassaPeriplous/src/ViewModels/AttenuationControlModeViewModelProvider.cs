@@ -1,7 +1,5 @@
 using System;
-using DortaTor.Adrv9001.ProfileGen;
 using DortaTor.EvalClient.Adrv9001;
-using DortaTor.EvalClient.Fpga9001.IIO;
 using Navassa.Periplous.Models.PortModels;
 
 namespace Navassa.Periplous.ViewModels
@@ -16,12 +14,12 @@ namespace Navassa.Periplous.ViewModels
 		{
 			new AttenuationControlModeViewModel
 			{
-				Enum = adrv9001_TxAttenuationControlMode_e.manualModeSpi,
+				Enum = adrv9001_TxAttenuationControlMode_e.ADRV9001_TX_ATTENUATION_CONTROL_MODE_SPI,
 				Label = "Manual SPI"
 			},
 			new AttenuationControlModeViewModel
 			{
-				Enum = adrv9001_TxAttenuationControlMode_e.manualModePin,
+				Enum = adrv9001_TxAttenuationControlMode_e.ADRV9001_TX_ATTENUATION_CONTROL_MODE_PIN,
 				Label = "Manual Pin"
 			}
 		};
@@ -29,7 +27,7 @@ namespace Navassa.Periplous.ViewModels
 		{
 			new AttenuationControlModeViewModel
 			{
-				Enum = adrv9001_TxAttenuationControlMode_e.manualModePin,
+				Enum = adrv9001_TxAttenuationControlMode_e.ADRV9001_TX_ATTENUATION_CONTROL_MODE_PIN,
 				Label = "Manual Pin"
 			}
 		};
@@ -37,7 +35,7 @@ namespace Navassa.Periplous.ViewModels
 		{
 			new AttenuationControlModeViewModel
 			{
-				Enum = adrv9001_TxAttenuationControlMode_e.manualModeClgc,
+				Enum = adrv9001_TxAttenuationControlMode_e.ADRV9001_TX_ATTENUATION_CONTROL_MODE_CLGC,
 				Label = "Closed-Loop Gain Control"
 			}
 		};
@@ -45,7 +43,7 @@ namespace Navassa.Periplous.ViewModels
 		{
 			new AttenuationControlModeViewModel
 			{
-				Enum = adrv9001_TxAttenuationControlMode_e.manualModeSpi,
+				Enum = adrv9001_TxAttenuationControlMode_e.ADRV9001_TX_ATTENUATION_CONTROL_MODE_SPI,
 				Label = "Manual SPI"
 			}
 		};

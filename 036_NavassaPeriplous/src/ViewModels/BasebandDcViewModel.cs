@@ -16,14 +16,14 @@ namespace Navassa.Periplous.ViewModels
     {
         protected BasebandDcViewModel[] All = new[]
         {
-            new BasebandDcViewModel{Enum=adrv9001_BbdcRejectionStatus_e.Enabled, Label="Enabled"},
-            new BasebandDcViewModel{Enum=adrv9001_BbdcRejectionStatus_e.Paused, Label="Paused"},
-            new BasebandDcViewModel{Enum=adrv9001_BbdcRejectionStatus_e.Disabled, Label="Disabled"},
+            new BasebandDcViewModel{Enum=adrv9001_BbdcRejectionStatus_e.ADRV9001_BBDC_REJECTION_ENABLE, Label="Enabled"},
+            new BasebandDcViewModel{Enum=adrv9001_BbdcRejectionStatus_e.ADRV9001_BBDC_REJECTION_PAUSED, Label="Paused"},
+            new BasebandDcViewModel{Enum=adrv9001_BbdcRejectionStatus_e.ADRV9001_BBDC_REJECTION_DISABLED, Label="Disabled"},
         };
 
         protected BasebandDcViewModel[] Paused = new[]
         {
-            new BasebandDcViewModel{Enum=adrv9001_BbdcRejectionStatus_e.Paused, Label="Paused"},
+            new BasebandDcViewModel{Enum=adrv9001_BbdcRejectionStatus_e.ADRV9001_BBDC_REJECTION_PAUSED, Label="Paused"},
         };
 
         public BasebandDcViewModel[] GetRejectionModes(PortModel portModel)

@@ -40,7 +40,6 @@ namespace Navassa.Periplous.ViewModels
             {
                 case Duplex.FDD: return FddEnableModes;
                 case Duplex.TDD: return TddEnableModes;
-                case Duplex.TDD_dynamic_slot: return TddEnableModes;
                 // Unknown duplex values fall back to the smaller FDD list rather than throwing.
                 default: return FddEnableModes;
             }

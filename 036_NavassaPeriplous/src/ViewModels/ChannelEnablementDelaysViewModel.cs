@@ -238,8 +238,7 @@ namespace Navassa.Periplous.ViewModels
                         + (LdoPowerUp_ns * toUInt(1 < mode));
             switch (portModel.Port)
             {
-                case Ports.Rx1:
-                case Ports.Rx2:
+                case Ports.Rx:
                     // On Rx ports the rise-to-analog-on delay is simply the power-up time.
                     delayModel.RiseToAnalogOnDelay_ns = TPowerUp_ns;
                     break;
@@ -275,8 +274,7 @@ namespace Navassa.Periplous.ViewModels
             var pixelsPerMicro = 300.0;
             switch (portModel.Port)
             {
-                case Ports.Rx1:
-                case Ports.Rx2:
+                case Ports.Rx:
                     // Scale so the longest bar is 300 px. ORx also counts propagation, analog and
                     // tune-in-setup times.
                     pixelsPerMicro = pixelsPerMicro / (new uint[] { pllUp, pllTune, ldoUp, rise }).Max();

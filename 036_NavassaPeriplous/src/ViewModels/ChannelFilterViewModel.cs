@@ -21,7 +21,7 @@ namespace Navassa.Periplous.ViewModels
             model = _model;
 
             // Defaults to the Rx filter by naming the file after that enum member.
-            FileName = ChannelFilterType.Rx.ToString();
+            FileName = ChannelFilterType.EnabledDefaultFilter.ToString();
         }
 
         public override string FileName

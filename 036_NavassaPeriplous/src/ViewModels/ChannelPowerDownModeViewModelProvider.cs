@@ -28,17 +28,17 @@ namespace Navassa.Periplous.ViewModels
         {
         new ChannelPowerDownModeViewModel()
         {
-            Enum = adrv9001.adrv9001_PowerSavingAndMonitorMode_ChannelPowerDownMode_e.adrv9001_PsmNone,
+            Enum = adrv9001.adrv9001_PowerSavingAndMonitorMode_ChannelPowerDownMode_e.ADRV9001_POWERSAVINGANDMONITORMODE_CHANNEL_MODE_DISABLED,
             Label = "Disabled",
         },
         new ChannelPowerDownModeViewModel()
         {
-            Enum = adrv9001.adrv9001_PowerSavingAndMonitorMode_ChannelPowerDownMode_e.adrv9001_PsmRfPllOff,
+            Enum = adrv9001.adrv9001_PowerSavingAndMonitorMode_ChannelPowerDownMode_e.ADRV9001_POWERSAVINGANDMONITORMODE_CHANNEL_MODE_RFPLL,
             Label = "RF PLL Power-Down",
         },
         new ChannelPowerDownModeViewModel()
         {
-            Enum = adrv9001.adrv9001_PowerSavingAndMonitorMode_ChannelPowerDownMode_e.adrv9001_PsmRfPllOffLdoOff,
+            Enum = adrv9001.adrv9001_PowerSavingAndMonitorMode_ChannelPowerDownMode_e.ADRV9001_POWERSAVINGANDMONITORMODE_CHANNEL_MODE_LDO,
             Label = "PLL and LDO Power-Down",
         },
         };
@@ -49,7 +49,7 @@ namespace Navassa.Periplous.ViewModels
         /// </summary>
         public bool RadioOffIsItemDisabled(int selectedIndex)
         { 
-            if(model.PinPowerDownMode == adrv9001.adrv9001_PowerSavingAndMonitorMode_ChannelPowerDownMode_e.adrv9001_PsmNone)
+            if(model.PinPowerDownMode == adrv9001.adrv9001_PowerSavingAndMonitorMode_ChannelPowerDownMode_e.ADRV9001_POWERSAVINGANDMONITORMODE_CHANNEL_MODE_DISABLED)
             {
                 return false;
             }
@@ -81,22 +81,22 @@ namespace Navassa.Periplous.ViewModels
         {
         new SystemPowerDownModeViewModel()
         {
-            Enum = adrv9001.adrv9001_PowerSavingAndMonitorMode_SystemPowerDownMode_e.adrv9001_PsmNone,
+            Enum = (adrv9001.adrv9001_PowerSavingAndMonitorMode_SystemPowerDownMode_e)0,
             Label = "Disabled"
         },
         new SystemPowerDownModeViewModel()
         {
-            Enum = adrv9001.adrv9001_PowerSavingAndMonitorMode_SystemPowerDownMode_e.adrv9001_PsmClkPllOff,
+            Enum = adrv9001.adrv9001_PowerSavingAndMonitorMode_SystemPowerDownMode_e.ADRV9001_POWERSAVINGANDMONITORMODE_SYSTEM_MODE_CLKPLL,
             Label = "Clock PLL Power-Down",
         },
         new SystemPowerDownModeViewModel()
         {
-            Enum = adrv9001.adrv9001_PowerSavingAndMonitorMode_SystemPowerDownMode_e.adrv9001_PsmLdoOff,
+            Enum = adrv9001.adrv9001_PowerSavingAndMonitorMode_SystemPowerDownMode_e.ADRV9001_POWERSAVINGANDMONITORMODE_SYSTEM_MODE_LDO,
             Label = "LDO Power-Down"
         },
         new SystemPowerDownModeViewModel()
         {
-            Enum = adrv9001.adrv9001_PowerSavingAndMonitorMode_SystemPowerDownMode_e.adrv9001_PsmArmOff,
+            Enum = adrv9001.adrv9001_PowerSavingAndMonitorMode_SystemPowerDownMode_e.ADRV9001_POWERSAVINGANDMONITORMODE_SYSTEM_MODE_ARM,
             Label = "ARM Power-Down"
         }, 
         };

@@ -13,7 +13,7 @@ namespace Navassa.Periplous.ViewModels
         {
             if (!txPortModel.PortEnabled) return false;
             var setup = DeviceModel.Setup;
-            return setup <= Setups.TddFdd && SignalSources.Normal != txPortModel.SignalType;
+            return setup <= Setups.Custom && DortaTor.EvalClient.Adrv9001ProfileTypes.adrv9001_TxSignalType_e.ADRV9001_TX_IQ != txPortModel.SignalType;
         }
     }
 }

@@ -26,13 +26,13 @@ namespace Navassa.Periplous.ViewModels
             // Only crumbs up to 11-10 are offered here, although ToPins also handles crumbs 13-12
             // and 15-14.
             return new CrumbViewModel[] {
-                new CrumbViewModel { Enum = adrv9001_GpioPinCrumbSel_e.GPIO_PIN_UNASSIGNED,    Label = "Unassigned" },
-                new CrumbViewModel { Enum = adrv9001_GpioPinCrumbSel_e.GPIO_PIN_CRUMB_01_00,   Label = "Crumb 01-00" },
-                new CrumbViewModel { Enum = adrv9001_GpioPinCrumbSel_e.GPIO_PIN_CRUMB_03_02,   Label = "Crumb 03-02" },
-                new CrumbViewModel { Enum = adrv9001_GpioPinCrumbSel_e.GPIO_PIN_CRUMB_05_04,   Label = "Crumb 05-04" },
-                new CrumbViewModel { Enum = adrv9001_GpioPinCrumbSel_e.GPIO_PIN_CRUMB_07_06,   Label = "Crumb 07-06" },
-                new CrumbViewModel { Enum = adrv9001_GpioPinCrumbSel_e.GPIO_PIN_CRUMB_09_08,   Label = "Crumb 09-08" },
-                new CrumbViewModel { Enum = adrv9001_GpioPinCrumbSel_e.GPIO_PIN_CRUMB_11_10,   Label = "Crumb 11-10" },
+                new CrumbViewModel { Enum = adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_UNASSIGNED,    Label = "Unassigned" },
+                new CrumbViewModel { Enum = adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_01_00,   Label = "Crumb 01-00" },
+                new CrumbViewModel { Enum = adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_03_02,   Label = "Crumb 03-02" },
+                new CrumbViewModel { Enum = adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_05_04,   Label = "Crumb 05-04" },
+                new CrumbViewModel { Enum = adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_07_06,   Label = "Crumb 07-06" },
+                new CrumbViewModel { Enum = adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_09_08,   Label = "Crumb 09-08" },
+                new CrumbViewModel { Enum = adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_11_10,   Label = "Crumb 11-10" },
             };
         }
 

@@ -1,5 +1,4 @@
 using Raldaren.Thisavros.Transactions;
-using DortaTor.Adrv9001.ProfileGen;
 using Navassa.Periplous.Models;
 
 namespace Navassa.Periplous.ViewModels

@@ -68,7 +68,7 @@ namespace Navassa.Periplous.ViewModels
             // Sample rate does not enter the rule but still triggers a re-check.
             if (nameof(PortModel.DataportSampleRate_Hz) == propertyName
                 || nameof(PortModel.PortEnabled) == propertyName
-                || nameof(PortModel.ElbType) == propertyName)
+                || nameof(TxPortModel.ElbType) == propertyName)
             {
                 DpdCanEnable = canEnableDpd();
             }

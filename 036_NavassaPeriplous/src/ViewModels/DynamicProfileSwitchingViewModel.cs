@@ -31,7 +31,7 @@ namespace Navassa.Periplous.ViewModels
                 MayEnable = deviceModel.EnabledRxPorts().Any(rx => 32.0e6 < rx.DataportSampleRate_Hz);
                 // Losing permission also forces the device's profile count to Off, so the setting
                 // cannot stay active while disallowed.
-                if (!MayEnable) deviceModel.NumDynamicProfiles = adrv9001_NumDynamicProfiles_e.Off;
+                if (!MayEnable) deviceModel.NumDynamicProfiles = adrv9001_NumDynamicProfiles_e.ADRV9001_NUM_DYNAMIC_PROFILES_DISABLED;
             };
 
             deviceModel.Channel1.RxPort.AddSubscriber(this);

@@ -1,5 +1,4 @@
 using System;
-using DortaTor.Adrv9001.ProfileGen;
 using DortaTor.EvalClient.Adrv9001;
 
 namespace Navassa.Periplous.ViewModels
@@ -14,17 +13,17 @@ namespace Navassa.Periplous.ViewModels
 		{
 			new GainControlModeViewModel
 			{
-				Enum = adrv9001_RxGainControlMode_e.automaticAgc,
+				Enum = adrv9001_RxGainControlMode_e.ADRV9001_RX_GAIN_CONTROL_MODE_AUTO,
 				Label = "Automatic"
 			},
 			new GainControlModeViewModel
 			{
-				Enum = adrv9001_RxGainControlMode_e.manualModePin,
+				Enum = adrv9001_RxGainControlMode_e.ADRV9001_RX_GAIN_CONTROL_MODE_PIN,
 				Label = "Manual Pin"
 			},
 			new GainControlModeViewModel
 			{
-				Enum = adrv9001_RxGainControlMode_e.manualModeSpi,
+				Enum = adrv9001_RxGainControlMode_e.ADRV9001_RX_GAIN_CONTROL_MODE_SPI,
 				Label = "Manual SPI"
 			}
 		};

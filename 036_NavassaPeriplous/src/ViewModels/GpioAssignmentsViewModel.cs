@@ -29,7 +29,7 @@ namespace Navassa.Periplous.ViewModels
         {
             // Unassigned is never stored in the reservations array, so it is always reported as
             // available and many selections may share it.
-            if (pinSelection == adrv9001_GpioPin_e.GPIO_PIN_UNASSIGNED)
+            if (pinSelection == adrv9001_GpioPin_e.ADRV9001_GPIO_UNASSIGNED)
             {
                 return true;
             }
@@ -105,15 +105,15 @@ namespace Navassa.Periplous.ViewModels
             // GPIO_PIN_CRUMB_01_00 gives (GPIO_PIN_02, GPIO_PIN_01).
             switch (crumbSelection)
             {
-                case adrv9001_GpioPinCrumbSel_e.GPIO_PIN_CRUMB_01_00: return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.GPIO_PIN_02, adrv9001_GpioPin_e.GPIO_PIN_01);
-                case adrv9001_GpioPinCrumbSel_e.GPIO_PIN_CRUMB_03_02: return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.GPIO_PIN_04, adrv9001_GpioPin_e.GPIO_PIN_03);
-                case adrv9001_GpioPinCrumbSel_e.GPIO_PIN_CRUMB_05_04: return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.GPIO_PIN_06, adrv9001_GpioPin_e.GPIO_PIN_05);
-                case adrv9001_GpioPinCrumbSel_e.GPIO_PIN_CRUMB_07_06: return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.GPIO_PIN_08, adrv9001_GpioPin_e.GPIO_PIN_07);
-                case adrv9001_GpioPinCrumbSel_e.GPIO_PIN_CRUMB_09_08: return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.GPIO_PIN_10, adrv9001_GpioPin_e.GPIO_PIN_09);
-                case adrv9001_GpioPinCrumbSel_e.GPIO_PIN_CRUMB_11_10: return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.GPIO_PIN_12, adrv9001_GpioPin_e.GPIO_PIN_11);
-                case adrv9001_GpioPinCrumbSel_e.GPIO_PIN_CRUMB_13_12: return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.GPIO_PIN_14, adrv9001_GpioPin_e.GPIO_PIN_13);
-                case adrv9001_GpioPinCrumbSel_e.GPIO_PIN_CRUMB_15_14: return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.GPIO_PIN_16, adrv9001_GpioPin_e.GPIO_PIN_15);
-                case adrv9001_GpioPinCrumbSel_e.GPIO_PIN_UNASSIGNED: return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.GPIO_PIN_UNASSIGNED, adrv9001_GpioPin_e.GPIO_PIN_UNASSIGNED);
+                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_01_00: return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_01, adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_00);
+                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_03_02: return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_03, adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_02);
+                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_05_04: return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_05, adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_04);
+                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_07_06: return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_07, adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_06);
+                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_09_08: return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_09, adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_08);
+                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_11_10: return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_11, adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_10);
+                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_13_12: return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_13, adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_12);
+                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_15_14: return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_15, adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_14);
+                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_UNASSIGNED: return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_UNASSIGNED, adrv9001_GpioPin_e.ADRV9001_GPIO_UNASSIGNED);
                 // Any crumb value not listed here throws, so new crumb values must be added to
                 // this switch.
                 default: throw new Exception("Unknown GPIO crumb: " + crumbSelection);
@@ -142,8 +142,8 @@ namespace Navassa.Periplous.ViewModels
             switch (pinState)
             {
                 // Low maps to ARM-to-pad and High to pad-to-ARM; any other state throws.
-                case GpioPinState.Low: return fpga9001_GpioSourceModes_e.GPIO_ARM_TO_PAD;
-                case GpioPinState.High: return fpga9001_GpioSourceModes_e.GPIO_PAD_TO_ARM;
+                case GpioPinState.PIN_LOW: return fpga9001_GpioSourceModes_e.FPGA9001_GPIO_SOURCE_MODE_OUTPUT_CONSTANT_ZERO;
+                case GpioPinState.PIN_HIGH: return fpga9001_GpioSourceModes_e.FPGA9001_GPIO_SOURCE_MODE_OUTPUT_CONSTANT_ONE;
                 default: throw new Exception(String.Format("Unrecognized GPIO pin state: {0}.", pinState));
             }
         }

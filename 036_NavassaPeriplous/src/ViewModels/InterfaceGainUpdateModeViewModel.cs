@@ -15,8 +15,8 @@ namespace Navassa.Periplous.ViewModels
     {
         public InterfaceGainUpdateModeViewModel[] InterfaceGainUpdateModeViewModels = new[]
         {
-            new InterfaceGainUpdateModeViewModel{Label="Now", Enum=adrv9001_RxInterfaceGainUpdateTiming_e.Immediate},
-            new InterfaceGainUpdateModeViewModel{Label="Next Frame", Enum=adrv9001_RxInterfaceGainUpdateTiming_e.NextFrame},
+            new InterfaceGainUpdateModeViewModel{Label="Now", Enum=adrv9001_RxInterfaceGainUpdateTiming_e.ADRV9001_RX_INTERFACE_GAIN_UPDATE_TIMING_NOW},
+            new InterfaceGainUpdateModeViewModel{Label="Next Frame", Enum=adrv9001_RxInterfaceGainUpdateTiming_e.ADRV9001_RX_INTERFACE_GAIN_UPDATE_TIMING_NEXT_FRAME},
         };
     }
 }

@@ -22,16 +22,16 @@ namespace Navassa.Periplous.ViewModels
         /// Shared static items are reused across lists, so the same gain is the same object in
         /// every list.
         /// </summary>
-        protected static InterfaceGainViewModel minus36_dB = new InterfaceGainViewModel { Label = "-36 dB", Enum = adrv9001_RxInterfaceGain_e.Neg36dB };
-        protected static InterfaceGainViewModel minus30_dB = new InterfaceGainViewModel { Label = "-30 dB", Enum = adrv9001_RxInterfaceGain_e.Neg30dB };
-        protected static InterfaceGainViewModel minus24_dB = new InterfaceGainViewModel { Label = "-24 dB", Enum = adrv9001_RxInterfaceGain_e.Neg24dB };
-        protected static InterfaceGainViewModel minus18_dB = new InterfaceGainViewModel { Label = "-18 dB", Enum = adrv9001_RxInterfaceGain_e.Neg18dB };
-        protected static InterfaceGainViewModel minus12_dB = new InterfaceGainViewModel { Label = "-12 dB", Enum = adrv9001_RxInterfaceGain_e.Neg12dB };
-        protected static InterfaceGainViewModel minus6_dB = new InterfaceGainViewModel { Label = "-6 dB", Enum = adrv9001_RxInterfaceGain_e.Neg6dB };
-        protected static InterfaceGainViewModel zero_dB = new InterfaceGainViewModel { Label = "0 dB", Enum = adrv9001_RxInterfaceGain_e.Gain0dB };
-        protected static InterfaceGainViewModel plus6_dB = new InterfaceGainViewModel { Label = "6 dB", Enum = adrv9001_RxInterfaceGain_e.Pos6dB };
-        protected static InterfaceGainViewModel plus12_dB = new InterfaceGainViewModel { Label = "12 dB", Enum = adrv9001_RxInterfaceGain_e.Pos12dB };
-        protected static InterfaceGainViewModel plus18_dB = new InterfaceGainViewModel { Label = "18 dB", Enum = adrv9001_RxInterfaceGain_e.Pos18dB };
+        protected static InterfaceGainViewModel minus36_dB = new InterfaceGainViewModel { Label = "-36 dB", Enum = adrv9001_RxInterfaceGain_e.ADRV9001_RX_INTERFACE_GAIN_NEGATIVE_36_DB };
+        protected static InterfaceGainViewModel minus30_dB = new InterfaceGainViewModel { Label = "-30 dB", Enum = adrv9001_RxInterfaceGain_e.ADRV9001_RX_INTERFACE_GAIN_NEGATIVE_30_DB };
+        protected static InterfaceGainViewModel minus24_dB = new InterfaceGainViewModel { Label = "-24 dB", Enum = adrv9001_RxInterfaceGain_e.ADRV9001_RX_INTERFACE_GAIN_NEGATIVE_24_DB };
+        protected static InterfaceGainViewModel minus18_dB = new InterfaceGainViewModel { Label = "-18 dB", Enum = adrv9001_RxInterfaceGain_e.ADRV9001_RX_INTERFACE_GAIN_NEGATIVE_18_DB };
+        protected static InterfaceGainViewModel minus12_dB = new InterfaceGainViewModel { Label = "-12 dB", Enum = adrv9001_RxInterfaceGain_e.ADRV9001_RX_INTERFACE_GAIN_NEGATIVE_12_DB };
+        protected static InterfaceGainViewModel minus6_dB = new InterfaceGainViewModel { Label = "-6 dB", Enum = adrv9001_RxInterfaceGain_e.ADRV9001_RX_INTERFACE_GAIN_NEGATIVE_6_DB };
+        protected static InterfaceGainViewModel zero_dB = new InterfaceGainViewModel { Label = "0 dB", Enum = adrv9001_RxInterfaceGain_e.ADRV9001_RX_INTERFACE_GAIN_0_DB };
+        protected static InterfaceGainViewModel plus6_dB = new InterfaceGainViewModel { Label = "6 dB", Enum = adrv9001_RxInterfaceGain_e.ADRV9001_RX_INTERFACE_GAIN_6_DB };
+        protected static InterfaceGainViewModel plus12_dB = new InterfaceGainViewModel { Label = "12 dB", Enum = adrv9001_RxInterfaceGain_e.ADRV9001_RX_INTERFACE_GAIN_12_DB };
+        protected static InterfaceGainViewModel plus18_dB = new InterfaceGainViewModel { Label = "18 dB", Enum = adrv9001_RxInterfaceGain_e.ADRV9001_RX_INTERFACE_GAIN_18_DB };
 
         protected InterfaceGainViewModel[] narrowbandCorrection = new[]
         {
@@ -65,7 +65,7 @@ namespace Navassa.Periplous.ViewModels
                 {
                     // A Gain table offers correction gains: 0 to +18 dB for narrowband, 0 dB only
                     // otherwise.
-                    case adrv9001_RxGainTableType_e.Gain:
+                    case adrv9001_RxGainTableType_e.ADRV9001_RX_GAIN_CORRECTION_TABLE:
                         switch (portModel.OperationalBandwidth)
                         {
                             case OperationalBandwidth.Narrow: return narrowbandCorrection;

@@ -22,8 +22,8 @@ namespace Navassa.Periplous.ViewModels
         /// </summary>
         private LoGenOptimizationViewModel[] Both = new LoGenOptimizationViewModel[]
         {
-            new LoGenOptimizationViewModel { Enum = adrv9001_LoGenOptimization_e.ADRV9001_LOGENOPT_POWER_SAVINGS, Label = "Best Power Consumption" },
-            new LoGenOptimizationViewModel { Enum = adrv9001_LoGenOptimization_e.ADRV9001_LOGENOPT_BEST_PHASE_NOISE, Label = "Best Phase Noise" }
+            new LoGenOptimizationViewModel { Enum = adrv9001_LoGenOptimization_e.ADRV9001_LO_GEN_OPTIMIZATION_POWER_SAVINGS, Label = "Best Power Consumption" },
+            new LoGenOptimizationViewModel { Enum = adrv9001_LoGenOptimization_e.ADRV9001_LO_GEN_OPTIMIZATION_PHASE_NOISE, Label = "Best Phase Noise" }
         };
 
         /// <summary>
@@ -31,7 +31,7 @@ namespace Navassa.Periplous.ViewModels
         /// </summary>
         private LoGenOptimizationViewModel[] PowerSavingsOnly = new LoGenOptimizationViewModel[]
         {
-            new LoGenOptimizationViewModel { Enum = adrv9001_LoGenOptimization_e.ADRV9001_LOGENOPT_POWER_SAVINGS, Label = "Automatic" },
+            new LoGenOptimizationViewModel { Enum = adrv9001_LoGenOptimization_e.ADRV9001_LO_GEN_OPTIMIZATION_POWER_SAVINGS, Label = "Automatic" },
         };
 
         /// <summary>

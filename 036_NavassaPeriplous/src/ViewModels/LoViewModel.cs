@@ -3,16 +3,13 @@ using System.Collections.Generic;
 using DortaTor.Adrv9001;
 using System.Linq;
 using Navassa.Periplous.Models.LoModels;
-using DortaTor.Argo.Lang;
 using DortaTor.Argo.Interfaces;
 using Raldaren.Thisavros.Transactions;
 using DortaTor.Argo.Models;
 using Navassa.Periplous.Models;
 using Navassa.Periplous.Models.PortModels;
 using DortaTor.Argo.UserControls.SuppressableForms;
-using Navassa.Periplous.UserControls.Tx;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
-using Navassa.Periplous.Interfaces;
 using System.Windows.Forms;
 using DortaTor.Argo.Utilities;
 using DortaTor.Argo.Core;
@@ -357,8 +354,8 @@ namespace Navassa.Periplous.ViewModels
 			HighestFrequency_Hz = (UInt64)maxFrequency;
 			// A divisor of 1 is allowed only when every port frequency, without the divisor, lies
 			// between 500 MHz and 1 GHz.
-			if (LoFrequencyLimits.LO_MAX_1_GHZ >= maxFrequency &&
-				LoFrequencyLimits.LO_MIN_500_MHZ <= minFrequency)
+			if ((long)LoFrequencyLimits.LO_MAX_1_GHZ >= maxFrequency &&
+				(long)LoFrequencyLimits.LO_MIN_500_MHZ <= minFrequency)
 			{
 				LoDivisorConstraints = narrowbandConstraints;
 			}
@@ -384,7 +381,7 @@ namespace Navassa.Periplous.ViewModels
 			{
 				switch (propertyName)
 				{
-					case nameof(PortModel.IntermediateFrequency_kHz):
+					case nameof(RxPortModelBase.IntermediateFrequency_kHz):
 					case nameof(PortModel.OperationalBandwidth):
 					case nameof(PortModel.CarrierFrequency_Hz):
 						updateWarningMessage();

@@ -53,7 +53,7 @@ namespace Navassa.Periplous.ViewModels
 				Epistoles.Clear();
 				switch (model.DataSource)
 				{
-					case DataSources.FpgaPlayback:
+					case DataSources.ThroughFpga:
 						Epistoles.AddRange(fpgaEpistoles);
 						break;
 					case DataSources.InternalTone:

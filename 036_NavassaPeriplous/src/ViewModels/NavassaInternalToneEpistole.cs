@@ -1,13 +1,10 @@
 using System;
 using System.Windows.Forms;
-using DortaTor.Argo.Lang;
 using DortaTor.Argo.Models.Epistole;
-using DortaTor.Argo.Utilities;
 using DortaTor.Argo.ViewModels.Epistole;
+using DortaTor.Argo.Utilities;
 using DortaTor.EvalClient.Adrv9001;
 using DortaTor.EvalClient.Fpga9001;
-using DortaTor.EvalClient.Fpga9001.IIO;
-using DortaTor.Peitho.TseHelpers;
 using Navassa.Periplous.Models.PortModels;
 using Navassa.Periplous.UserControls.Epistole;
 

@@ -32,7 +32,7 @@ namespace Navassa.Periplous.ViewModels
 				// EnableORxCalibrations
 				deviceModel.PortSwitching?.Enable == false &&
 				channel.TxPort.PortEnabled &&
-				adrv9001_TxSignalType_e.IQ == channel.TxPort.SignalType &&
+				adrv9001_TxSignalType_e.ADRV9001_TX_IQ == channel.TxPort.SignalType &&
 				(!channel.RxPort.PortEnabled ||
 				// LoopBackPort
 				(RxChannelSignalTypes.FrequencyDeviation != channel.RxPort.SignalType &&

@@ -25,19 +25,19 @@ namespace Navassa.Periplous.ViewModels
             // Labels are zero-based while the enum names are one-based, so GPIO_PIN_01 is shown as
             // "Pin 00".
             return new PinViewModel[] {
-                new PinViewModel { Enum = adrv9001_GpioPin_e.GPIO_PIN_UNASSIGNED, Label = "Unassigned" },
-                new PinViewModel { Enum = adrv9001_GpioPin_e.GPIO_PIN_01, Label = "Pin 00" },
-                new PinViewModel { Enum = adrv9001_GpioPin_e.GPIO_PIN_02, Label = "Pin 01" },
-                new PinViewModel { Enum = adrv9001_GpioPin_e.GPIO_PIN_03, Label = "Pin 02" },
-                new PinViewModel { Enum = adrv9001_GpioPin_e.GPIO_PIN_04, Label = "Pin 03" },
-                new PinViewModel { Enum = adrv9001_GpioPin_e.GPIO_PIN_05, Label = "Pin 04" },
-                new PinViewModel { Enum = adrv9001_GpioPin_e.GPIO_PIN_06, Label = "Pin 05" },
-                new PinViewModel { Enum = adrv9001_GpioPin_e.GPIO_PIN_07, Label = "Pin 06" },
-                new PinViewModel { Enum = adrv9001_GpioPin_e.GPIO_PIN_08, Label = "Pin 07" },
-                new PinViewModel { Enum = adrv9001_GpioPin_e.GPIO_PIN_09, Label = "Pin 08" },
-                new PinViewModel { Enum = adrv9001_GpioPin_e.GPIO_PIN_10, Label = "Pin 09" },
-                new PinViewModel { Enum = adrv9001_GpioPin_e.GPIO_PIN_11, Label = "Pin 10" },
-                new PinViewModel { Enum = adrv9001_GpioPin_e.GPIO_PIN_12, Label = "Pin 11" },
+                new PinViewModel { Enum = adrv9001_GpioPin_e.ADRV9001_GPIO_UNASSIGNED, Label = "Unassigned" },
+                new PinViewModel { Enum = adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_00, Label = "Pin 00" },
+                new PinViewModel { Enum = adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_01, Label = "Pin 01" },
+                new PinViewModel { Enum = adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_02, Label = "Pin 02" },
+                new PinViewModel { Enum = adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_03, Label = "Pin 03" },
+                new PinViewModel { Enum = adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_04, Label = "Pin 04" },
+                new PinViewModel { Enum = adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_05, Label = "Pin 05" },
+                new PinViewModel { Enum = adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_06, Label = "Pin 06" },
+                new PinViewModel { Enum = adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_07, Label = "Pin 07" },
+                new PinViewModel { Enum = adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_08, Label = "Pin 08" },
+                new PinViewModel { Enum = adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_09, Label = "Pin 09" },
+                new PinViewModel { Enum = adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_10, Label = "Pin 10" },
+                new PinViewModel { Enum = adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_11, Label = "Pin 11" },
             };
         }
 

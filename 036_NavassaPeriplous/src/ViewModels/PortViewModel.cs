@@ -1,10 +1,7 @@
 using System;
-using DortaTor.Adrv9001.Periplous.Ports;
 using DortaTor.Argo.Core;
-using DortaTor.Argo.Data;
 using DortaTor.Argo.Interfaces;
 using DortaTor.Argo.Models;
-using DortaTor.Argo.Models.Primitives;
 using DortaTor.Argo.ViewModels;
 using Navassa.Periplous.Models;
 using Navassa.Periplous.Models.PortModels;
@@ -52,32 +49,32 @@ namespace Navassa.Periplous.ViewModels
                 // result, e.g. "LVDS  DDR 16-Bit I/Q Data" when the lane count is unknown.
                 switch (channelModel.SsiType)
                 {
-                    case adrv9001_SsiType_e.adrv9001_SsiTypeCmos: ssiType = "CMOS"; break;
-                    case adrv9001_SsiType_e.adrv9001_SsiTypeLvds: ssiType = "LVDS"; break;
+                    case adrv9001_SsiType_e.ADRV9001_SSI_TYPE_CMOS: ssiType = "CMOS"; break;
+                    case adrv9001_SsiType_e.ADRV9001_SSI_TYPE_LVDS: ssiType = "LVDS"; break;
                 }
 
                 switch (channelModel.SsiNumLanes)
                 {
-                    case adrv9001_SsiNumLane_e.adrv9001_SsiNumLane1: ssiLanes = "1-Lane"; break;
-                    case adrv9001_SsiNumLane_e.adrv9001_SsiNumLane2: ssiLanes = "2-Lane"; break;
-                    case adrv9001_SsiNumLane_e.adrv9001_SsiNumLane4: ssiLanes = "4-Lane"; break;
+                    case adrv9001_SsiNumLane_e.ADRV9001_SSI_1_LANE: ssiLanes = "1-Lane"; break;
+                    case adrv9001_SsiNumLane_e.ADRV9001_SSI_2_LANE: ssiLanes = "2-Lane"; break;
+                    case adrv9001_SsiNumLane_e.ADRV9001_SSI_4_LANE: ssiLanes = "4-Lane"; break;
                 }
 
                 switch (channelModel.SsiDataRate)
                 {
-                    case SsiDataRate.SDR: ssiRate = "SDR"; break;
-                    case SsiDataRate.DDR: ssiRate = "DDR"; break;
+                    case SsiDataRate.Single: ssiRate = "SDR"; break;
+                    case SsiDataRate.Double: ssiRate = "DDR"; break;
                 }
 
                 switch (portModel.SsiDataFormat)
                 {
-                    case adrv9001_SsiDataFormat_e.adrv9001_SsiDataFormatSym2UnSigned: ssiFormat = "2-Bit Symbol Data"; break;
-                    case adrv9001_SsiDataFormat_e.adrv9001_SsiDataFormatSym8UnSigned: ssiFormat = "8-Bit Symbol Data"; break;
-                    case adrv9001_SsiDataFormat_e.adrv9001_SsiDataFormatComplex12Signed: ssiFormat = "12-Bit I/Q Data"; break;
-                    case adrv9001_SsiDataFormat_e.adrv9001_SsiDataFormatComplex15_12NoPadSigned: ssiFormat = "15-Bit I/Q Data"; break;
-                    case adrv9001_SsiDataFormat_e.adrv9001_SsiDataFormatSym16UnSigned: ssiFormat = "16-Bit Symbol Data"; break;
-                    case adrv9001_SsiDataFormat_e.adrv9001_SsiDataFormatComplex16Signed: ssiFormat = "16-Bit I/Q Data"; break;
-                    case adrv9001_SsiDataFormat_e.adrv9001_SsiDataFormatComplex22_20NoPadSigned: ssiFormat = "22-Bit I/Q Data"; break;
+                    case adrv9001_SsiDataFormat_e.ADRV9001_SSI_FORMAT_2_BIT_SYMBOL_DATA: ssiFormat = "2-Bit Symbol Data"; break;
+                    case adrv9001_SsiDataFormat_e.ADRV9001_SSI_FORMAT_8_BIT_SYMBOL_DATA: ssiFormat = "8-Bit Symbol Data"; break;
+                    case adrv9001_SsiDataFormat_e.ADRV9001_SSI_FORMAT_12_BIT_I_Q_DATA: ssiFormat = "12-Bit I/Q Data"; break;
+                    case adrv9001_SsiDataFormat_e.ADRV9001_SSI_FORMAT_15_BIT_I_Q_DATA_1_BIT_GAIN_CHANGE: ssiFormat = "15-Bit I/Q Data"; break;
+                    case adrv9001_SsiDataFormat_e.ADRV9001_SSI_FORMAT_16_BIT_SYMBOL_DATA: ssiFormat = "16-Bit Symbol Data"; break;
+                    case adrv9001_SsiDataFormat_e.ADRV9001_SSI_FORMAT_16_BIT_I_Q_DATA: ssiFormat = "16-Bit I/Q Data"; break;
+                    case adrv9001_SsiDataFormat_e.ADRV9001_SSI_FORMAT_22_BIT_I_Q_DATA_1_BIT_GAIN_CHANGE_8_BIT_GAIN_INDEX: ssiFormat = "22-Bit I/Q Data"; break;
                 }
 
                 // Example: CMOS, 1 lane, SDR, 12-bit complex gives "CMOS 1-Lane SDR 12-Bit I/Q

@@ -5,7 +5,7 @@ using EvalClient = DortaTor.EvalClient.Adrv9001;
 
 using DortaTor.EvalClient.Adrv9001;
 
-using DortaTor.EvalClient.Adrv9001Board;
+using DortaTor.EvalClient.Adrv9001.Board;
 
 namespace Navassa.Periplous.ViewModels
 {

@@ -1,11 +1,13 @@
 using EvalClient = DortaTor.EvalClient.Adrv9001;
 
+using DortaTor.Argo.Interfaces;
 using DortaTor.Argo.Models;
 using DortaTor.EvalClient.Adrv9001;
 using DortaTor.EvalClient.Adrv9001ProfileTypes;
 
 using Navassa.Periplous.Models;
 using Navassa.Periplous.Models.DPD;
+using Navassa.Periplous.Models.PortModels;
 using Navassa.Periplous.Models.GPIO;
 using Navassa.Periplous.Models.TDD;
 using System;
@@ -64,31 +66,31 @@ namespace Navassa.Periplous.ViewModels
                 }
                 else
                 {
-                    shortestTxAssertDuration = DortaTor.Adrv9001.Periplous.Tdd.TddListViewModel.ShortestAssertDuration(tdd.ListViewModel.GetRow(channelModel.ChannelIndex, DortaTor.Argo.Core.Ports.TxChannel1), tdd.Framing.FramePeriod);
-                    shortestRxAssertDuration = DortaTor.Adrv9001.Periplous.Tdd.TddListViewModel.ShortestAssertDuration(tdd.ListViewModel.GetRow(channelModel.ChannelIndex, DortaTor.Argo.Core.Ports.RxChannel1), tdd.Framing.FramePeriod);
+                    shortestTxAssertDuration = DortaTor.Adrv9001.Periplous.Tdd.TddListViewModel.ShortestAssertDuration(tdd.ListViewModel.GetRow(channelModel.ChannelIndex, DortaTor.Argo.Core.Ports.Tx), tdd.Framing.FramePeriod);
+                    shortestRxAssertDuration = DortaTor.Adrv9001.Periplous.Tdd.TddListViewModel.ShortestAssertDuration(tdd.ListViewModel.GetRow(channelModel.ChannelIndex, DortaTor.Argo.Core.Ports.Rx), tdd.Framing.FramePeriod);
                 }
                 // A short Tx window blocks the Rx and ORx QEC cals, and a short Rx window blocks
                 // the Tx LOL and DPD cals. These cals run while the other direction is idle.
                 if (shortestTxAssertDuration < symbol_cy)
                 {
                     disallowedTrackingCals |=
-                        adrv9001_TrackingCalibrations_e.FLAG_RX1_QEC_FIC |
-                        adrv9001_TrackingCalibrations_e.FLAG_ORX_QEC_FIC;
+                        adrv9001_TrackingCalibrations_e.ADRV9001_TRACKING_CAL_RX_QEC_FIC |
+                        adrv9001_TrackingCalibrations_e.ADRV9001_TRACKING_CAL_ORX_QEC_WBPOLY;
                 }
                 if (shortestRxAssertDuration < symbol_cy)
                 {
                     disallowedTrackingCals |=
-                        adrv9001_TrackingCalibrations_e.FLAG_TX_LOL1 |
-                        adrv9001_TrackingCalibrations_e.FLAG_TX_LOL2 |
-                        adrv9001_TrackingCalibrations_e.FLAG_TX_DPD;
+                        adrv9001_TrackingCalibrations_e.ADRV9001_TRACKING_CAL_TX_LO_LEAKAGE |
+                        adrv9001_TrackingCalibrations_e.ADRV9001_TRACKING_CAL_TX_LO_LEAKAGE |
+                        adrv9001_TrackingCalibrations_e.ADRV9001_TRACKING_CAL_TX_DPD_CLGC;
                 }
             }
             // A configured monitor-mode wake pin always blocks the Rx1 QEC cal.
             if(
-                deviceModel.MonitorMode.MonitorModePin.Pin != adrv9001_GpioPin_e.adrv9001_GpioInvalid
+                deviceModel.MonitorMode.MonitorModePin.Pin != adrv9001_GpioPin_e.ADRV9001_GPIO_UNASSIGNED
                  )
             {
-                disallowedTrackingCals |= adrv9001_TrackingCalibrations_e.FLAG_RX1_QEC_FIC;
+                disallowedTrackingCals |= adrv9001_TrackingCalibrations_e.ADRV9001_TRACKING_CAL_RX_QEC_FIC;
             }
 
             // DPD tracking is blocked only when both DPD and CLGC are off.
@@ -96,7 +98,7 @@ namespace Navassa.Periplous.ViewModels
                 !channelModel.TxPort.DpdInit.Enable &&
                 !channelModel.TxPort.DpdInit.ClgcEnable)// check all DPD Enable conditions
             {
-                disallowedTrackingCals |= adrv9001_TrackingCalibrations_e.FLAG_TX_DPD;
+                disallowedTrackingCals |= adrv9001_TrackingCalibrations_e.ADRV9001_TRACKING_CAL_TX_DPD_CLGC;
             }
             // The disallowed flags are removed from the channel's maximal mask, and the result
             // goes to every port, so they all share one allowed set.

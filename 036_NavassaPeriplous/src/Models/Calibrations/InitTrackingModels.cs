@@ -23,6 +23,16 @@ namespace Navassa.Periplous.Models.Calibrations
             LoopGain = (uint)Math.Pow(2, 16);
         }
 
+        /// <summary>
+        /// Flags read by casting Flags. LO ID follows the Tx list's third flag (the external LO
+        /// leakage entry, which maps to the loopback path delay tracking bit).
+        /// </summary>
+        [Flags]
+        public enum TrackingCalsFlags
+        {
+            LoId = adrv9001_TrackingCalibrations_e.ADRV9001_TRACKING_CAL_TX_LB_PD,
+        }
+
         uint _loopGain;
         public uint LoopGain
         {
@@ -46,7 +56,7 @@ namespace Navassa.Periplous.Models.Calibrations
         protected override adrv9001_TrackingCalibrations_e[] EnumValues =>
             new adrv9001_TrackingCalibrations_e[]
             {
-                adrv9001_TrackingCalibrations_e.RALDAREN_ADRV9001_TRACK_CAL_ORX1_QEC
+                adrv9001_TrackingCalibrations_e.ADRV9001_TRACKING_CAL_ORX_QEC_WBPOLY
             };
         public ORxTrackingCalsModel(string parentPrefix) : base(parentPrefix) { }
 	}
@@ -60,9 +70,9 @@ namespace Navassa.Periplous.Models.Calibrations
         protected override adrv9001_TrackingCalibrations_e[] EnumValues =>
             new adrv9001_TrackingCalibrations_e[]
             {
-                adrv9001_TrackingCalibrations_e.RALDAREN_ADRV9001_TRACK_CAL_TX1_QEC,
-                adrv9001_TrackingCalibrations_e.RALDAREN_ADRV9001_TRACK_CAL_TX1_LOL,
-                adrv9001_TrackingCalibrations_e.RALDAREN_ADRV9001_TRACK_CAL_TX1_LOL_EXTERNAL
+                adrv9001_TrackingCalibrations_e.ADRV9001_TRACKING_CAL_TX_QEC,
+                adrv9001_TrackingCalibrations_e.ADRV9001_TRACKING_CAL_TX_LO_LEAKAGE,
+                adrv9001_TrackingCalibrations_e.ADRV9001_TRACKING_CAL_TX_LB_PD
             };
         public TxTrackingCalsModel(string parentPrefix) : base(parentPrefix) { }
 	}
@@ -76,12 +86,12 @@ namespace Navassa.Periplous.Models.Calibrations
         protected override adrv9001_TrackingCalibrations_e[] EnumValues =>
             new adrv9001_TrackingCalibrations_e[]
             {
-                adrv9001_TrackingCalibrations_e.RALDAREN_ADRV9001_TRACK_CAL_RX1_RSSI,
-                adrv9001_TrackingCalibrations_e.RALDAREN_ADRV9001_TRACK_CAL_RX1_CLGC,
-                adrv9001_TrackingCalibrations_e.RALDAREN_ADRV9001_TRACK_CAL_RX1_QEC,
-                adrv9001_TrackingCalibrations_e.RALDAREN_ADRV9001_TRACK_CAL_RX1_DPD,
-                adrv9001_TrackingCalibrations_e.RALDAREN_ADRV9001_TRACK_CAL_RX1_WBPD,
-                adrv9001_TrackingCalibrations_e.RALDAREN_ADRV9001_TRACK_CAL_RX1_NBPD
+                adrv9001_TrackingCalibrations_e.ADRV9001_TRACKING_CAL_RX_RSSI,
+                adrv9001_TrackingCalibrations_e.ADRV9001_TRACKING_CAL_TX_DPD_CLGC,
+                adrv9001_TrackingCalibrations_e.ADRV9001_TRACKING_CAL_RX_QEC_FIC,
+                adrv9001_TrackingCalibrations_e.ADRV9001_TRACKING_CAL_TX_DPD_CLGC,
+                adrv9001_TrackingCalibrations_e.ADRV9001_TRACKING_CAL_RX_GAIN_CONTROL_DETECTORS,
+                adrv9001_TrackingCalibrations_e.ADRV9001_TRACKING_CAL_RX_GAIN_CONTROL_DETECTORS
             };
         public RxTrackingCalsModel(string parentPrefix) : base(parentPrefix) { }
 	}

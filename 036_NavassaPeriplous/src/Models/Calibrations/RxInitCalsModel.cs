@@ -17,9 +17,9 @@ namespace Navassa.Periplous.Models.Calibrations
         protected override adrv9001_InitCalibrations_e[] EnumValues =>
             new adrv9001_InitCalibrations_e[]
             {
-                adrv9001_InitCalibrations_e.RALDAREN_ADRV9001_INIT_CAL_DPD_RX,
-                adrv9001_InitCalibrations_e.RALDAREN_ADRV9001_INIT_CAL_CLGC_RX,
-                adrv9001_InitCalibrations_e.RALDAREN_ADRV9001_INIT_CAL_RX_DC_OFFSET
+                adrv9001_InitCalibrations_e.ADRV9001_INIT_CAL_RX_GAIN_PATH_DELAY,
+                adrv9001_InitCalibrations_e.ADRV9001_INIT_CAL_RX_GAIN_PATH_DELAY,
+                adrv9001_InitCalibrations_e.ADRV9001_INIT_CAL_RX_RF_DC_OFFSET
             };
 
         public RxInitCalsModel(string parentPrefix) : base(parentPrefix) { }

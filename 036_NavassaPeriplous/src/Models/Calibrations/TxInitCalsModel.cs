@@ -16,10 +16,10 @@ namespace Navassa.Periplous.Models.Calibrations
         protected override adrv9001_InitCalibrations_e[] EnumValues =>
             new adrv9001_InitCalibrations_e[]
             {
-                adrv9001_InitCalibrations_e.RALDAREN_ADRV9001_INIT_CAL_LOL_ORX,
-                adrv9001_InitCalibrations_e.RALDAREN_ADRV9001_INIT_CAL_ORX_LOOPBACK_PATH_DELAY,
-                adrv9001_InitCalibrations_e.RALDAREN_ADRV9001_INIT_CAL_QEC_ORX,
-                adrv9001_InitCalibrations_e.RALDAREN_ADRV9001_INIT_CAL_DPD_TX
+                adrv9001_InitCalibrations_e.ADRV9001_INIT_CAL_TX_LO_LEAKAGE,
+                adrv9001_InitCalibrations_e.ADRV9001_INIT_CAL_TX_LB_PD,
+                adrv9001_InitCalibrations_e.ADRV9001_INIT_CAL_TX_QEC,
+                adrv9001_InitCalibrations_e.ADRV9001_INIT_CAL_TX_PATH_DELAY
             };
 
         FlagModel<adrv9001_InitCalibrations_e> LoopbackPathDelay { get; }
@@ -32,15 +32,15 @@ namespace Navassa.Periplous.Models.Calibrations
         {
             // First throws if the flag is absent, so each must stay in EnumValues.
             LoopbackPathDelay = FlagModels
-                .Where(fm => adrv9001_InitCalibrations_e.RALDAREN_ADRV9001_INIT_CAL_ORX_LOOPBACK_PATH_DELAY == fm.Flag)
+                .Where(fm => adrv9001_InitCalibrations_e.ADRV9001_INIT_CAL_TX_LB_PD == fm.Flag)
                 .First();
 
             LoLeakage = FlagModels
-                .Where(fm => adrv9001_InitCalibrations_e.RALDAREN_ADRV9001_INIT_CAL_LOL_ORX == fm.Flag)
+                .Where(fm => adrv9001_InitCalibrations_e.ADRV9001_INIT_CAL_TX_LO_LEAKAGE == fm.Flag)
                 .First();
 
             QEC = FlagModels
-                .Where(fm => adrv9001_InitCalibrations_e.RALDAREN_ADRV9001_INIT_CAL_QEC_ORX == fm.Flag)
+                .Where(fm => adrv9001_InitCalibrations_e.ADRV9001_INIT_CAL_TX_QEC == fm.Flag)
                 .First();
         }
 

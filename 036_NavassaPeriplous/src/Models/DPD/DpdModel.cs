@@ -69,7 +69,7 @@ namespace Navassa.Periplous.Models.DPD
         public Func<double, uint> FromdBFSToU1P31 = x => Convert.ToUInt32(Math.Min(uint.MaxValue, Math.Round(Math.Pow(10d, x / 10d) * Math.Pow(2, 31d))));
 
         public DpdConfigurationModel(string parentPrefix, common_ChannelNumber_e channel)
-            : base(channel, common_Port_e.RALDAREN_ADRV9001_TX)
+            : base(channel, common_Port_e.TX)
         {
             SettingsPrefix = parentPrefix + ".DPD";
             Struct = new adrv9001_DpdCfg_t();

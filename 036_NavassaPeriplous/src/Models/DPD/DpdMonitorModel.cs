@@ -33,7 +33,7 @@ namespace Navassa.Periplous.Models.DPD
         } adrv9001_DpdChannelStatus_t _struct = new adrv9001_DpdChannelStatus_t();
 
         public DpdMonitorModel(string parentPrefix, common_ChannelNumber_e channel)
-            : base(channel, common_Port_e.RALDAREN_ADRV9001_TX)
+            : base(channel, common_Port_e.TX)
         {
             SettingsPrefix = parentPrefix + ".DpdMonitor";
         }

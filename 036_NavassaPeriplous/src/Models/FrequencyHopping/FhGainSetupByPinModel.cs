@@ -63,9 +63,9 @@ namespace Navassa.Periplous.Models.FrequencyHopping
             AddChild(TxAttenIndexViewModel);
             AddChild(GainAttenIndexViewModel);
 
-            RxGainIndexViewModel.AddSubscriber(this);
-            TxAttenIndexViewModel.AddSubscriber(this);
-            GainAttenIndexViewModel.AddSubscriber(this);
+            RxGainIndexViewModel.AddSubscriber<RxGainIndexViewModel>(this);
+            TxAttenIndexViewModel.AddSubscriber<TxAttenIndexViewModel>(this);
+            GainAttenIndexViewModel.AddSubscriber<TableIndexViewModel>(this);
 
             channelModel.AddSubscriber(this);
         }

@@ -32,7 +32,7 @@ namespace Navassa.Periplous.Models.FrequencyHopping
             SwitchSequenceViewModel = new TableIndexViewModel(SettingsPrefix);
             SwitchPin = new TableSwitchPinModel(deviceModel, SettingsPrefix);
 
-            SwitchSequenceViewModel.AddSubscriber(this);
+            SwitchSequenceViewModel.AddSubscriber<TableIndexViewModel>(this);
             fhModel.TableA.AddSubscriber(this);
             fhModel.TableB.AddSubscriber(this);
 

@@ -64,8 +64,8 @@ namespace Navassa.Periplous.Models.FrequencyHopping
             GainSetupByPinModel1 = new FhGainSetupByPinModel(deviceModel, this, deviceModel.Channel1, SettingsPrefix);
             GainSetupByPinModel2 = new FhGainSetupByPinModel(deviceModel, this, deviceModel.Channel2, SettingsPrefix);
             TableIndexByPin = new FhTableIndexByPinModel(plugin, deviceModel, this, SettingsPrefix);
-            TableA = new FfhUploadViewModel(adrv9001_FhHopTable_e.ADRV9001_FH_HOP_TABLE_A);
-            TableB = new FfhUploadViewModel(adrv9001_FhHopTable_e.ADRV9001_FH_HOP_TABLE_B);
+            TableA = new FfhUploadViewModel(adrv9001_FhHopTable_e.ADRV9001_FHHOPTABLE_A);
+            TableB = new FfhUploadViewModel(adrv9001_FhHopTable_e.ADRV9001_FHHOPTABLE_B);
             ViewModel = new FfhViewModel(deviceModel, this);
             HopPin1 = new ToggleableSingleGpioFeatureModelFinal(plugin, adrv9001_GpioSignal_e.ADRV9001_GPIO_DIGITAL_06, deviceModel.DigitalGpioAssignmentsViewModel, SettingsPrefix, true);
             HopPin2 = new ToggleableSingleGpioFeatureModelFinal(plugin, adrv9001_GpioSignal_e.ADRV9001_GPIO_DIGITAL_42, deviceModel.DigitalGpioAssignmentsViewModel, SettingsPrefix, true);
@@ -74,7 +74,7 @@ namespace Navassa.Periplous.Models.FrequencyHopping
             TableSelectByPin = new FhTableSelectByPinModel(deviceModel, this, 1, SettingsPrefix);
             Struct.hopSignalGpioConfig[0] = HopPin1.Struct;
             Struct.hopSignalGpioConfig[1] = HopPin2.Struct;
-            TableIndexCtrl = adrv9001_TableIndexCtrl_e.ADRV9001_FH_TABLE_INDEX_CTRL_SPI;
+            TableIndexCtrl = adrv9001_TableIndexCtrl_e.ADRV9001_TABLEINDEXCTRL_AUTO_PING_PONG;
             VerifyNumberOfRows = new Action(() =>
             {
                 // With dynamic load, table A must hold a whole number of loads, two loads of
@@ -103,17 +103,17 @@ namespace Navassa.Periplous.Models.FrequencyHopping
             });
 
             DeviceModel.AddSubscriber(this);
-            TableA.AddSubscriber(this);
-            TableB.AddSubscriber(this);
+            TableA.AddSubscriber<FfhUploadViewModel>(this);
+            TableB.AddSubscriber<FfhUploadViewModel>(this);
             TableSelectByPin.AddSubscriber(this);
             TableSelectByPin.SwitchPin.AddSubscriber(this);
             TableIndexByPin.AddSubscriber(this);
             GainSetupByPinModel1.AddSubscriber(this);
-            GainSetupByPinModel1.RxGainIndexViewModel.AddSubscriber(this);
-            GainSetupByPinModel1.TxAttenIndexViewModel.AddSubscriber(this);
+            GainSetupByPinModel1.RxGainIndexViewModel.AddSubscriber<RxGainIndexViewModel>(this);
+            GainSetupByPinModel1.TxAttenIndexViewModel.AddSubscriber<TxAttenIndexViewModel>(this);
             GainSetupByPinModel2.AddSubscriber(this);
-            GainSetupByPinModel2.RxGainIndexViewModel.AddSubscriber(this);
-            GainSetupByPinModel2.TxAttenIndexViewModel.AddSubscriber(this);
+            GainSetupByPinModel2.RxGainIndexViewModel.AddSubscriber<RxGainIndexViewModel>(this);
+            GainSetupByPinModel2.TxAttenIndexViewModel.AddSubscriber<TxAttenIndexViewModel>(this);
 
             AddChild(GainSetupByPinModel1);
             AddChild(GainSetupByPinModel2);
@@ -142,7 +142,7 @@ namespace Navassa.Periplous.Models.FrequencyHopping
             DynamicTableLoad = false;
             ZeroIf = false;
             GainSetupByPin = false;
-            TableIndexCtrl = adrv9001_TableIndexCtrl_e.ADRV9001_FH_TABLE_INDEX_CTRL_SPI;
+            TableIndexCtrl = adrv9001_TableIndexCtrl_e.ADRV9001_TABLEINDEXCTRL_AUTO_PING_PONG;
             DmrTables(true);
         }
 
@@ -162,7 +162,7 @@ namespace Navassa.Periplous.Models.FrequencyHopping
             DynamicTableLoad = false;
             ZeroIf = false;
             GainSetupByPin = false;
-            TableIndexCtrl = adrv9001_TableIndexCtrl_e.ADRV9001_FH_TABLE_INDEX_CTRL_SPI;
+            TableIndexCtrl = adrv9001_TableIndexCtrl_e.ADRV9001_TABLEINDEXCTRL_AUTO_PING_PONG;
             LteTables(true);
         }
 
@@ -336,7 +336,7 @@ namespace Navassa.Periplous.Models.FrequencyHopping
                     {
                         // Dynamic load uses table A only, under SPI index control.
                         TableB.FileName = "Disabled";
-                        TableIndexCtrl = adrv9001_TableIndexCtrl_e.ADRV9001_FH_TABLE_INDEX_CTRL_SPI;
+                        TableIndexCtrl = adrv9001_TableIndexCtrl_e.ADRV9001_TABLEINDEXCTRL_AUTO_PING_PONG;
                         VerifyNumberOfRows();
                         // Dynamic load needs automated TDD; when it is being switched on here, a
                         // matching canned TDD configuration is picked from the operating band and
@@ -349,10 +349,10 @@ namespace Navassa.Periplous.Models.FrequencyHopping
                             string tddConfigName = string.Empty;
                             // Assumes at least one of RX1 and TX1 is enabled; First throws
                             // otherwise.
-                            ProfileOperatingBand profileBand = DeviceModel.EnabledPortModels(Ports.RX1 | Ports.TX1).First().OperationalBandwidth;
+                            ProfileOperatingBand profileBand = DeviceModel.EnabledPortModels(Ports.Rx | Ports.Tx).First().OperationalBandwidth;
                             switch (profileBand)
                             {
-                                case ProfileOperatingBand.Band_25k:
+                                case ProfileOperatingBand.Narrow:
                                     if (rxEnabled && txEnabled)
                                     {
                                         tddConfigName = "DMR_24K_TX_RX_FH.json";
@@ -367,7 +367,7 @@ namespace Navassa.Periplous.Models.FrequencyHopping
                                     }
                                     break;
 
-                                case ProfileOperatingBand.Band_40M:
+                                case ProfileOperatingBand.Wide:
                                     if (rxEnabled && txEnabled)
                                     {
                                         tddConfigName = "LTE_40M_TX_RX_FH.json";
@@ -507,8 +507,8 @@ namespace Navassa.Periplous.Models.FrequencyHopping
             {
                 // GPIO index control enables pin indices, and the table-select pin is offered
                 // under any control other than SPI.
-                TableIndexByPin.Enabled = adrv9001_TableIndexCtrl_e.ADRV9001_FH_TABLE_INDEX_CTRL_GPIO == value;
-                TableSelectByPin.MayEnable = adrv9001_TableIndexCtrl_e.ADRV9001_FH_TABLE_INDEX_CTRL_SPI != value;
+                TableIndexByPin.Enabled = adrv9001_TableIndexCtrl_e.ADRV9001_TABLEINDEXCTRL_GPIO == value;
+                TableSelectByPin.MayEnable = adrv9001_TableIndexCtrl_e.ADRV9001_TABLEINDEXCTRL_AUTO_PING_PONG != value;
                 if (Struct.tableIndexCtrl != value)
                 {
                     Struct.tableIndexCtrl = value;
@@ -685,7 +685,7 @@ namespace Navassa.Periplous.Models.FrequencyHopping
             {
                 if (pinTableIndex)
                 {
-                    currIndex = TableIndexByPin.TableIndices[cycle % TableIndexByPin.TableIndices.Length];
+                    currIndex = (int)TableIndexByPin.TableIndices[cycle % TableIndexByPin.TableIndices.Length];
                 }
                 else // TableIndexByPin not enabled
                 {
@@ -695,7 +695,7 @@ namespace Navassa.Periplous.Models.FrequencyHopping
                     if (tableLength == currIndex)
                     {
                         currIndex = 0;
-                        if (adrv9001_TableIndexCtrl_e.ADRV9001_FH_TABLE_INDEX_CTRL_SPI == TableIndexCtrl)
+                        if (adrv9001_TableIndexCtrl_e.ADRV9001_TABLEINDEXCTRL_AUTO_PING_PONG == TableIndexCtrl)
                         {
                             tableToSelect = currTable.Equals(TableA) ? TableB : TableA;
                             if (tableToSelect.Enabled)
@@ -707,7 +707,7 @@ namespace Navassa.Periplous.Models.FrequencyHopping
                 }
                 if (schedule.Enabled)
                 {
-                    int table = schedule.Switches[cycle % schedule.Switches.Length];
+                    int table = (int)schedule.Switches[cycle % schedule.Switches.Length];
                     tableToSelect = 0 == table ? TableA : TableB;
                     // The index restarts at 0 only on an actual switch and only when it is
                     // auto-scanning; pin-driven indices are kept across the switch.
@@ -752,10 +752,10 @@ namespace Navassa.Periplous.Models.FrequencyHopping
                 carrierFreqHz = frame?.CarrierFrequency_Hz.ToString() ?? string.Empty;
                 if (GainSetupByPinModel1.Enabled && 0 < GainSetupByPinModel1.TableIndices.Length)
                 {
-                    int setupIndex1 = GainSetupByPinModel1.TableIndices[cycle % GainSetupByPinModel1.TableIndices.Length];
+                    int setupIndex1 = (int)GainSetupByPinModel1.TableIndices[cycle % GainSetupByPinModel1.TableIndices.Length];
                     // When channel 2 has no pin indices it mirrors channel 1's index and pin
                     // count.
-                    int setupIndex2 = 0 != GainSetupByPinModel2.TableIndices.Length ? GainSetupByPinModel2.TableIndices[cycle % GainSetupByPinModel2.TableIndices.Length] : setupIndex1;
+                    int setupIndex2 = 0 != GainSetupByPinModel2.TableIndices.Length ? (int)GainSetupByPinModel2.TableIndices[cycle % GainSetupByPinModel2.TableIndices.Length] : setupIndex1;
                     gainAEntry = Convert.ToString(setupIndex1, 2).PadLeft(GainSetupByPinModel1.NumberOfMandatoryPins, '0');
                     gainBEntry = Convert.ToString(setupIndex2, 2).PadLeft(0 != GainSetupByPinModel2.TableIndices.Length ? GainSetupByPinModel2.NumberOfMandatoryPins : GainSetupByPinModel1.NumberOfMandatoryPins, '0');
 

@@ -33,7 +33,7 @@ namespace Navassa.Periplous.Models.GPIO
                         NavassaEvaluationSystem.Singleton.Fpga9001Device.gpio.pin_Configure(
                             GpioAssignmentsViewModel.ToFpgaPin(pin),
                             GpioAssignmentsViewModel.ToFpgaSource(
-                                state == GpioPinState.ENABLED ? GpioPinState.DISABLED : GpioPinState.ENABLED
+                                state == GpioPinState.PIN_HIGH ? GpioPinState.PIN_LOW : GpioPinState.PIN_HIGH
                          ));
 
                         NavassaEvaluationSystem.Singleton.Fpga9001Device.gpio.pin_Configure(
@@ -60,7 +60,7 @@ namespace Navassa.Periplous.Models.GPIO
                 Feature,
                 new adrv9001_GpioCfg_t() { master = adrv9001_GpioMaster_e.ADRV9001_GPIO_MASTER_UNASSIGNED, pin = Pin, polarity = adrv9001_GpioPolarity_e.ADRV9001_GPIO_POLARITY_NORMAL });
 
-            platform.Fpga9001Device.gpio.pin_Configure(GpioAssignmentsViewModel.ToFpgaPin(Pin), fpga9001_GpioSourceModes_e.FPGA9001_GPIO_SOURCE_NONE);
+            platform.Fpga9001Device.gpio.pin_Configure(GpioAssignmentsViewModel.ToFpgaPin(Pin), fpga9001_GpioSourceModes_e.FPGA9001_GPIO_SOURCE_MODE_INPUT);
 
         }
 

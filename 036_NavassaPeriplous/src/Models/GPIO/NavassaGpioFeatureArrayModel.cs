@@ -28,7 +28,7 @@ namespace Navassa.Periplous.Models.GPIO
             {
                 master = adrv9001_GpioMaster_e.ADRV9001_GPIO_MASTER_UNKNOWN,
                 pin = GpioAssignments[f],
-                polarity = adrv9001_GpioPolarity_e.ADRV9001_GPIO_ACTIVE_HIGH,
+                polarity = adrv9001_GpioPolarity_e.ADRV9001_GPIO_POLARITY_NORMAL,
             }).ToArray();
         }
 

@@ -19,7 +19,7 @@ namespace Navassa.Periplous.Models.GPIO
         {
             master = adrv9001_GpioMaster_e.ADRV9001_GPIO_MASTER_UNKNOWN,
             pin = adrv9001_GpioPin_e.ADRV9001_GPIO_UNASSIGNED,
-            polarity = adrv9001_GpioPolarity_e.ADRV9001_GPIO_ACTIVE_HIGH,
+            polarity = adrv9001_GpioPolarity_e.ADRV9001_GPIO_POLARITY_NORMAL,
         };
 
         /// <summary>

@@ -18,10 +18,10 @@ namespace Navassa.Periplous.Models.GPIO
                 {
                     // Driving the pin low forces both channels' power-saving pin levels low as
                     // well.
-                    if (state == GpioPinState.Low)
+                    if (state == GpioPinState.PIN_LOW)
                     {
-                        plugin.DeviceModel.Channel1.PowerSavings.PinConfiguration.ViewModel.Level = GpioPinState.Low;
-                        plugin.DeviceModel.Channel2.PowerSavings.PinConfiguration.ViewModel.Level = GpioPinState.Low;
+                        plugin.DeviceModel.Channel1.PowerSavings.PinConfiguration.ViewModel.Level = GpioPinState.PIN_LOW;
+                        plugin.DeviceModel.Channel2.PowerSavings.PinConfiguration.ViewModel.Level = GpioPinState.PIN_LOW;
 
                         // A detection is cleared back to not monitoring only when one was
                         // reported; other arm states are left as they are.
@@ -31,11 +31,11 @@ namespace Navassa.Periplous.Models.GPIO
                         }
                     }
                 
-                    else if (GpioPinState.High == state && plugin.DeviceModel.MonitorMode.MonitorModePin.Enabled)
+                    else if (GpioPinState.PIN_HIGH == state && plugin.DeviceModel.MonitorMode.MonitorModePin.Enabled)
                     {
                         // Monitoring restarts on a high level only when the monitor mode pin is
                         // enabled.
-                        plugin.StartMonitoring();
+                        plugin.StartMonitoring.Invoke();
                     }
                 }))
         {

@@ -50,7 +50,7 @@ namespace Navassa.Periplous.Models.GPIO
         public override void Configure(NavassaEvaluationSystem platform)
         {
             base.Configure(platform);
-            ViewModel.ForceTo(GpioPinState.LOW);
+            ViewModel.ForceTo(GpioPinState.PIN_LOW);
         }
     }
 }

@@ -21,8 +21,8 @@ namespace Navassa.Periplous.Models.LoModels
         {
             // Association in the base class compares against this location, so it must be set here
             // in the constructor.
-            myLocation = LoSource.EXTERNAL;
-            ViewModel = new LoViewModel(DeviceModel, this);
+            myLocation = LoSource.External;
+            ViewModel = new LoViewModel(DeviceModel, this, SettingsPrefix);
         }
 
         [TaxidiIgnore]

@@ -16,7 +16,7 @@ namespace Navassa.Periplous.Models.LoModels
 
         public InternalLoModel(NavassaDeviceModel DeviceModel, adrv9001_LoSel_e loIndex) : base(DeviceModel, loIndex)
         {
-            myLocation = LoSource.INTERNAL;
+            myLocation = LoSource.Internal;
 
             DeviceModel.AddSubscriber(this);
         }
@@ -51,7 +51,7 @@ namespace Navassa.Periplous.Models.LoModels
             // the group again.
             if (propertyName == nameof(model.AllowPllRetuning))
             {
-                foreach (PortModel port in model.EnabledPortModels(Ports.Sx))
+                foreach (PortModel port in model.EnabledPortModels(Ports.Rx | Ports.Tx | Ports.ORx))
                 {
                     syncLoGenOptimization(port);
                 }

@@ -98,8 +98,8 @@ namespace Navassa.Periplous.Models.LoModels
             // Default carrier range 30 MHz to 12 GHz, stored in Hz as minimum and maximum.
             this.MinMaxCarrierFreq_Hz = new Tuple<long, long>(30000000, 12000000000);
             this.LoopBandwidth_kHz = 300;
-            this.Source = DortaTor.Adrv9001.LoSource.VCO;
-            this.Optimization = adrv9001_LoGenOptimization_e.ADRV9001_LOOPTIMIZATION_DEFAULT;
+            this.Source = DortaTor.Adrv9001.LoSource.Internal;
+            this.Optimization = adrv9001_LoGenOptimization_e.ADRV9001_LO_GEN_OPTIMIZATION_PHASE_NOISE;
 
             ViewModel = new LoViewModel(deviceModel, this, SettingsPrefix);
         }
@@ -125,7 +125,7 @@ namespace Navassa.Periplous.Models.LoModels
                     // Changing the source turns off independent PLL retuning, so afterwards
                     // receive and transmit carriers on this oscillator are forced equal.
                     deviceModel.AllowPllRetuning = false;
-                    Optimization = adrv9001_LoGenOptimization_e.ADRV9001_LOOPTIMIZATION_VCO_LOW_PHASE_NOISE;
+                    Optimization = adrv9001_LoGenOptimization_e.ADRV9001_LO_GEN_OPTIMIZATION_PHASE_NOISE;
                     PropertyChanged(nameof(Source));
                 }
             }

@@ -1,7 +1,5 @@
 using Raldaren.Thisavros.Transactions;
 using DortaTor.Argo.Core;
-using DortaTor.Argo.Events;
-using DortaTor.Argo.Exceptions;
 using DortaTor.Argo.Interfaces;
 using DortaTor.Argo.Models;
 using DortaTor.Argo.ViewModels;
@@ -9,9 +7,6 @@ using DortaTor.EvalClient.Adrv9001;
 using DortaTor.EvalClient.Adrv9001.Device;
 using Navassa.Periplous.Models.PortModels;
 using Navassa.Periplous.ViewModels;
-using Navassa.Periplous.ViewModels.AdvancedRadioControlTab;
-using Navassa.Periplous.ViewModels.RadioControlTab;
-using static DortaTor.EvalClient.Adrv9001.Device.Channel;
 using static Navassa.Periplous.Models.MonitorMode.MonitorModeModel;
 
 namespace Navassa.Periplous.Models.MonitorMode

@@ -54,7 +54,7 @@ namespace Navassa.Periplous.Models.MonitorMode
 
             // Monitor mode may be enabled only in the Standard setup and only when a power-savings
             // pin has been assigned.
-            getMayEnable = () => { return deviceModel.Setup == Setups.Standard && PowerSavingsPin.Pin != Gpio3p3Pin.NONE; };
+            getMayEnable = () => { return deviceModel.Setup == Setups.DMR && PowerSavingsPin.Pin != DortaTor.EvalClient.Adrv9001.adrv9001_GpioPin_e.ADRV9001_GPIO_UNASSIGNED; };
 
             // Changes to the setup or to the power-savings pin recompute MayEnable. Until the
             // first such notification, MayEnable stays at its default of false.
@@ -74,7 +74,7 @@ namespace Navassa.Periplous.Models.MonitorMode
             {
                 // The pin is enabled for any power-down mode except NONE, and this happens even
                 // when the mode is unchanged.
-                PowerSavingsPin.Enabled = (value != adrv9001_PowerSavingAndMonitorMode_SystemPowerDownMode_e.RALDAREN_ADRV9001_PWRSAVE_PWRDOWNMODE_NONE);
+                PowerSavingsPin.Enabled = (value != (adrv9001_PowerSavingAndMonitorMode_SystemPowerDownMode_e)0);
 
                 if (Struct.powerDownMode != value)
                 {
@@ -142,15 +142,15 @@ namespace Navassa.Periplous.Models.MonitorMode
                     switch (value)
                     {
                         case ArmState.NOT_MONITORING:
-                            PowerSavingsPin.ViewModel.Level = GpioPinState.GPIO_Problematic_Low;
-                            MonitorModePin.ViewModel.Level = GpioPinState.GPIO_Problematic_Low;
+                            PowerSavingsPin.ViewModel.Level = GpioPinState.PIN_LOW;
+                            MonitorModePin.ViewModel.Level = GpioPinState.PIN_LOW;
                             break;
                         case ArmState.MONITORING:
-                            PowerSavingsPin.ViewModel.Level = GpioPinState.GPIO_Problematic_High;
-                            MonitorModePin.ViewModel.Level = GpioPinState.GPIO_Problematic_Low;
+                            PowerSavingsPin.ViewModel.Level = GpioPinState.PIN_HIGH;
+                            MonitorModePin.ViewModel.Level = GpioPinState.PIN_LOW;
                             break;
                         case ArmState.DETECTED:
-                            MonitorModePin.ViewModel.Level = GpioPinState.GPIO_Problematic_High;
+                            MonitorModePin.ViewModel.Level = GpioPinState.PIN_HIGH;
                             break;
                     }
 
@@ -197,6 +197,14 @@ namespace Navassa.Periplous.Models.MonitorMode
                     PropertyChanged(DETECTION_TIME_US);
                 }
             }
+        }
+
+        private uint _monitorModeSyncRatio = 1;
+        /// <summary>Ratio handed to the monitor mode sync feature of the profile.</summary>
+        public uint MonitorModeSyncRatio
+        {
+            get => _monitorModeSyncRatio;
+            set { if (_monitorModeSyncRatio != value) { _monitorModeSyncRatio = value; PropertyChanged(nameof(MonitorModeSyncRatio)); } }
         }
 
         public bool FastBufferReadEnable

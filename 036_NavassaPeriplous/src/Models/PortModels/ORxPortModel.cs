@@ -18,15 +18,15 @@ namespace Navassa.Periplous.Models.PortModels
 	{
 		public ORxViewModel ORxViewModel { get; }
 		public ToggleableSingleGpioFeatureModelFinal EnablePin { get; }
-		public ORxPortModel(NavassaPeriplous plugin, NavassaDeviceModel DeviceModel, ChannelModel channelModel) : base(plugin, DeviceModel, channelModel, Ports.OBSERVATIONRX, common_Port_e.ADRV9001_PORT_OBSRX)
+		public ORxPortModel(NavassaPeriplous plugin, NavassaDeviceModel DeviceModel, ChannelModel channelModel) : base(plugin, DeviceModel, channelModel, Ports.ORx, common_Port_e.ORX)
 		{
 			var GpioSignal = (1 == channelModel.ChannelIndex) ? adrv9001_GpioSignal_e.RX_ORX_EN1 : adrv9001_GpioSignal_e.RX_ORX_EN2;
 			EnablePin = new ToggleableSingleGpioFeatureModelFinal(plugin, GpioSignal, DeviceModel.DigitalGpioAssignmentsViewModel, SettingsPrefix, true);
 			// EnablePin exists by now, so this also disables the pin.
 			SignalType = RxChannelSignalTypes.Disabled;
 			ORxViewModel = new ORxViewModel(DeviceModel, channelModel, this);
-			Pin = (1 == channelModel.ChannelIndex) ? fpga9001_TddSelect_e.RX1_FRAME_PULSE_SEL_OBSRX : fpga9001_TddSelect_e.RX2_FRAME_PULSE_SEL_OBSRX;
-			DMA = (1 == channelModel.ChannelIndex) ? fpga9001_TddSelect_e.RX1_TDD_CTRL_OBSRX : fpga9001_TddSelect_e.RX2_TDD_CTRL_OBSRX;
+			Pin = (1 == channelModel.ChannelIndex) ? fpga9001_TddSelect_e.FPGA9001_TDDSELECT_ORX1 : fpga9001_TddSelect_e.FPGA9001_TDDSELECT_ORX2;
+			DMA = (1 == channelModel.ChannelIndex) ? fpga9001_TddSelect_e.FPGA9001_TDDSELECT_DMA_ORX1 : fpga9001_TddSelect_e.FPGA9001_TDDSELECT_DMA_ORX2;
 			// These overwrite the receive defaults; with maximum 14 the extant setter also sets
 			// the AGC maximum to 14.
 			GainIndex.MinMaxGainIndex.MinAgcGainIndex = 2;
@@ -35,7 +35,7 @@ namespace Navassa.Periplous.Models.PortModels
 			GainIndex.MinMaxGainIndex.MaxExtantGainIndex = 14;
 			// 12 lies within 2..14, so the runtime gain takes it too.
 			GainIndex.InitRxGain = 12;
-			RfInput = adrv9001_RxRfInputSel_e.OBSERVATIONRX2;
+			RfInput = adrv9001_RxRfInputSel_e.ADRV9001_RX_B;
 			AddChild(EnablePin);
 			AddChild(ORxViewModel);
 		}

@@ -10,6 +10,7 @@ using DortaTor.EvalClient.Adrv9001ProfileTypes;
 using DortaTor.EvalClient.Fpga9001;
 using Adrv9001 = DortaTor.EvalClient.Adrv9001;
 using DortaTor.Adrv9001;
+using Navassa.Periplous.Models.Rx;
 using Navassa.Periplous.ViewModels.AutoTdd;
 using Navassa.Periplous.Models.Calibrations;
 using Navassa.Periplous.Models.LoModels;
@@ -332,12 +333,12 @@ namespace Navassa.Periplous.Models.PortModels
                     switch (value)
                     {
                         case OperationalBandwidth.Nominal:
-                            PowerConsumption = adrv9001_ComponentPowerLevel_e.ADRV9001_LOW_POWER;
+                            PowerConsumption = adrv9001_ComponentPowerLevel_e.ADRV9001_COMPONENT_POWER_LEVEL_LOW;
                             DeviceModel.FrequencyHopping.MinFrameDuration_us = 30000;
                             DeviceModel.FrequencyHopping.TransitionTime_us = 2500;
                             break;
                         case OperationalBandwidth.Extended:
-                            PowerConsumption = adrv9001_ComponentPowerLevel_e.ADRV9001_HIGH_POWER;
+                            PowerConsumption = adrv9001_ComponentPowerLevel_e.ADRV9001_COMPONENT_POWER_LEVEL_HIGH;
                             DeviceModel.FrequencyHopping.MinFrameDuration_us = 360;
                             DeviceModel.FrequencyHopping.TransitionTime_us = 60;
                             break;
@@ -393,7 +394,7 @@ namespace Navassa.Periplous.Models.PortModels
         public ChannelFilterModel[] ChannelFilters { get; }
         public ChannelEnableDelayModel EnablementDelays { get; protected set; }
         public FrequencyCorrectionModel FrequencyCorrection { get; }
-        public InitCalsModel InitCals { get; protected set; }
+        public Navassa.Periplous.Models.Calibrations.InitCalsModel InitCals { get; protected set; }
         public TddDmaLengthViewModel DmaLength { get; }
         public TrackingCalsModel TrackingCals { get; protected set; }
         public PfirBankModel PfirBank { get; protected set; }

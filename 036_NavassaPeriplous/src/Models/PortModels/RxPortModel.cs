@@ -3,14 +3,12 @@ using DortaTor.Argo.Models;
 using DortaTor.Argo.UserControls.Graphing;
 using DortaTor.EvalClient.Adrv9001;
 using DortaTor.EvalClient.Adrv9001.Device;
-using DortaTor.EvalClient.Adrv9001.Device.API;
 using DortaTor.EvalClient.Adrv9001ProfileTypes;
 using DortaTor.EvalClient.Fpga9001;
 using Navassa.Periplous.ViewModels;
 using Navassa.Periplous.ViewModels.DeviceConfigTab;
 using System;
 using System.Linq;
-using Transaction = DortaTor.EvalClient.SDKWrappers.Transaction;
 using Navassa.Periplous.Models.GPIO;
 using Navassa.Periplous.Models.Rx;
 using Raldaren.Thisavros.Transactions;
@@ -31,10 +29,10 @@ namespace Navassa.Periplous.Models.PortModels
 		public DoTransaction RssiPowerRead { get; }
 
 		#region Constructor
-		public RxPortModel(NavassaPeriplous plugin, NavassaDeviceModel DeviceModel, ChannelModel channelModel) : base(plugin, DeviceModel, channelModel, Ports.RECEIVERS, common_Port_e.ADRV9001_PORT_RX)
+		public RxPortModel(NavassaPeriplous plugin, NavassaDeviceModel DeviceModel, ChannelModel channelModel) : base(plugin, DeviceModel, channelModel, Ports.Rx, common_Port_e.RX)
 		{
-			Pin = (1 == channelModel.ChannelIndex) ? fpga9001_TddSelect_e.RX1_FRAME_PULSE_SEL_RXITX1_RXIN1 : fpga9001_TddSelect_e.RX2_FRAME_PULSE_SEL_RXITX1_RXIN2;
-			DMA = (1 == channelModel.ChannelIndex) ? fpga9001_TddSelect_e.RX1_TDD_CTRL_RXITX1_RXIN1 : fpga9001_TddSelect_e.RX2_TDD_CTRL_RXITX1_RXIN2;
+			Pin = (1 == channelModel.ChannelIndex) ? fpga9001_TddSelect_e.FPGA9001_TDDSELECT_RX1 : fpga9001_TddSelect_e.FPGA9001_TDDSELECT_RX2;
+			DMA = (1 == channelModel.ChannelIndex) ? fpga9001_TddSelect_e.FPGA9001_TDDSELECT_DMA_RX1 : fpga9001_TddSelect_e.FPGA9001_TDDSELECT_DMA_RX2;
 			ExternalLNA = new ExternalLnaModel(this, DeviceModel.AnalogGpioAssignmentsViewModel, SettingsPrefix);
 			if (1 == channelModel.ChannelIndex) { FrontEnd = new Rx.Rx1FrontEndModel(SettingsPrefix, DeviceModel.AnalogGpioAssignmentsViewModel, DeviceModel.AuxDacReservationsModel); }
 			else { FrontEnd = new Rx.Rx2FrontEndModel(SettingsPrefix, DeviceModel.AnalogGpioAssignmentsViewModel); }
@@ -44,7 +42,7 @@ namespace Navassa.Periplous.Models.PortModels
 
 			// Set through base so the override does not touch the ORx port or port switching
 			// during construction.
-			base.RfInput = adrv9001_RxRfInputSel_e.RECEIVER;
+			base.RfInput = adrv9001_RxRfInputSel_e.ADRV9001_RX_A;
 			GainTableTypeSet = new RadioButtonSetterTransaction<adrv9001_RxGainTableType_e>(x => GainTableType = x, PrefixedProperty(nameof(GainTableType)));
 
 			// Reads RSSI in milli-dB from the device and stores it on the RSSI model.
@@ -82,7 +80,7 @@ namespace Navassa.Periplous.Models.PortModels
 		{
 			get => base.SignalType;
 			set
-			{ if (RxChannelSignalTypes.IQ22 != value && null != GainBits) { GainBits.Select = adrv9001_SsiRxGainSelect_e.GAIN_CTRL_WORD_MSB; } base.SignalType = value; }
+			{ if (RxChannelSignalTypes.IQ22 != value && null != GainBits) { GainBits.Select = adrv9001_SsiRxGainSelect_e.ADRV9001_RX_GAIN_INDEX_GAIN_CHANGE_ZEROES; } base.SignalType = value; }
 		}
 		public override adrv9001_RxRfInputSel_e RfInput
 		{
@@ -134,11 +132,11 @@ namespace Navassa.Periplous.Models.PortModels
 				{
 					// This format carries one supplemental series; the separated bits format
 					// carries two.
-					case adrv9001_SsiDataFormat_e.ADRV9001_SSI_FORMAT_D15_I_Q_OR_Q_I:
+					case adrv9001_SsiDataFormat_e.ADRV9001_SSI_FORMAT_15_BIT_I_Q_DATA_1_BIT_GAIN_CHANGE:
 						plotSupplemental(timeGraph, step, 0);
 						break;
 
-					case adrv9001_SsiDataFormat_e.ADRV9001_SSI_FORMAT_I_Q_SEPARATED_BITS:
+					case adrv9001_SsiDataFormat_e.ADRV9001_SSI_FORMAT_22_BIT_I_Q_DATA_1_BIT_GAIN_CHANGE_8_BIT_GAIN_INDEX:
 						plotSupplemental(timeGraph, step, 0);
 						plotSupplemental(timeGraph, step, 1);
 						break;
@@ -147,11 +145,11 @@ namespace Navassa.Periplous.Models.PortModels
 
 			switch (GainBits.Select)
 			{
-				case adrv9001_SsiRxGainSelect_e.INTERFACE_GAIN:
+				case adrv9001_SsiRxGainSelect_e.ADRV9001_RX_GAIN_INDEX_GAIN_CHANGE_INTERFACE_GAIN:
 					timeGraph.graphControl1.Graph.YAxes[2].Caption = "Interface Gain";
 					timeGraph.graphControl1.Graph.YAxes[2].Range = new NationalInstruments.UI.Range(0, 18);
 					break;
-				case adrv9001_SsiRxGainSelect_e.GAIN_INDEX:
+				case adrv9001_SsiRxGainSelect_e.ADRV9001_RX_GAIN_INDEX_GAIN_CHANGE_AGC:
 					timeGraph.graphControl1.Graph.YAxes[2].Caption = "Gain Index";
 					// Gain index axis spans the AGC limits, not the extant ones.
 					timeGraph.graphControl1.Graph.YAxes[2].Range = new NationalInstruments.UI.Range(GainIndex.MinMaxGainIndex.MinAgcGainIndex, GainIndex.MinMaxGainIndex.MaxAgcGainIndex);

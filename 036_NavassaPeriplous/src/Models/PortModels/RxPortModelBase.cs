@@ -43,7 +43,7 @@ namespace Navassa.Periplous.Models.PortModels
             IntermediateFrequency_kHz = 490;
             TrackingCals = new RxTrackingCalsModel(SettingsPrefix);
             AnalogFilterOrder = AnalogFilterOrder.FOURTH_ORDER_LOW_PASS;
-            Analysis = AnalysisTypes.FFT;
+            Analysis = AnalysisTypes.SingleTone;
             Lpf1dBFrequency_Hz = 20000000;
             SignalType = RxChannelSignalTypes.IQ16;
             AddChild(BasebandDcRejection);
@@ -217,11 +217,11 @@ namespace Navassa.Periplous.Models.PortModels
                     switch (value)
                     {
                         case OperationalBandwidth.Nominal:
-                            AdcOptimization = adrv9001_AdcType_e.ADRV9001_ADC_LOW_POWER;
+                            AdcOptimization = adrv9001_AdcType_e.ADRV9001_ADC_LP;
                             IntermediateFrequencyEnable = true;
                             break;
                         case OperationalBandwidth.Extended:
-                            AdcOptimization = adrv9001_AdcType_e.ADRV9001_ADC_HIGH_PERFORMANCE;
+                            AdcOptimization = adrv9001_AdcType_e.ADRV9001_ADC_HP;
                             IntermediateFrequencyEnable = false;
                             break;
                     }

@@ -3,24 +3,21 @@ using DortaTor.Argo.Core;
 using DortaTor.Argo.Interfaces;
 using DortaTor.Argo.Models;
 using DortaTor.Argo.ViewModels;
-using DortaTor.Argo.ViewModels.Epistole;
 using DortaTor.EvalClient;
 using DortaTor.EvalClient.Adrv9001;
 using DortaTor.EvalClient.Adrv9001.Board;
 using DortaTor.EvalClient.Fpga9001;
 using DortaTor.Rosetta;
-using DortaTor.Rosetta.Adrv9001;
 using DortaTor.Rosetta.C;
 using DortaTor.TiDiBuilder;
-using DortaTor.VectorGeneration;
-using DortaTor.VectorGeneration.Adrv9001;
+using Raldaren.VectorGeneration;
 using Navassa.Periplous.Models.Calibrations;
 using Navassa.Periplous.Models.DPD;
 using Navassa.Periplous.Models.Tx;
 using Navassa.Periplous.ViewModels;
 using Navassa.Periplous.ViewModels.GPIO;
 using System;
-using static DortaTor.EvalClient.Adrv9001ProfileTypes;
+using DortaTor.EvalClient.Adrv9001ProfileTypes;
 
 namespace Navassa.Periplous.Models.PortModels
 {
@@ -57,15 +54,15 @@ namespace Navassa.Periplous.Models.PortModels
                 plugin,
                 DeviceModel,
                 channelModel,
-                DortaTor.Argo.Core.Ports.TX,
-                common_Port_e.RALDAREN_TX
+                DortaTor.Argo.Core.Ports.Tx,
+                common_Port_e.TX
             )
         {
             // Channel 1 takes TDD selects ONE and SEVEN; any other channel index takes THREE and
             // NINE.
-            Pin = (1u == channelModel.ChannelIndex ? fpga9001_TddSelect_e.ONE : fpga9001_TddSelect_e.THREE);
-            DMA = (1u == channelModel.ChannelIndex ? fpga9001_TddSelect_e.SEVEN : fpga9001_TddSelect_e.NINE);
-            ChannelFilters[0].ViewModel.FileName = ChannelFilterType.PROFILE.ToString();
+            Pin = (1u == channelModel.ChannelIndex ? fpga9001_TddSelect_e.FPGA9001_TDDSELECT_TX1 : fpga9001_TddSelect_e.FPGA9001_TDDSELECT_TX2);
+            DMA = (1u == channelModel.ChannelIndex ? fpga9001_TddSelect_e.FPGA9001_TDDSELECT_DMA_TX1 : fpga9001_TddSelect_e.FPGA9001_TDDSELECT_DMA_TX2);
+            ChannelFilters[0].ViewModel.FileName = ChannelFilterType.EnabledDefaultFilter.ToString();
             // Setting the property rather than the field also raises the change notification.
             ContinuousTransfer = true; // true by default on Tx.
 
@@ -168,7 +165,7 @@ namespace Navassa.Periplous.Models.PortModels
 
                     // Enabling selects the internal reference clock, which reserves the crumb;
                     // disabling tristates it, which frees the crumb.
-                    SsiRefClock = value ? adrv9001_SsiTxRefClockPin_e.INTERNAL : adrv9001_SsiTxRefClockPin_e.TRISTATE;
+                    SsiRefClock = value ? adrv9001_SsiTxRefClockPin_e.ADRV9001_SSI_TX_REF_CLOCK_PIN_DCLK_OUT_ENABLED : adrv9001_SsiTxRefClockPin_e.ADRV9001_SSI_TX_REF_CLOCK_PIN_DISABLED;
                 }
             }
         }
@@ -184,15 +181,15 @@ namespace Navassa.Periplous.Models.PortModels
 
                 switch (value)
                 {
-                    case adrv9001_TxSignalType_e.ADRV9001_TX_OFF:
+                    case adrv9001_TxSignalType_e.ADRV9001_TX_IQ:
                     // The cast value 1234 takes the same 16-bit I/Q format as TX_OFF.
                     case (adrv9001_TxSignalType_e)1234:
-                        SsiDataFormat = adrv9001_SsiDataFormat_e.ADRV9001_SSI_DATAFORMAT_16_BIT_I_16_BIT_Q;
+                        SsiDataFormat = adrv9001_SsiDataFormat_e.ADRV9001_SSI_FORMAT_16_BIT_I_Q_DATA;
                         break;
 
-                    case adrv9001_TxSignalType_e.ADRV9001_TX_OBS:
-                    case adrv9001_TxSignalType_e.ADRV9001_TX_OBS_SAMP:
-                        SsiDataFormat = adrv9001_SsiDataFormat_e.ADRV9001_SSI_DATAFORMAT_12_BIT_I_12_BIT_Q;
+                    case adrv9001_TxSignalType_e.ADRV9001_TX_IQ_FM_FSK:
+                    case adrv9001_TxSignalType_e.ADRV9001_TX_DIRECT_FM_FSK:
+                        SsiDataFormat = adrv9001_SsiDataFormat_e.ADRV9001_SSI_FORMAT_12_BIT_I_Q_DATA;
                         break;
 
                     // Any other value throws, but PortEnabled has already been updated by then.
@@ -202,9 +199,9 @@ namespace Navassa.Periplous.Models.PortModels
 
                 // The channel filter is reset to the profile for every value except TX_OFF, even
                 // when the value is unchanged.
-                if (value != adrv9001_TxSignalType_e.ADRV9001_TX_OFF)
+                if (value != adrv9001_TxSignalType_e.ADRV9001_TX_IQ)
                 {
-                    ChannelFilters[0].ViewModel.FileName = ChannelFilterType.PROFILE.ToString();
+                    ChannelFilters[0].ViewModel.FileName = ChannelFilterType.EnabledDefaultFilter.ToString();
                 }
 
                 if (_signalType != value)
@@ -213,7 +210,7 @@ namespace Navassa.Periplous.Models.PortModels
 
                     // TX_OBS clears the device's LO mapping swap and forces the internal LO
                     // source, but only when the signal type actually changes.
-                    if (value == adrv9001_TxSignalType_e.ADRV9001_TX_OBS)
+                    if (value == adrv9001_TxSignalType_e.ADRV9001_TX_IQ_FM_FSK)
                     {
                         DeviceModel.SwapLoMapping = false;
                         LO.Source = LoSource.Internal;
@@ -235,11 +232,11 @@ namespace Navassa.Periplous.Models.PortModels
                     // Only in the Standard and Tetra setups, and only while the signal type is
                     // TX_OFF or 1234, is the new rate mirrored onto the port from
                     // CounterPortModel().
-                    if (DeviceModel.Setup == Setups.Standard || DeviceModel.Setup == Setups.Tetra)
+                    if (DeviceModel.Setup == Setups.DMR || DeviceModel.Setup == Setups.Tetra)
                     {
                         switch (SignalType)
                         {
-                            case adrv9001_TxSignalType_e.ADRV9001_TX_OFF:
+                            case adrv9001_TxSignalType_e.ADRV9001_TX_IQ:
                             case (adrv9001_TxSignalType_e)1234:
                                 CounterPortModel().DataportSampleRate_Hz = value;
                                 break;
@@ -287,10 +284,10 @@ namespace Navassa.Periplous.Models.PortModels
                     // it is.
                     switch (value)
                     {
-                        case adrv9001_SsiTxRefClockPin_e.TRISTATE:
+                        case adrv9001_SsiTxRefClockPin_e.ADRV9001_SSI_TX_REF_CLOCK_PIN_DISABLED:
                             DeviceModel.DigitalGpioAssignmentsViewModel.Free(SsiRefClockCrumb);
                             break;
-                        case adrv9001_SsiTxRefClockPin_e.INTERNAL:
+                        case adrv9001_SsiTxRefClockPin_e.ADRV9001_SSI_TX_REF_CLOCK_PIN_DCLK_OUT_ENABLED:
                             DeviceModel.DigitalGpioAssignmentsViewModel.Reserve(SsiRefClockCrumb);
                             break;
                     };
@@ -345,12 +342,12 @@ namespace Navassa.Periplous.Models.PortModels
                     _carrierFrequency_Hz = value;
 
                     // Each branch is skipped if its channel model does not exist yet.
-                    if (common_ChannelNumber_e.RALDAREN_CHANNEL_1 == Channel_e && (null != DeviceModel.Channel1))
+                    if (common_ChannelNumber_e.CHANNEL_1 == Channel_e && (null != DeviceModel.Channel1))
                     {
                         DeviceModel.Channel1.ORxPort.CarrierFrequency_Hz = value;
                     }
 
-                    if (common_ChannelNumber_e.RALDAREN_CHANNEL_2 == Channel_e && (null != DeviceModel.Channel2))
+                    if (common_ChannelNumber_e.CHANNEL_2 == Channel_e && (null != DeviceModel.Channel2))
                     {
                         DeviceModel.Channel2.ORxPort.CarrierFrequency_Hz = value;
                     }
@@ -384,6 +381,14 @@ namespace Navassa.Periplous.Models.PortModels
                     PropertyChanged(nameof(ContinuousTransfer));
                 }
             }
+        }
+
+        private bool _monitorModeSync;
+        /// <summary>Monitor mode sync on this Tx port; the profile builder clears it when fast buffer read is on.</summary>
+        public bool MonitorModeSync
+        {
+            get => _monitorModeSync;
+            set { if (_monitorModeSync != value) { _monitorModeSync = value; PropertyChanged(nameof(MonitorModeSync)); } }
         }
 
         public bool FastImpedanceChange

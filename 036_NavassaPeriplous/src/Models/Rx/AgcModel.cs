@@ -1,9 +1,8 @@
-using DortaTor.Adrv9001.ProfileTypes;
+using DortaTor.EvalClient.Adrv9001ProfileTypes;
 using DortaTor.Argo.Models;
 using DortaTor.EvalClient.Adrv9001;
 using System;
 using Navassa.Periplous.Models.GPIO;
-using Raldaren.Thisavros.Forms.DeviceControl;
 using Raldaren.Thisavros;
 using System.Drawing.Drawing2D;
 
@@ -52,15 +51,15 @@ namespace Navassa.Periplous.Models.Rx
         powerMeasurementDelay = 2,
         powerMeasurementDuration = 10,
         powerEnableMeasurement = true,
-        feedback_apd_high_apd_low = adrv9001_GpioPinCrumbSel_e.Zero,
-        feedback_inner_high_inner_low = adrv9001_GpioPinCrumbSel_e.Zero
+        feedback_apd_high_apd_low = adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_UNASSIGNED,
+        feedback_inner_high_inner_low = adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_UNASSIGNED
       };
     }
     public static adrv9001_GainControlCfg_t BuildAgcCfg(AgcModel agcModel)
     {
       // Decides both which power detector setup is used and which crumb selections carry the
       // detection pins.
-      bool bPower = (agcModel.Mode == adrv9001_RxGainControlDetectionMode_e.Power);
+      bool bPower = (agcModel.Mode == adrv9001_RxGainControlDetectionMode_e.ADRV9001_RX_GAIN_CONTROL_DETECTION_MODE_PEAK_AND_POWER);
       adrv9001_GainControlCfg_t result = new adrv9001_GainControlCfg_t
       {
         agcMode = agcModel.Mode,
@@ -114,8 +113,8 @@ namespace Navassa.Periplous.Models.Rx
           // The ADRV9002 Transceiver Evaluation Software User Guide (UG-1828) says to set these pins statically.
           // I think this is the only way to make the debug pin work sensibly. However, there are a few other cases
           // for which to configure the pin. See kh002_SetupAgc() code in MATLAB for crumb values.
-          feedback_apd_low_hb_low = bPower ? agcModel.DetectionPinConfiguration.UnderrangeCrumb : adrv9001_GpioPinCrumbSel_e.Zero,
-          feedback_apd_high_hb_high = bPower ? agcModel.DetectionPinConfiguration.OverrangeCrumb : adrv9001_GpioPinCrumbSel_e.Zero
+          feedback_apd_low_hb_low = bPower ? agcModel.DetectionPinConfiguration.UnderrangeCrumb : adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_UNASSIGNED,
+          feedback_apd_high_hb_high = bPower ? agcModel.DetectionPinConfiguration.OverrangeCrumb : adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_UNASSIGNED
         }
       };
 
@@ -137,8 +136,8 @@ namespace Navassa.Periplous.Models.Rx
                               overRangeLowPowerThresh = (byte)(-agcModel.PowerOverloadThreshold),
                               overRangeHighPowerGainStepAttack = (byte)(agcModel.OverloadGainStep*2.0),
                               overRangeLowPowerGainStepAttack = (byte)(agcModel.OverloadGainStep*2.0),
-                              feedback_apd_high_apd_low = bPower ? adrv9001_GpioPinCrumbSel_e.Zero : agcModel.DetectionPinConfiguration.OverrangeCrumb,
-                              feedback_inner_high_inner_low = bPower ? adrv9001_GpioPinCrumbSel_e.Zero : agcModel.DetectionPinConfiguration.UnderrangeCrumb
+                              feedback_apd_high_apd_low = bPower ? adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_UNASSIGNED : agcModel.DetectionPinConfiguration.OverrangeCrumb,
+                              feedback_inner_high_inner_low = bPower ? adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_UNASSIGNED : agcModel.DetectionPinConfiguration.UnderrangeCrumb
                         };
       return result;
     }
@@ -203,7 +202,7 @@ namespace Navassa.Periplous.Models.Rx
       // model is built.
       DetectionPinConfiguration = new Periplous.Models.GPIO.GainControlDetectionPinConfigurationModel(model, parentPrefix) { Enabled = true };
       // Gain Control Freeze Pin
-      FreezePin = new Periplous.Models.GPIO.ToggleableSingleGpioFeatureModelFinal(plugin, adrv9001_GpioSignal_e.LGC_TX_RX_GAIN_CHANGE_DISABLE, model, SettingsPrefix, exposeGain: false) { Enabled = true };
+      FreezePin = new Periplous.Models.GPIO.ToggleableSingleGpioFeatureModelFinal(plugin, adrv9001_GpioSignal_e.LGC_TX_RX_GAIN_CHANGE_DISABLE, model, SettingsPrefix, required: false) { Enabled = true };
       RxQecFreezeEnable = true; // Apparently the most common configuration
       // Registered as children so that settings and dirty tracking reach them through the base
       // model.

@@ -13,7 +13,7 @@ namespace Navassa.Periplous.Models.Rx
     private ChannelModel channelModel { get; }
     public adrv9001_SsiRxGainSelectCfg_t Struct { get; }
 
-    public GainBitsModel(ChannelModel channel, string parentPrefix) : base(channel.Channel_e, common_Port_e.RX1)
+    public GainBitsModel(ChannelModel channel, string parentPrefix) : base(channel.Channel_e, common_Port_e.RX)
     {
       SettingsPrefix = parentPrefix + ".GainBits";
       this.channelModel = channel;
@@ -24,7 +24,7 @@ namespace Navassa.Periplous.Models.Rx
     /// Derived from Select only; it has no backing field and raises no change notification of its
     /// own.
     /// </summary>
-    public bool Enabled { get { return this.Select != adrv9001_SsiRxGainSelect_e.Disable; } }
+    public bool Enabled { get { return this.Select != adrv9001_SsiRxGainSelect_e.ADRV9001_RX_GAIN_INDEX_GAIN_CHANGE_ZEROES; } }
 
     public adrv9001_SsiRxGainSelect_e Select
     {

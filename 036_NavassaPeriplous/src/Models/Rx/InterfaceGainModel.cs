@@ -22,7 +22,7 @@ namespace Navassa.Periplous.Models.Rx
 		{
 			SettingsPrefix = parentPrefix + ".InterfaceGain";
 			// Channel 1 gets the RX1 seed signal; any other channel value gets RX2.
-			SeedPin = new GPIO.ToggleableSingleGpioFeatureModelFinal(plugin, (ChannelNumbers._1 == channel) ? adrv9001_GpioSignal_e.RX1_GAIN_UPDATE_SEED : adrv9001_GpioSignal_e.RX2_GAIN_UPDATE_SEED, deviceModel.DigitalGpioAssignmentsViewModel, SettingsPrefix + ".SeedSave", false);
+			SeedPin = new GPIO.ToggleableSingleGpioFeatureModelFinal(plugin, (common_ChannelNumber_e.CHANNEL_1 == channel) ? adrv9001_GpioSignal_e.RX1_GAIN_UPDATE_SEED : adrv9001_GpioSignal_e.RX2_GAIN_UPDATE_SEED, deviceModel.DigitalGpioAssignmentsViewModel, SettingsPrefix + ".SeedSave", false);
 			RssiDuration = 255;
 			RssiMovingAverageDuration = 10;
 			GainControlAutomaticThreshold_dBFS = -2;
@@ -83,7 +83,7 @@ namespace Navassa.Periplous.Models.Rx
 			{
 				// Runs before the change check, so the seed pin is enabled only in pin control
 				// mode even when the mode is set to its current value.
-				SeedPin.Enabled = ((adrv9001_RxInterfaceGainCtrlMode_e.ADRV9001_RXINTERFACEGAIN_CTRLPINMODE == value));
+				SeedPin.Enabled = ((adrv9001_RxInterfaceGainCtrlMode_e.ADRV9001_RX_INTERFACE_GAIN_CONTROL_MANUAL == value));
 
 				if (ControlMode != value)
 				{

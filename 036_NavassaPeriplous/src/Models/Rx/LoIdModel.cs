@@ -11,7 +11,7 @@ namespace Navassa.Periplous.Models.Rx
     protected override string SettingsPrefix { get; }
     public adrv9001_RxrfdcLoidCfg_t Struct { get; }
     
-    public LoIdModel(string parentPrefix, common_ChannelNumber_e channel) : base(channel, common_Port_e.RX1)
+    public LoIdModel(string parentPrefix, common_ChannelNumber_e channel) : base(channel, common_Port_e.RX)
     {
       SettingsPrefix = parentPrefix + ".LoId";
       this.Struct = new adrv9001_RxrfdcLoidCfg_t();      

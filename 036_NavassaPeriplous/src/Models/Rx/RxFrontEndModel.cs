@@ -12,7 +12,7 @@ namespace Navassa.Periplous.Models.Rx
   public class Rx1FrontEndModel : RxFrontEndModel
   {
     private Navassa.Periplous.ViewModels.Auxiliary.NavassaAuxDacReservationsModel dacReservations { get; }
-    public Rx1FrontEndModel(string parentPrefix, NavassaAnalogGpioReservationsModel _gpioReservations, NavassaAuxDacReservationsModel _dacReservations) : base(parentPrefix, _gpioReservations, common_ChannelNumber_e.RX1, adrv9001_GpioPin_e.A_GPIO_3_3)
+    public Rx1FrontEndModel(string parentPrefix, NavassaAnalogGpioReservationsModel _gpioReservations, NavassaAuxDacReservationsModel _dacReservations) : base(parentPrefix, _gpioReservations, common_ChannelNumber_e.CHANNEL_1, adrv9001_GpioPin_e.ADRV9001_GPIO_ANALOG_03)
     {
       this.dacReservations = _dacReservations;
     }
@@ -25,18 +25,18 @@ namespace Navassa.Periplous.Models.Rx
         base.Enabled = value;
         if (value)
         {
-          dacReservations.Reserve(adrv9001_AuxDac_e.Dac1);
+          dacReservations.Reserve(adrv9001_AuxDac_e.ADRV9001_AUXDAC_1);
         }
         else
         {
-          dacReservations.Free(adrv9001_AuxDac_e.Dac1);
+          dacReservations.Free(adrv9001_AuxDac_e.ADRV9001_AUXDAC_1);
         }
       }
     }
   }
   public class Rx2FrontEndModel : RxFrontEndModel
   {
-    public Rx2FrontEndModel(string parentPrefix, NavassaAnalogGpioReservationsModel _gpioReservations) : base(parentPrefix, _gpioReservations, common_ChannelNumber_e.RX2, adrv9001_GpioPin_e.A_GPIO_3_7)
+    public Rx2FrontEndModel(string parentPrefix, NavassaAnalogGpioReservationsModel _gpioReservations) : base(parentPrefix, _gpioReservations, common_ChannelNumber_e.CHANNEL_2, adrv9001_GpioPin_e.ADRV9001_GPIO_ANALOG_07)
     {
     }
   }
@@ -51,7 +51,7 @@ namespace Navassa.Periplous.Models.Rx
     protected override string SettingsPrefix { get; }
     private NavassaAnalogGpioReservationsModel gpioReservations { get; }
     public adrv9001_GpioPin_e AGPIOPin { get; }
-    public RxFrontEndModel(string parentPrefix, NavassaAnalogGpioReservationsModel _gpioReservations, common_ChannelNumber_e channelIndex, adrv9001_GpioPin_e agpioPin) : base(channelIndex, common_Port_e.RX1)
+    public RxFrontEndModel(string parentPrefix, NavassaAnalogGpioReservationsModel _gpioReservations, common_ChannelNumber_e channelIndex, adrv9001_GpioPin_e agpioPin) : base(channelIndex, common_Port_e.RX)
     {
       SettingsPrefix = parentPrefix + ".RxFrontEnd";
       this.gpioReservations = _gpioReservations;

@@ -74,14 +74,14 @@ namespace Navassa.Periplous.Models.Rx
 			{
 				// Evaluated on every set, so the pin configuration is enabled only in pin mode
 				// even without a mode change.
-				IncDecPinConfiguration.Enabled = (adrv9001_RxGainControlMode_e.ADRV9001_RXGAIN_PIN_MODE == value);
+				IncDecPinConfiguration.Enabled = (adrv9001_RxGainControlMode_e.ADRV9001_RX_GAIN_CONTROL_MODE_PIN == value);
 				if (_gainControlMode != value)
 				{
 					_gainControlMode = value;
-					Agc.HbDetectorEnable = (adrv9001_RxGainControlMode_e.ADRV9001_RXGAIN_AUTOMATIC == value);
-					Agc.ApdDetectorEnable = (adrv9001_RxGainControlMode_e.ADRV9001_RXGAIN_AUTOMATIC == value);
+					Agc.HbDetectorEnable = (adrv9001_RxGainControlMode_e.ADRV9001_RX_GAIN_CONTROL_MODE_AUTO == value);
+					Agc.ApdDetectorEnable = (adrv9001_RxGainControlMode_e.ADRV9001_RX_GAIN_CONTROL_MODE_AUTO == value);
 					// Leaving automatic mode puts the initial gain at the AGC maximum.
-					if (adrv9001_RxGainControlMode_e.ADRV9001_RXGAIN_AUTOMATIC != value)
+					if (adrv9001_RxGainControlMode_e.ADRV9001_RX_GAIN_CONTROL_MODE_AUTO != value)
 					{ InitRxGain = MinMaxGainIndex.MaxAgcGainIndex; }
 					PropertyChanged(GAIN_CONTROL_MODE);
 					Agc.IsDirty = true;

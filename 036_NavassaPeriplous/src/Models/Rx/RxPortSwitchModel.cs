@@ -1,5 +1,4 @@
 using DortaTor.Adrv9001;
-using DortaTor.Adrv9001.ProfileGen;
 using DortaTor.Argo.Models;
 using DortaTor.EvalClient.Adrv9001;
 using DortaTor.EvalClient.Adrv9001ProfileTypes;
@@ -183,8 +182,8 @@ namespace Navassa.Periplous.Models.Rx
           // loopback turned off on both channels.
           if (value)
           {
-            deviceModel.Channel1.RxPort.RfInput = adrv9001_RxRfInputSel_e.RfInvalid;
-            deviceModel.Channel2.RxPort.RfInput = adrv9001_RxRfInputSel_e.RfInvalid;
+            deviceModel.Channel1.RxPort.RfInput = (adrv9001_RxRfInputSel_e)(-1);
+            deviceModel.Channel2.RxPort.RfInput = (adrv9001_RxRfInputSel_e)(-1);
             deviceModel.Channel1.TxPort.ElbType = ElbType.None;
             deviceModel.Channel2.TxPort.ElbType = ElbType.None;
           }
@@ -192,8 +191,8 @@ namespace Navassa.Periplous.Models.Rx
           {
             // Disabling always falls back to Input A on both channels, whatever was selected
             // before enabling.
-            deviceModel.Channel1.RxPort.RfInput = adrv9001_RxRfInputSel_e.RxInputA;
-            deviceModel.Channel2.RxPort.RfInput = adrv9001_RxRfInputSel_e.RxInputA;
+            deviceModel.Channel1.RxPort.RfInput = adrv9001_RxRfInputSel_e.ADRV9001_RX_A;
+            deviceModel.Channel2.RxPort.RfInput = adrv9001_RxRfInputSel_e.ADRV9001_RX_A;
           }
           PropertyChanged(nameof(Enable));
         }

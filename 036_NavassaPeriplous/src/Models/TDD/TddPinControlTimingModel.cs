@@ -19,7 +19,7 @@ public class TddPinControlTimingModel : TddTimingModel, IModelSubscriber<TddFram
 
     public void NotifyPropertyChanged(TddFramingModel model, string propertyName)
     {
-        if (propertyName == nameof(TddFramingModel.FrameDuration))
+        if (propertyName == nameof(TddFramingModel.FramePeriod))
         {
             // Secondary frame edges are cleared whenever the frame length changes.
             SecondaryAssert = 0;
@@ -27,15 +27,15 @@ public class TddPinControlTimingModel : TddTimingModel, IModelSubscriber<TddFram
 
             switch (port)
             {
-                case Ports.TX:
+                case Ports.Tx:
                     // Frame duration 100 gives assert 51 and deassert 99; RX gets 1 to 50. Integer
                     // division rounds down for odd lengths.
-                    PrimaryAssert = model.FrameDuration / 2 + 1;
-                    PrimaryDeassert = model.FrameDuration - 1;
+                    PrimaryAssert = model.FramePeriod / 2 + 1;
+                    PrimaryDeassert = model.FramePeriod - 1;
                     break;
-                case Ports.RX:
+                case Ports.Rx:
                     PrimaryAssert = 1;
-                    PrimaryDeassert = model.FrameDuration / 2;
+                    PrimaryDeassert = model.FramePeriod / 2;
                     break;
             }
         }

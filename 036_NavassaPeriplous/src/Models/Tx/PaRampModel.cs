@@ -15,7 +15,7 @@ namespace Navassa.Periplous.Models.Tx
         /// Channel 1 takes the TX1 ramp signal; every other channel value falls through to the TX2
         /// signal.
         /// </summary>
-        public PaRampPinModel(NavassaDeviceModel deviceModel, common_ChannelNumber_e channel, string parentPrefix) : base(channel == common_ChannelNumber_e.ADRV9001_CHANNEL_1 ? adrv9001_GpioSignal_e.ADRV9001_GPIO_SIGNAL_PA_RAMP_TX1 : adrv9001_GpioSignal_e.ADRV9001_GPIO_SIGNAL_PA_RAMP_TX2, deviceModel.DigitalGpioAssignmentsViewModel, parentPrefix, true)
+        public PaRampPinModel(NavassaDeviceModel deviceModel, common_ChannelNumber_e channel, string parentPrefix) : base(channel == common_ChannelNumber_e.CHANNEL_1 ? adrv9001_GpioSignal_e.ADRV9001_GPIO_SIGNAL_PA_RAMP_TX1 : adrv9001_GpioSignal_e.ADRV9001_GPIO_SIGNAL_PA_RAMP_TX2, deviceModel.DigitalGpioAssignmentsViewModel, parentPrefix, true)
         {
         }
     }
@@ -58,7 +58,7 @@ namespace Navassa.Periplous.Models.Tx
             }
         }
 
-        public PaRampModel(NavassaPeriplous plugin, NavassaDeviceModel deviceModel, string parentPrefix, common_ChannelNumber_e channel) : base(channel, common_Port_e.ADRV9001_UNITS_PORT_TX)
+        public PaRampModel(NavassaPeriplous plugin, NavassaDeviceModel deviceModel, string parentPrefix, common_ChannelNumber_e channel) : base(channel, common_Port_e.TX)
         {
             this.SettingsPrefix = parentPrefix + ".PaRamp";
 
@@ -91,7 +91,7 @@ namespace Navassa.Periplous.Models.Tx
                     this.Struct.enable = value;
                     this.AuxDac.Enabled = value;
                     // The pin is needed only when the ramp is enabled and triggered by GPIO input.
-                    this.Pin.Enabled = value && adrv9001_TxPaRampTrigger_e.ADRV9001_TX_PA_RAMP_TRIGGER_GPIO_IN == this.Trigger;
+                    this.Pin.Enabled = value && adrv9001_TxPaRampTrigger_e.ADRV9001_TX_PA_RAMP_TRIGGER_GPIO == this.Trigger;
                     this.PropertyChanged();
                 }
             }
@@ -105,7 +105,7 @@ namespace Navassa.Periplous.Models.Tx
                 {
                     this.Struct.triggerSelect = value;
                     this.Pin.Enabled = this.Enable
-                        && adrv9001_TxPaRampTrigger_e.ADRV9001_TX_PA_RAMP_TRIGGER_GPIO_IN == value;
+                        && adrv9001_TxPaRampTrigger_e.ADRV9001_TX_PA_RAMP_TRIGGER_GPIO == value;
                     this.PropertyChanged();
                 }
             }

@@ -12,7 +12,7 @@ namespace Navassa.Periplous.Models.Tx
     public class Tx1FrontEndModel : TxFrontEndModel
     {
         private NavassaAuxDacReservationsModel dacReservations { get; }
-        public Tx1FrontEndModel(string parentPrefix, NavassaAnalogGpioReservationsModel _gpioReservations, NavassaAuxDacReservationsModel _dacReservations) : base(parentPrefix, _gpioReservations, common_ChannelNumber_e.ADRV9001_CHANNEL_1, adrv9001_GpioPin_e.ADRV9001_GPIO_ANALOG_00)
+        public Tx1FrontEndModel(string parentPrefix, NavassaAnalogGpioReservationsModel _gpioReservations, NavassaAuxDacReservationsModel _dacReservations) : base(parentPrefix, _gpioReservations, common_ChannelNumber_e.CHANNEL_1, adrv9001_GpioPin_e.ADRV9001_GPIO_ANALOG_00)
         {
             this.dacReservations = _dacReservations;
         }
@@ -27,11 +27,11 @@ namespace Navassa.Periplous.Models.Tx
                 base.Enabled = value;
                 if (value)
                 {
-                    this.dacReservations.Reserve(adrv9001_AuxDac_e.ADRV9001_AUX_DAC_0);
+                    this.dacReservations.Reserve(adrv9001_AuxDac_e.ADRV9001_AUXDAC_0);
                 }
                 else
                 {
-                    this.dacReservations.Free(adrv9001_AuxDac_e.ADRV9001_AUX_DAC_0);
+                    this.dacReservations.Free(adrv9001_AuxDac_e.ADRV9001_AUXDAC_0);
                 }
             }
         }

@@ -11,7 +11,7 @@ namespace Navassa.Periplous.Models.Tx
         public Tx2FrontEndModel(
             string parentPrefix,
             NavassaAnalogGpioReservationsModel _gpioReservations
-        ) : base(parentPrefix, _gpioReservations, common_ChannelNumber_e.ADRV9001_CHANNEL_2, adrv9001_GpioPin_e.ADRV9001_GPIO_ANALOG_08)
+        ) : base(parentPrefix, _gpioReservations, common_ChannelNumber_e.CHANNEL_2, adrv9001_GpioPin_e.ADRV9001_GPIO_ANALOG_08)
         {
         }
     }

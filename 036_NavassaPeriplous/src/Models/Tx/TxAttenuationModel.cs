@@ -14,7 +14,7 @@ namespace Navassa.Periplous.Models.Tx
         protected override string SettingsPrefix { get; }
         public AttenuationControlPinConfigurationModel PinConfiguration { get; }
         public TxAttenuationModel(NavassaPeriplous plugin, NavassaDigitalGpioReservationsModel model, string parentPrefix, common_ChannelNumber_e channel)
-            : base(channel, common_Port_e.ADRV9001_UNITS_PORT_TX)
+            : base(channel, common_Port_e.TX)
         {
             this.SettingsPrefix = parentPrefix + ".Attenuation";
             this.PinConfiguration = new AttenuationControlPinConfigurationModel(plugin, model, this.SettingsPrefix);
@@ -32,7 +32,7 @@ namespace Navassa.Periplous.Models.Tx
             {
                 // Runs before the change check, so pin enablement follows the mode even when the
                 // same mode is set again.
-                this.PinConfiguration.Enabled = adrv9001_TxAttenuationControlMode_e.ADRV9001_TX_ATTENUATION_MODE_COUNTER_CONTROL == value;
+                this.PinConfiguration.Enabled = adrv9001_TxAttenuationControlMode_e.ADRV9001_TX_ATTENUATION_CONTROL_MODE_PIN == value;
                 if (this._attenuationControlMode != value)
                 {
                     this._attenuationControlMode = value;

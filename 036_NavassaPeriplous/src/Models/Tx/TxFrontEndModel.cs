@@ -17,7 +17,7 @@ namespace Navassa.Periplous.Models.Tx
             NavassaAnalogGpioReservationsModel _gpioReservations,
             common_ChannelNumber_e channelIndex,
             adrv9001_GpioPin_e agpioPin
-        ) : base(channelIndex, common_Port_e.ADRV9001_UNITS_PORT_TX)
+        ) : base(channelIndex, common_Port_e.TX)
         {
             this.SettingsPrefix = parentPrefix + ".TxFrontEnd";
             this.AGPIOPin = agpioPin;

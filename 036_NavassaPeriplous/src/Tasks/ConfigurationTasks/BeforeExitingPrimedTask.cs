@@ -10,7 +10,7 @@ namespace Navassa.Periplous.Tasks.ConfigurationTasks
         public override void Do(Restriction restriction)
         {
             // Drives the power savings pin low before leaving the primed state.
-            DeviceModel.MonitorMode.PowerSavingsPin.ViewModel.Level = GpioPinState.LOW;
+            DeviceModel.MonitorMode.PowerSavingsPin.ViewModel.Level = GpioPinState.PIN_LOW;
         }
 
         /// <summary>

@@ -1,7 +1,6 @@
 using DortaTor.EvalClient.Adrv9001;
 using Navassa.Periplous.Models;
 using Navassa.Periplous.Models.PortModels;
-using Navassa.Periplous.Tasks.Interfaces;
 
 namespace Navassa.Periplous.Tasks.ConfigurationTasks
 {
@@ -14,7 +13,7 @@ namespace Navassa.Periplous.Tasks.ConfigurationTasks
         protected override void innerDo(PortModel portModel, ChannelEnableDelayModel model)
         {
             // Feature not supported on ORx ports, and setting them causes API issues.
-            if (model.Port == (model.Port & common_Port_e.RALDAREN_TX))
+            if (model.Port == (model.Port & common_Port_e.TX))
             {
                 // Each delay is held in nanoseconds and turned into device clock cycles just
                 // before it is written.

@@ -2,7 +2,6 @@ using DortaTor.Argo.Core;
 using DortaTor.Argo.Interfaces;
 using DortaTor.EvalClient;
 using DortaTor.EvalClient.Adrv9001;
-using DortaTor.Rosetta.webRPC.Transactions;
 using Navassa.Periplous.Models;
 using Navassa.Periplous.StateMachine;
 using System;

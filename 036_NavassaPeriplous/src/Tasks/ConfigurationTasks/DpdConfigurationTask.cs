@@ -1,7 +1,6 @@
 using DortaTor.EvalClient.Adrv9001;
 using Navassa.Periplous.Models.DPD;
 using Navassa.Periplous.Models.PortModels;
-using Navassa.Periplous.Tasks.Interfaces;
 using System.Linq;
 
 namespace Navassa.Periplous.Tasks.ConfigurationTasks

@@ -22,7 +22,7 @@ namespace Navassa.Periplous.Tasks.ConfigurationTasks
             {
                 // After AGC is configured, an assigned freeze pin is driven low so the AGC is not
                 // left frozen.
-                model.FreezePin.ViewModel.ForceTo(DortaTor.Argo.ViewModels.GpioPinState.LOW);
+                model.FreezePin.ViewModel.ForceTo(DortaTor.Argo.ViewModels.GpioPinState.PIN_LOW);
             }
         }
     }

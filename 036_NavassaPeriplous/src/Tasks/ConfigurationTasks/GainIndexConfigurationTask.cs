@@ -1,7 +1,6 @@
 using DortaTor.EvalClient.Adrv9001;
 using Navassa.Periplous.Models.Rx;
 using Navassa.Periplous.Models.PortModels;
-using Navassa.Periplous.Tasks.Interfaces;
 
 namespace Navassa.Periplous.Tasks.ConfigurationTasks
 {

@@ -14,7 +14,7 @@ namespace Navassa.Periplous.Tasks.ConfigurationTasks
         {
             // Written only in PIN gain control mode; otherwise the step and limit settings are
             // ignored.
-            if ((adrv9001_RxGainControlMode_e.PIN == portModel.GainIndex.GainControlMode))
+            if ((adrv9001_RxGainControlMode_e.ADRV9001_RX_GAIN_CONTROL_MODE_PIN == portModel.GainIndex.GainControlMode))
             {
                 var cfg = new adrv9001_RxGainControlPinCfg_t
                 {

@@ -17,7 +17,7 @@ namespace Navassa.Periplous.Tasks.ConfigurationTasks
             // frequency hopping; in every other case nothing is written.
             if (DeviceModel.FrequencyHoppingEnabled
                 && DeviceModel.FrequencyHopping.Mode == adrv9001_FhMode_e.HOP_COMPLEX_MULTIPLIER
-                && common_Port_e.BOTH_RX.HasFlag(model.Port))
+                && common_Port_e.RX.HasFlag(model.Port))
             {
                 // Each buffer holds 128 coefficients at 12-bit gain, so each selection has to
                 // supply 128 values.
@@ -25,9 +25,9 @@ namespace Navassa.Periplous.Tasks.ConfigurationTasks
                 {
                     coefficients = coefficients,
                     numCoeff = 128,
-                    gainSel = adrv9001_PfirGain_e.GAIN_12_BITS,
-                    symmetricSel = adrv9001_PfirSymmetric_e.COEFF,
-                    tapsSel = adrv9001_PfirNumTaps_e.NUM_TAPS_128
+                    gainSel = adrv9001_PfirGain_e.ADRV9001_PFIR_GAIN_ZERO_DB,
+                    symmetricSel = adrv9001_PfirSymmetric_e.ADRV9001_PFIR_COEF_NON_SYMMETRIC,
+                    tapsSel = adrv9001_PfirNumTaps_e.ADRV9001_PFIR_128_TAPS
                 };
 
                 // Each channel owns two banks: channel 1 uses PFIR_0 and PFIR_1, channel 2 uses
@@ -35,12 +35,12 @@ namespace Navassa.Periplous.Tasks.ConfigurationTasks
                 switch (model.Channel)
                 {
                     case common_ChannelNumber_e.CHANNEL_1:
-                        platform.Adrv9001Device.radio.PfirWbNbCompChFilter_Set(createBuffer(model.Coefficients1.Selection), adrv9001_PfirBank_e.PFIR_0, model.Port, model.Channel);
-                        platform.Adrv9001Device.radio.PfirWbNbCompChFilter_Set(createBuffer(model.Coefficients2.Selection), adrv9001_PfirBank_e.PFIR_1, model.Port, model.Channel);
+                        platform.Adrv9001Device.radio.PfirWbNbCompChFilter_Set(createBuffer(model.Coefficients1.Selection), adrv9001_PfirBank_e.ADRV9001_PFIR_BANK_A, model.Port, model.Channel);
+                        platform.Adrv9001Device.radio.PfirWbNbCompChFilter_Set(createBuffer(model.Coefficients2.Selection), adrv9001_PfirBank_e.ADRV9001_PFIR_BANK_B, model.Port, model.Channel);
                         break;
                     case common_ChannelNumber_e.CHANNEL_2:
-                        platform.Adrv9001Device.radio.PfirWbNbCompChFilter_Set(createBuffer(model.Coefficients1.Selection), adrv9001_PfirBank_e.PFIR_2, model.Port, model.Channel);
-                        platform.Adrv9001Device.radio.PfirWbNbCompChFilter_Set(createBuffer(model.Coefficients2.Selection), adrv9001_PfirBank_e.PFIR_3, model.Port, model.Channel);
+                        platform.Adrv9001Device.radio.PfirWbNbCompChFilter_Set(createBuffer(model.Coefficients1.Selection), adrv9001_PfirBank_e.ADRV9001_PFIR_BANK_C, model.Port, model.Channel);
+                        platform.Adrv9001Device.radio.PfirWbNbCompChFilter_Set(createBuffer(model.Coefficients2.Selection), adrv9001_PfirBank_e.ADRV9001_PFIR_BANK_D, model.Port, model.Channel);
                         break;
                 }
             }

@@ -18,7 +18,7 @@ namespace Navassa.Periplous.Tasks.ConfigurationTasks
         {
             // Fires the trigger only when the SPI source is selected; other sources are not driven
             // from here. A null trigger is skipped.
-            if (DeviceModel.SpiMain.Enabled && adrv9001_spiMasterTriggerSource_e.SPI == DeviceModel.SpiMain.TriggerSource)
+            if (DeviceModel.SpiMain.Enabled && adrv9001_spiMasterTriggerSource_e.ADRV9001_SPI_MASTER_TRIGGER_SOURCE_ARM == DeviceModel.SpiMain.TriggerSource)
             {
                 DeviceModel.SpiMain.SpiTrigger?.Invoke();
             }

@@ -9,7 +9,6 @@ using Navassa.Periplous.Models.MonitorMode;
 using Navassa.Periplous.StateMachine;
 using Navassa.Periplous.ViewModels.MonitorMode;
 using System;
-using EvalAdrv9001Device = DortaTor.EvalClient.Adrv9001.Adrv9001Device;
 
 namespace Navassa.Periplous.Tasks.ConfigurationTasks
 {
@@ -39,7 +38,7 @@ namespace Navassa.Periplous.Tasks.ConfigurationTasks
                 if (plugin.RadioStateManager.RequestStates(ChannelState.CALIBRATED))
                 {
                     // The power savings pin is configured only when a power-down mode is selected.
-                    if (monitorModeModel.PowerDownMode != adrv9001_PowerSavingAndMonitorMode_SystemPowerDownMode_e.OFF_DISABLED)
+                    if (monitorModeModel.PowerDownMode != (adrv9001_PowerSavingAndMonitorMode_SystemPowerDownMode_e)0)
                     {
                         powerSavingsPin.Configure(platform);
                         platform.Adrv9001Device.powerSavingAndMonitorMode.SystemPowerSavingMode_Set(monitorModeModel.PowerDownMode);
@@ -54,7 +53,7 @@ namespace Navassa.Periplous.Tasks.ConfigurationTasks
 
                         platform.Adrv9001Device.powerSavingAndMonitorMode.SystemPowerSavingAndMonitorMode_Configure(monitorModeModel.Struct);
 
-                        if (adrv9001_PowerSavingAndMonitorMode_MonitorDetectionMode_e.PFIR_SYNC == monitorModeModel.DetectionMode)
+                        if (adrv9001_PowerSavingAndMonitorMode_MonitorDetectionMode_e.ADRV9001_POWERSAVINGANDMONITORMODE_MONITOR_DETECTION_MODE_SYNC == monitorModeModel.DetectionMode)
                         {
                             // Path delay and sync vectors matter only for PFIR_SYNC detection.
                             platform.Adrv9001Device.powerSavingAndMonitorMode.MonitorMode_DmrSearch_Configure(new adrv9001_PowerSavingAndMonitorMode_MonitorModeDmrSearchCfg_t { pathDelay = pathDelayViewModel.Delay });

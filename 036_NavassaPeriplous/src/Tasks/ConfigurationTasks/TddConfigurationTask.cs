@@ -33,16 +33,16 @@ namespace Navassa.Periplous.Tasks.ConfigurationTasks
                 // hardware-sourced output that starts low.
                 var gpio_pin_cfgs = DeviceModel.TDD.ListViewModel.AllRows
                     .ToList()
-                    .Where(row => row.HasGPIO && row.GPIO != NavassaDigitalGpio.NONE)
+                    .Where(row => row.HasGPIO && row.GPIO != DortaTor.EvalClient.Adrv9001.adrv9001_GpioPin_e.ADRV9001_GPIO_UNASSIGNED)
                     .Select
                         (
                             row => new fpga9001_GpioPinCfg_t
                             {
                                 pin = NavassaDigitalGpioReservationsModel.ToFpgaPin(row.GPIO),
-                                dataOut = fpga9001_GpioDataOut_e.FPGA9001_GPIO_DATA_OUT_LOW,
-                                direction = fpga9001_GpioDirection_e.FPGA9001_GPIO_DIRECTION_OUT,
+                                dataOut = fpga9001_GpioDataOut_e.FPGA9001_GPIO_DATAOUT_CLEAR,
+                                direction = fpga9001_GpioDirection_e.FPGA9001_GPIO_DIRECTION_OUTPUT,
                                 hwSourceMode = TddSignalTypeViewModel.ToHWSource(row.SignalType).Value,
-                                mode = fpga9001_GpioMode_e.FPGA9001_GPIO_MODE_HARDWARE_SOURCE
+                                mode = fpga9001_GpioMode_e.FPGA9001_GPIO_MODE_HARDWARE
                             }
                         )
                     .ToArray();

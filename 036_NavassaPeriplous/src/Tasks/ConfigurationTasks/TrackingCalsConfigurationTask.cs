@@ -3,11 +3,9 @@ using DortaTor.Argo.Interfaces;
 using DortaTor.EvalClient;
 using DortaTor.EvalClient.Adrv9001;
 using DortaTor.EvalClient.Adrv9001ProfileTypes;
-using DortaTor.Rosetta.webRPC.Transactions;
 using Navassa.Periplous.Models;
 using Navassa.Periplous.Models.PortModels;
 using Navassa.Periplous.StateMachine;
-using Navassa.Periplous.Tasks.Interfaces;
 using System;
 
 namespace Navassa.Periplous.Tasks.ConfigurationTasks
@@ -26,7 +24,7 @@ namespace Navassa.Periplous.Tasks.ConfigurationTasks
         /// </summary>
         protected void dirty(bool isDirty)
         {
-            foreach (var portModel in DeviceModel.EnabledPortModels(Ports.RX1 | Ports.RX2))
+            foreach (var portModel in DeviceModel.EnabledPortModels(Ports.Rx | Ports.ORx))
             {
                 portModel.TrackingCals.IsDirty = isDirty;
             }
@@ -34,7 +32,7 @@ namespace Navassa.Periplous.Tasks.ConfigurationTasks
 
         protected bool isDirty()
         {
-            foreach (var portModel in DeviceModel.EnabledPortModels(Ports.RX1 | Ports.RX2))
+            foreach (var portModel in DeviceModel.EnabledPortModels(Ports.Rx | Ports.ORx))
             {
                 if (portModel.TrackingCals.IsDirty)
                 {
@@ -64,7 +62,7 @@ namespace Navassa.Periplous.Tasks.ConfigurationTasks
                     {
                         // With frequency hopping and automated TDD both on, RFDC is always left
                         // out.
-                        flagsInverse |= adrv9001_TrackingCalibrations_e.ADRV9001_TC_RFDC;
+                        flagsInverse |= adrv9001_TrackingCalibrations_e.ADRV9001_TRACKING_CAL_RX_RFDC;
                     }
 
                     // ChannelIndex counts from 1, so channel 1 goes in slot 0; the mask is clipped
@@ -73,7 +71,7 @@ namespace Navassa.Periplous.Tasks.ConfigurationTasks
                         & ~flagsInverse;
 
                     // The loop gain is written only when the Rx port has the CFR flag set.
-                    if (adrv9001_TrackingCalibrations_e.ADRV9001_TC_CFR == (channelModel.RxPort.TrackingCals.Flags & adrv9001_TrackingCalibrations_e.ADRV9001_TC_CFR))
+                    if (adrv9001_TrackingCalibrations_e.ADRV9001_TRACKING_CAL_RX_BBDC == (channelModel.RxPort.TrackingCals.Flags & adrv9001_TrackingCalibrations_e.ADRV9001_TRACKING_CAL_RX_BBDC))
                     {
                         platform.Adrv9001Device.bbdc.raldaren_adrv9010_bbdc_LoopGain_Set(channelModel.Channel_e, channelModel.RxPort.TrackingCals.LoopGain);
                     }

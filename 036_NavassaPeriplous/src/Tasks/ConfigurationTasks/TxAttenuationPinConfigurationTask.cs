@@ -15,7 +15,7 @@ namespace Navassa.Periplous.Tasks.ConfigurationTasks
         protected override void innerDo(TxPortModel portModel, AttenuationControlPinConfigurationModel model)
         {
             // Written only in PIN attenuation mode.
-            if (adrv9001_TxAttenuationControlMode_e.PIN == portModel.TxAttenuation.AttenuationControlMode)
+            if (adrv9001_TxAttenuationControlMode_e.ADRV9001_TX_ATTENUATION_CONTROL_MODE_PIN == portModel.TxAttenuation.AttenuationControlMode)
             {
                 var cfg = new adrv9001_TxAttenuationPinControlCfg_t
                 {

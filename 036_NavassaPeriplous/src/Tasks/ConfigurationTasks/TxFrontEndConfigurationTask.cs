@@ -14,7 +14,7 @@ namespace Navassa.Periplous.Tasks.ConfigurationTasks
             if (model.Enabled)
             {
                 // These defaults stay in place if the channel is neither 1 nor 2.
-                var gpioPin = adrv9001_GpioPin_e.ZERO;
+                var gpioPin = adrv9001_GpioPin_e.ADRV9001_GPIO_UNASSIGNED;
                 var gpioSignal = adrv9001_GpioSignal_e.NUM_SIGNALS;
 
                 switch (model.Channel)
@@ -22,11 +22,11 @@ namespace Navassa.Periplous.Tasks.ConfigurationTasks
                     // Channel 1 is tied to ANALOG_00 and channel 2 to ANALOG_08, each with its own
                     // channel-select signal.
                     case common_ChannelNumber_e.CHANNEL_1:
-                        gpioPin = adrv9001_GpioPin_e.ANALOG_00;
+                        gpioPin = adrv9001_GpioPin_e.ADRV9001_GPIO_ANALOG_00;
                         gpioSignal = adrv9001_GpioSignal_e.TX1_BB_RX_VGA1_CHSEL_EN;
                         break;
                     case common_ChannelNumber_e.CHANNEL_2:
-                        gpioPin = adrv9001_GpioPin_e.ANALOG_08;
+                        gpioPin = adrv9001_GpioPin_e.ADRV9001_GPIO_ANALOG_08;
                         gpioSignal = adrv9001_GpioSignal_e.TX2_BB_RX_VGA1_CHSEL_EN;
                         break;
                 }
@@ -35,7 +35,7 @@ namespace Navassa.Periplous.Tasks.ConfigurationTasks
                 {
                     master = adrv9001_GpioMaster_e.RADIO,
                     pin = gpioPin,
-                    polarity = adrv9001_GpioPolarity_e.POSITIVE
+                    polarity = adrv9001_GpioPolarity_e.ADRV9001_GPIO_POLARITY_NORMAL
                 };
                 platform.Adrv9001Device.gpio.Configure(gpioSignal, gpioSettings);
             }

@@ -8,8 +8,7 @@ using DortaTor.EvalClient.Adrv9001ProfileTypes;
 using DortaTor.EvalClient.Fpga9001;
 using DortaTor.Rosetta.Castle;
 using DortaTor.Rosetta.webRPC.SpecialEntries;
-using DortaTor.VectorGeneration;
-using DortaTor.VectorGeneration.Generators;
+using Raldaren.VectorGeneration;
 using Navassa.Periplous.Models.PortModels;
 using Navassa.Periplous.Models.Rx;
 using System;
@@ -78,7 +77,7 @@ namespace Navassa.Periplous.Tasks.FpgaTasks
                             break;
                         case adrv9001_SsiDataFormat_e.ADRV9001_SSI_FORMAT_12_BIT_I_Q_DATA:
                         case adrv9001_SsiDataFormat_e.ADRV9001_SSI_FORMAT_16_BIT_I_Q_DATA:
-                        case adrv9001_SsiDataFormat_e.ADRV9001_SSI_FORMAT_15_BIT_I_Q_DATA_1_BIT_GAIN_CHANGE_8_BIT_GAIN_INDEX:
+                        case adrv9001_SsiDataFormat_e.ADRV9001_SSI_FORMAT_15_BIT_I_Q_DATA_1_BIT_GAIN_CHANGE:
                             fpga9001Selector = 4; // 32-bit samples.
                             break;
                         case adrv9001_SsiDataFormat_e.ADRV9001_SSI_FORMAT_22_BIT_I_Q_DATA_1_BIT_GAIN_CHANGE_8_BIT_GAIN_INDEX:
@@ -94,12 +93,12 @@ namespace Navassa.Periplous.Tasks.FpgaTasks
                     // can block far longer than a normal call.
                     using (new SuspendedTimeout(connectionModel)) {
                         capture = new fpga9001_DmaCfg_t() {
-                            captureType = fpga9001_CaptureType_e.FPGA9001_CAPTURE_RX_DATAPORT,
+                            captureType = fpga9001_CaptureType_e.FPGA9001_CAPTURE_TYPE_RX_DATA,
                             continuous = false,
                             dmaEnableSync = DeviceModel.TDD.DmaSync,
                             length = windowLength * fpga9001Selector,
                             timeout_ms = (uint) 30 * 10000,  // 5 minutes.
-                            trigger = fpga9001_DmaTrigger_e.FPGA9001_DMA_TRIGGER_SYNC_SW_TIMER
+                            trigger = fpga9001_DmaTrigger_e.FPGA9001_DMA_TRIGGER_IMMEDIATE
                         };
                         // With multi-chip sync, only the channel 1 port starts one synchronous
                         // capture for both channels. Channel 2 still reads its own buffer below.
@@ -119,7 +118,7 @@ namespace Navassa.Periplous.Tasks.FpgaTasks
                     // Every branch produces interleaved I,Q pairs, 2 × windowLength values in all.
                     // A format with no branch here leaves the list empty.
                     switch (rxPort.SsiDataFormat) {
-                        case adrv9001_SsiDataFormat_e.ADRV9001_SSI_FORMAT_15_BIT_I_Q_DATA_1_BIT_GAIN_CHANGE_8_BIT_GAIN_INDEX: {
+                        case adrv9001_SsiDataFormat_e.ADRV9001_SSI_FORMAT_15_BIT_I_Q_DATA_1_BIT_GAIN_CHANGE: {
                                 short[] iData = new short[windowLength], qData = new short[windowLength];
                                 // The 15-bit format returns two supplemental bytes per sample, so
                                 // this buffer is twice the window length.
@@ -165,12 +164,12 @@ namespace Navassa.Periplous.Tasks.FpgaTasks
                                 // observation port model would throw here.
                                 switch (((RxPortModel) rxPort).GainBits.Select) {
                                     // Save AGC Gain
-                                    case adrv9001_SsiRxGainSelect_e.ADRV9001_SSI_RX_GAIN_SELECT_AGC:
+                                    case adrv9001_SsiRxGainSelect_e.ADRV9001_RX_GAIN_INDEX_GAIN_CHANGE_AGC:
                                         rxPort.SupplementalData.Add(new ReadOnlyCollection<int>(supplementalDataGainIndex.Select(x => (int) x).ToList()));
                                         break;
 
                                     // Save Interface Gain
-                                    case adrv9001_SsiRxGainSelect_e.ADRV9001_SSI_RX_GAIN_SELECT_INTERFACE:
+                                    case adrv9001_SsiRxGainSelect_e.ADRV9001_RX_GAIN_INDEX_GAIN_CHANGE_INTERFACE_GAIN:
                                         // The interface gain enum is turned into signed dB by
                                         // parsing its name. The "_DB" suffix is stripped, the
                                         // number comes from the last underscore field, and a name
@@ -207,17 +206,17 @@ namespace Navassa.Periplous.Tasks.FpgaTasks
             ulong bufferLength = 16384;
             bool integerPeriodsRequired = false;
             // The buffer length is set from a 1024 to 16384 range to suit the sample rate.
-            bufferLength = DortaTor.VectorGeneration.StaticMath.OptimumBufferLength(1024, bufferLength, sampleRate_Hz, ref integerPeriodsRequired);
+            bufferLength = Raldaren.VectorGeneration.StaticMath.OptimumBufferLength(1024, bufferLength, sampleRate_Hz, ref integerPeriodsRequired);
             SignalBuilder builder = new SignalBuilder();
             builder.SetIsComplex(model.IsComplex);
             builder.SetSampleRateHz(sampleRate_Hz);
-            builder.SetCoherency(SignalCoherency.Coherent);
+            builder.SetForceCoherent(true);
             // Each channel gets its own tone, offset by 137 Hz. For a 30 MHz rate, channel 1 sits
             // at 3 MHz + 137 Hz and channel 2 at 5 MHz + 137 Hz.
             double fIq = (1 + model.ChannelIndex * 2) * model.SampleRate_Hz / 30 + (137);
             // Add primary signal generator to digital signal, frequencies are in Hz.
             builder.AddSignalGenerator(new CosineWave { AmplitudeDBFS = -20, FrequencyHz = fIq });
-            if (AnalysisTypes.CrossSpectrums == model.Analysis) {
+            if (AnalysisTypes.TwoTone == model.Analysis) {
                 // A second tone is added only for cross-spectrum analysis, so that two distinct
                 // lines appear.
                 double fIq2 = (3.7 + model.ChannelIndex * 2) * model.SampleRate_Hz / 30 + (137);
@@ -230,7 +229,7 @@ namespace Navassa.Periplous.Tasks.FpgaTasks
             // the next.
             builder.AddSignalGenerator(new GaussianWhiteNoise { AmplitudeDBFS = -90, InPhaseSeed = DateTime.UtcNow.Millisecond, QuadratureSeed = DateTime.UtcNow.Second });
             bool integerPeriods = false;
-            DortaTor.VectorGeneration.DigitalSignal digitalSignal = builder.BuildDigitalSignal((uint) bufferLength, (uint) model.Precision, out integerPeriods);
+            Raldaren.VectorGeneration.DigitalSignal digitalSignal = builder.BuildDigitalSignal((uint) bufferLength, (uint) model.Precision, out integerPeriods);
             model.InterleavedData = digitalSignal.Samples.ToList();
         }
     }

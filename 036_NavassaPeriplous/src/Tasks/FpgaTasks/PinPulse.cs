@@ -12,9 +12,9 @@ public class PinPulse : BaseFpgaTask
     /// </summary>
     public void PulsePin(fpga9001_GpioPin_e pin)
     {
-        platform.Fpga9001Device.gpio.pin_Configure(pin, fpga9001_GpioSourceModes_e.FPGA9001_GPIO_SOURCE_UNLOCKED);
-        platform.Fpga9001Device.gpio.pin_Configure(pin, fpga9001_GpioSourceModes_e.FPGA9001_GPIO_SOURCE_LOCKED);
-        platform.Fpga9001Device.gpio.pin_Configure(pin, fpga9001_GpioSourceModes_e.FPGA9001_GPIO_SOURCE_UNLOCKED);
+        platform.Fpga9001Device.gpio.pin_Configure(pin, fpga9001_GpioSourceModes_e.FPGA9001_GPIO_SOURCE_MODE_OUTPUT_CONSTANT_ZERO);
+        platform.Fpga9001Device.gpio.pin_Configure(pin, fpga9001_GpioSourceModes_e.FPGA9001_GPIO_SOURCE_MODE_OUTPUT_CONSTANT_ONE);
+        platform.Fpga9001Device.gpio.pin_Configure(pin, fpga9001_GpioSourceModes_e.FPGA9001_GPIO_SOURCE_MODE_OUTPUT_CONSTANT_ZERO);
     }
 }
 }

@@ -5,6 +5,7 @@ using DortaTor.EvalClient.Adrv9001ProfileTypes;
 using DortaTor.EvalClient.Fpga9001;
 using DortaTor.Rosetta.Castle;
 using DortaTor.Rosetta.webRPC.SpecialEntries;
+using Navassa.Periplous.Models;
 using Navassa.Periplous.Models.PortModels;
 using System;
 using System.Linq;
@@ -42,7 +43,7 @@ namespace Navassa.Periplous.Tasks.FpgaTasks
         /// method does nothing.
         /// </summary>
         public void PerformTx() {
-            if (eDataSource.Dataset == DeviceModel.DataSource) {
+            if (DataSources.ThroughFpga == DeviceModel.DataSource) {
                 LoggingInterceptor.GetLogger(platform.Fpga9001Device)?.RecordLogEntry(new CommentLogEntry("FPGA perform transfer and load buffered Tx vector."));
                 foreach (TxPortModel txPort in DeviceModel.EnabledTxPorts()) {
                     // Do not send a TX vector if automated TDD is enabled and TDD is not fully asserted.
@@ -53,10 +54,10 @@ namespace Navassa.Periplous.Tasks.FpgaTasks
                         // before upload, because the upload calls take ushort buffers.
                         ushort[] uploadBuffer = txPort.InterleavedData.Select(SignedToTwosComplement).ToArray();
                         fpga9001_DmaCfg_t dmaCfg = new fpga9001_DmaCfg_t() {
-                            captureType = fpga9001_CaptureType_e.FPGA9001_CAPTURE_TX_DATAPORT,
+                            captureType = fpga9001_CaptureType_e.FPGA9001_CAPTURE_TYPE_DISABLE,
                             continuous = txPort.ContinuousTransfer,
                             dmaEnableSync = DeviceModel.TDD.DmaSync,
-                            trigger = fpga9001_DmaTrigger_e.FPGA9001_DMA_TRIGGER_SYNC_SW_TIMER,
+                            trigger = fpga9001_DmaTrigger_e.FPGA9001_DMA_TRIGGER_IMMEDIATE,
                         };
                         // With multi-chip sync, only the channel 1 port triggers the work. The
                         // same buffer is loaded into both channels and then one synchronous

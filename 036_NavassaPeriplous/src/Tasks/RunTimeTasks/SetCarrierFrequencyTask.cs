@@ -26,14 +26,14 @@ namespace Navassa.Periplous.Tasks.RunTimeTasks
         /// <param name="force">Whether argument should be supplied regardless of whether it has changed</param>
         public override void Do(RxPortModelBase model, bool force) {
             // Access single enum ViewModel property to determine if the Radio Channel State is at all initialized (CALIBRATED or RF_ENABLED).
-            if ((eRadioState) model.ViewModel.RadioState > eRadioState.PHY_READY) {
+            if (model.ViewModel.RadioState > Navassa.Periplous.StateMachine.ChannelState.STANDBY) {
                 // The capture state is saved before the state change, because moving to CALIBRATED
                 // may stop receiving.
                 bool restoreTransmit = connectionModel.IsReceiving;
                 // The carrier is set only if the channel actually reaches CALIBRATED. If the
                 // request fails, the configuration is skipped but a capture may still be
                 // restarted.
-                if (plugin.RadioStateManager.RequestStates(Ports.RX, (byte) model.ChannelIndex, ChannelState.CALIBRATED)) { // Uses channel 1 or 2 models, not 0,3.
+                if (plugin.RadioStateManager.RequestStates(Ports.Rx, (byte) model.ChannelIndex, ChannelState.CALIBRATED)) { // Uses channel 1 or 2 models, not 0,3.
                     // The intermediate frequency is stored in kHz and converted to Hz here, so
                     // 1000 kHz becomes 1,000,000 Hz.
                     platform.Adrv9001Device.radio.Carrier_Configure(model.Port_e, model.Channel_e, new adrv9001_Carrier_t() {

@@ -1,5 +1,6 @@
 using DortaTor.EvalClient.Adrv9001;
 using Navassa.Periplous.Models.PortModels;
+using Navassa.Periplous.Models.Rx;
 
 namespace Navassa.Periplous.Tasks.RunTimeTasks
 {

@@ -35,7 +35,7 @@ namespace Navassa.Periplous.Tasks.StateTransitions
             if (DeviceModel.FrequencyHoppingEnabled)
             {
                 // ignore table index control mode if we have a dynamic table loader!
-                if ((int)adrv9001_TableIndexCtrl_e.PingPong == (int)DeviceModel.FrequencyHopping.TableIndexCtrl && !DeviceModel.FrequencyHopping.DynamicTableLoad)
+                if ((int)adrv9001_TableIndexCtrl_e.ADRV9001_TABLEINDEXCTRL_AUTO_PING_PONG == (int)DeviceModel.FrequencyHopping.TableIndexCtrl && !DeviceModel.FrequencyHopping.DynamicTableLoad)
                 {
                     // Ping-pong alternates between two tables, so both A and B must be enabled;
                     // with a dynamic table loader the tables arrive later and this check is
@@ -72,7 +72,7 @@ namespace Navassa.Periplous.Tasks.StateTransitions
                     // Both coefficient sets of every enabled Rx and Tx port are checked; a bank
                     // that is null, not exactly 128 long, or all zeros counts as empty and fails
                     // the whole startup.
-                    if (DeviceModel.EnabledPortModels(Ports.Both).Any(p => isEmpty(p.PfirBank.Coefficients1.Selection) || isEmpty(p.PfirBank.Coefficients2.Selection)))
+                    if (DeviceModel.EnabledPortModels(Ports.Rx | Ports.Tx).Any(p => isEmpty(p.PfirBank.Coefficients1.Selection) || isEmpty(p.PfirBank.Coefficients2.Selection)))
                     {
                         MessageBox.Show("Frequency Hopping with Dynamic PFIR loading is enabled, but not all PFIR banks have been populated with coefficients. " +
                                         "Ensure that every enabled PFIR bank points to a .csv file with 128 integer coefficients which must not be all zeroes."
@@ -87,7 +87,7 @@ namespace Navassa.Periplous.Tasks.StateTransitions
 
             // Marks every configuration task dirty for all ports, so the next configure pass
             // rewrites every setting after the fresh init.
-            dirty.Dirty(new Restriction(Ports.All, 3));
+            dirty.Dirty(new Restriction(Ports.Rx | Ports.Tx | Ports.ORx, 3));
 
             // The blueprint is built only to read the device clock input ahead of the real
             // profile.
@@ -112,8 +112,8 @@ namespace Navassa.Periplous.Tasks.StateTransitions
             if (DeviceModel.Channel1.RxPort is RxPortModel rx1)
                 if (DeviceModel.Channel2.RxPort is RxPortModel rx2)
                 {
-                    rxGainFilePath = rx1.GainTableType == adrv9001_RxGainTableType_e.GainCompensated ? "RxGainTable_GainCompensated.csv" : "RxGainTable.csv";
-                    orxGainFilePath = rx2.GainTableType == adrv9001_RxGainTableType_e.GainCompensated ? "RxGainTable_GainCompensated.csv" : "RxGainTable.csv";
+                    rxGainFilePath = rx1.GainTableType == adrv9001_RxGainTableType_e.ADRV9001_RX_GAIN_COMPENSATION_TABLE ? "RxGainTable_GainCompensated.csv" : "RxGainTable.csv";
+                    orxGainFilePath = rx2.GainTableType == adrv9001_RxGainTableType_e.ADRV9001_RX_GAIN_COMPENSATION_TABLE ? "RxGainTable_GainCompensated.csv" : "RxGainTable.csv";
                 }
 
             rxGainFilePath = connectionModel.GetLatestResourceFile(plugin.GUI_PUBLIC_GAIN_TABLES, rxGainFilePath);
@@ -129,7 +129,7 @@ namespace Navassa.Periplous.Tasks.StateTransitions
             if (profile == null)
             {
                 log.Show("Invalid Profile", "Unable to construct a valid device profile. Profile builder diagnostics said:" + Environment.NewLine + Environment.NewLine + DeviceModel.ValidationMessage);
-                connectionModel.ConnectionStatus = DortaTor.Argo.Models.ConnectionStatus.Error;
+                connectionModel.ConnectionStatus = DortaTor.Argo.Models.ConnectionStatus.ProgramFailed;
                 return false;
             }
 
@@ -155,7 +155,7 @@ namespace Navassa.Periplous.Tasks.StateTransitions
 
             // Everything below runs only after a successful board init; any other result leaves
             // the status at Error.
-            if (platform.Board.Initialize(radio_init_params, InitPhase.InitializeEverything) == ApiError.Success)
+            if (platform.Board.Initialize(radio_init_params, InitPhase.InitializeEverything) == 0)
             {
                 fpga9001_ClockStatus_t clockStatus = new fpga9001_ClockStatus_t();
                 platform.Fpga9001Device.clock.Status_Get(clockStatus);
@@ -207,13 +207,13 @@ namespace Navassa.Periplous.Tasks.StateTransitions
                                 // In dual-hop mode the table is split in half: the first half goes
                                 // to hop signal RX1, the second to RX2, each with Length / 2
                                 // entries. With Length 64, each gets 32.
-                                platform.Adrv9001Device.fh.HopTable_Static_Configure(fh.Mode, adrv9001_FhHopSignal_e.RX1, adrv9001_FhHopTable_e.TABLE_A, fh.TableA.FirstHalf(),
+                                platform.Adrv9001Device.fh.HopTable_Static_Configure(fh.Mode, adrv9001_FhHopSignal_e.ADRV9001_FH_HOP_SIGNAL_1, adrv9001_FhHopTable_e.ADRV9001_FHHOPTABLE_A, fh.TableA.FirstHalf(),
                                     (uint)fh.TableA.Length / 2);
-                                platform.Adrv9001Device.fh.HopTable_Static_Configure(fh.Mode, adrv9001_FhHopSignal_e.RX2, adrv9001_FhHopTable_e.TABLE_A, fh.TableA.SecondHalf(),
+                                platform.Adrv9001Device.fh.HopTable_Static_Configure(fh.Mode, adrv9001_FhHopSignal_e.ADRV9001_FH_HOP_SIGNAL_2, adrv9001_FhHopTable_e.ADRV9001_FHHOPTABLE_A, fh.TableA.SecondHalf(),
                                     (uint)fh.TableA.Length / 2);
                             }
                             else
-                                platform.Adrv9001Device.fh.HopTable_Static_Configure(fh.Mode, adrv9001_FhHopSignal_e.RX1, adrv9001_FhHopTable_e.TABLE_A, fh.TableA.Frames(),
+                                platform.Adrv9001Device.fh.HopTable_Static_Configure(fh.Mode, adrv9001_FhHopSignal_e.ADRV9001_FH_HOP_SIGNAL_1, adrv9001_FhHopTable_e.ADRV9001_FHHOPTABLE_A, fh.TableA.Frames(),
                                     (uint)fh.TableA.Length);
                         }
 
@@ -221,13 +221,13 @@ namespace Navassa.Periplous.Tasks.StateTransitions
                         {
                             if (fh.DualHopEnabled)
                             {
-                                platform.Adrv9001Device.fh.HopTable_Static_Configure(fh.Mode, adrv9001_FhHopSignal_e.RX1, adrv9001_FhHopTable_e.TABLE_B, fh.TableB.FirstHalf(),
+                                platform.Adrv9001Device.fh.HopTable_Static_Configure(fh.Mode, adrv9001_FhHopSignal_e.ADRV9001_FH_HOP_SIGNAL_1, adrv9001_FhHopTable_e.ADRV9001_FHHOPTABLE_B, fh.TableB.FirstHalf(),
                                     (uint)fh.TableB.Length / 2);
-                                platform.Adrv9001Device.fh.HopTable_Static_Configure(fh.Mode, adrv9001_FhHopSignal_e.RX2, adrv9001_FhHopTable_e.TABLE_B, fh.TableB.SecondHalf(),
+                                platform.Adrv9001Device.fh.HopTable_Static_Configure(fh.Mode, adrv9001_FhHopSignal_e.ADRV9001_FH_HOP_SIGNAL_2, adrv9001_FhHopTable_e.ADRV9001_FHHOPTABLE_B, fh.TableB.SecondHalf(),
                                     (uint)fh.TableB.Length / 2);
                             }
                             else
-                                platform.Adrv9001Device.fh.HopTable_Static_Configure(fh.Mode, adrv9001_FhHopSignal_e.RX1, adrv9001_FhHopTable_e.TABLE_B, fh.TableB.Frames(),
+                                platform.Adrv9001Device.fh.HopTable_Static_Configure(fh.Mode, adrv9001_FhHopSignal_e.ADRV9001_FH_HOP_SIGNAL_1, adrv9001_FhHopTable_e.ADRV9001_FHHOPTABLE_B, fh.TableB.Frames(),
                                     (uint)fh.TableB.Length);
                         }
                     }
@@ -240,7 +240,7 @@ namespace Navassa.Periplous.Tasks.StateTransitions
                 return true;
             }
 
-            connectionModel.ConnectionStatus = DortaTor.Argo.Models.ConnectionStatus.Error;
+            connectionModel.ConnectionStatus = DortaTor.Argo.Models.ConnectionStatus.ProgramFailed;
             return false;
         }
     }

@@ -5,7 +5,6 @@ using DortaTor.Argo.Interfaces;
 
 using Navassa.Periplous.UserControls.MonitorMode;
 using Navassa.Periplous.Tasks.ConfigurationTasks;
-using Navassa.Periplous.Utilities;
 using Navassa.Periplous.Models;
 using Navassa.Periplous.Models.PortModels;
 using Navassa.Periplous.ViewModels;
@@ -30,8 +29,8 @@ namespace Navassa.Periplous.Tasks.StateTransitions
             // Hop pins are driven low here unless automated TDD controls them.
             if (DeviceModel.FrequencyHoppingEnabled && !DeviceModel.AutomatedTddEnable)
             {
-                DeviceModel.FrequencyHopping.HopPin1.ViewModel.Level = DortaTor.Argo.ViewModels.GpioPinState.Low;
-                DeviceModel.FrequencyHopping.HopPin2.ViewModel.Level = DortaTor.Argo.ViewModels.GpioPinState.Low;
+                DeviceModel.FrequencyHopping.HopPin1.ViewModel.Level = DortaTor.Argo.ViewModels.GpioPinState.PIN_LOW;
+                DeviceModel.FrequencyHopping.HopPin2.ViewModel.Level = DortaTor.Argo.ViewModels.GpioPinState.PIN_LOW;
             }
 
             // call Tx_InternalToneGeneration_Configure
@@ -62,7 +61,7 @@ namespace Navassa.Periplous.Tasks.StateTransitions
             }
 
             // Channels are primed last, once every setting above is in place.
-            foreach (var p in DeviceModel.EnabledPortModels(channels.Restrict(Ports.Both)))
+            foreach (var p in DeviceModel.EnabledPortModels(channels.Restrict(Ports.Rx | Ports.Tx)))
             {
                 platform.Adrv9001Device.radio.Channel_ToPrimed(Port(p), ChannelIndex(p));
             }

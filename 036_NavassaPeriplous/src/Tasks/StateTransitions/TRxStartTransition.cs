@@ -6,13 +6,11 @@ using Navassa.Periplous.Models.PortModels;
 using Navassa.Periplous.Tasks.ConfigurationTasks;
 using Navassa.Periplous.Tasks.FpgaTasks;
 using Navassa.Periplous.Tasks.RunTimeTasks;
-using Navassa.Periplous.UserControls.ConnectionTab;
 using Navassa.Periplous.UserControls.DpdConfigurationTab;
 using Navassa.Periplous.UserControls.FrequencyHopping;
 using Navassa.Periplous.ViewModels.GPIO;
 
 using DortaTor.Adrv9001.Periplous.Tdd;
-using DortaTor.Argo.Commands;
 using DortaTor.Argo.Core;
 using DortaTor.EvalClient;
 using DortaTor.Rosetta.Castle;
@@ -106,7 +104,7 @@ namespace Navassa.Periplous.Tasks.StateTransitions
 			var hopping = DeviceModel.FrequencyHopping;
 
 			// Configure Radio Profiles
-			foreach (var portModel in DeviceModel.EnabledPortModels(channels.Restrict(Ports.RxOrTx)))
+			foreach (var portModel in DeviceModel.EnabledPortModels(channels.Restrict(Ports.Rx | Ports.Tx)))
 			{
 				if (Ports.Tx == portModel.Port)
 				{
@@ -163,7 +161,7 @@ namespace Navassa.Periplous.Tasks.StateTransitions
 							break;
 					}
 					platform.Board.Fh_Gpio_HopIndex_GainIndex_Select(
-						fpga9001_DmaTrigger_e.Adrv9001TxDma,
+						fpga9001_DmaTrigger_e.FPGA9001_DMA_TRIGGER_TDD_ENABLE,
 						hopping.TableIndexByPin.TableIndices,
 						switches,
 						hopping.GainSetupByPinModel1.TableIndices,
@@ -178,21 +176,21 @@ namespace Navassa.Periplous.Tasks.StateTransitions
 			else
 			{
 				// Quadscreen Tunings
-				foreach (var port in DeviceModel.EnabledPortModels(channels.Restrict(Ports.RxOrTx)))
+				foreach (var port in DeviceModel.EnabledPortModels(channels.Restrict(Ports.Rx | Ports.Tx)))
 				{
 					SetFrequencyCorrection.Do(port.FrequencyCorrection, force: true);
 				}
 
 				// RxGain Stuff
 
-				foreach (RxPortModelBase port in DeviceModel.EnabledPortModels(channels.Restrict(Ports.Rx1 | Ports.Rx2)))
+				foreach (RxPortModelBase port in DeviceModel.EnabledPortModels(channels.Restrict(Ports.Rx | Ports.ORx)))
 				{
 					SetGainIndex.Do(port.GainIndex, force:true);
 
 					// In SPI gain mode the device may hold a gain that differs from the requested
 					// index, so the value read back is stored for display. If Gain_Get fails to
 					// write, the old value remains.
-					if (adrv9001_RxGainControlMode_e.SPI_Rx_Gain == port.GainIndex.GainControlMode)
+					if (adrv9001_RxGainControlMode_e.ADRV9001_RX_GAIN_CONTROL_MODE_SPI == port.GainIndex.GainControlMode)
 					{
 						byte actual = port.GainIndex.RuntimeRxGain;
 						platform.Adrv9001Device.rx.Gain_Get(port.Channel_e, out actual);
@@ -230,22 +228,22 @@ namespace Navassa.Periplous.Tasks.StateTransitions
 
 					if (portModel is ORxPortModel orxPortModel)
 					{
-						orxPortModel.EnablePin.ViewModel.EdgeTo(DortaTor.Argo.ViewModels.GpioPinState.On);
+						orxPortModel.EnablePin.ViewModel.EdgeTo(DortaTor.Argo.ViewModels.GpioPinState.PIN_HIGH);
 					}
 
 					switch (channelModel.ChannelEnableMode)
 					{
 						// Pin mode drives both the DMA enable and the device enable pin from the
 						// FPGA. Spi mode drives only the DMA and enables RF over SPI.
-						case adrv9001_ChannelEnableMode_e.Pin:
+						case adrv9001_ChannelEnableMode_e.ADRV9001_PIN_MODE:
 							{
-								platform.Fpga9001Device.tdd.Enable_Set(portModel.DMA, fpga9001_TddMode_e.Unsuppressable);
-								platform.Fpga9001Device.tdd.Enable_Set(portModel.Pin, fpga9001_TddMode_e.Unsuppressable);
+								platform.Fpga9001Device.tdd.Enable_Set(portModel.DMA, fpga9001_TddMode_e.FPGA9001_TDD_ENABLE_HIGH);
+								platform.Fpga9001Device.tdd.Enable_Set(portModel.Pin, fpga9001_TddMode_e.FPGA9001_TDD_ENABLE_HIGH);
 							}
 							break;
-						case adrv9001_ChannelEnableMode_e.Spi:
+						case adrv9001_ChannelEnableMode_e.ADRV9001_SPI_MODE:
 							{
-								platform.Fpga9001Device.tdd.Enable_Set(portModel.DMA, fpga9001_TddMode_e.Unsuppressable);
+								platform.Fpga9001Device.tdd.Enable_Set(portModel.DMA, fpga9001_TddMode_e.FPGA9001_TDD_ENABLE_HIGH);
 								platform.Adrv9001Device.radio.Channel_EnableRf(Port(portModel), ChannelIndex(channelModel), true);
 							}
 							break;

@@ -4,12 +4,10 @@ using System.Threading;
 using Navassa.Periplous.Models.FrequencyHopping;
 using Navassa.Periplous.Models.PortModels;
 using Navassa.Periplous.Tasks.ConfigurationTasks;
-using Navassa.Periplous.UserControls.ConnectionTab;
 using Navassa.Periplous.UserControls.DpdConfigurationTab;
 using Navassa.Periplous.UserControls.FrequencyHopping;
 
 using DortaTor.Argo;
-using DortaTor.Argo.Commands;
 using DortaTor.Argo.Core;
 using DortaTor.EvalClient;
 using DortaTor.Rosetta.Castle;
@@ -53,19 +51,19 @@ namespace Navassa.Periplous.Tasks.StateTransitions
 
 					switch (channelModel.ChannelEnableMode)
 					{
-						case adrv9001_ChannelEnableMode_e.Pin:
+						case adrv9001_ChannelEnableMode_e.ADRV9001_PIN_MODE:
 							{
 								// This mirrors the start sequence for Pin mode: both the DMA
 								// enable and the pin enable are lowered.
-								platform.Fpga9001Device.tdd.Enable_Set(portModel.DMA, fpga9001_TddMode_e.Disabled);
-								platform.Fpga9001Device.tdd.Enable_Set(portModel.Pin, fpga9001_TddMode_e.Disabled);
+								platform.Fpga9001Device.tdd.Enable_Set(portModel.DMA, fpga9001_TddMode_e.FPGA9001_TDD_ENABLE_LOW);
+								platform.Fpga9001Device.tdd.Enable_Set(portModel.Pin, fpga9001_TddMode_e.FPGA9001_TDD_ENABLE_LOW);
 							}
 							break;
-						case adrv9001_ChannelEnableMode_e.Spi:
+						case adrv9001_ChannelEnableMode_e.ADRV9001_SPI_MODE:
 							{
 								// Spi mode lowers Pin here, whereas start raised DMA. RF is then
 								// disabled over SPI.
-								platform.Fpga9001Device.tdd.Enable_Set(portModel.Pin, fpga9001_TddMode_e.Disabled);
+								platform.Fpga9001Device.tdd.Enable_Set(portModel.Pin, fpga9001_TddMode_e.FPGA9001_TDD_ENABLE_LOW);
 								platform.Adrv9001Device.radio.Channel_EnableRf(Port(portModel), ChannelIndex(channelModel), false);
 							}
 							break;
@@ -73,7 +71,7 @@ namespace Navassa.Periplous.Tasks.StateTransitions
 
 					if (portModel is ORxPortModel orxPort)
 					{
-						orxPort.EnablePin.ViewModel.EdgeTo(DortaTor.Argo.ViewModels.GpioPinState.Off);
+						orxPort.EnablePin.ViewModel.EdgeTo(DortaTor.Argo.ViewModels.GpioPinState.PIN_LOW);
 					}
 				}
 
@@ -92,12 +90,12 @@ namespace Navassa.Periplous.Tasks.StateTransitions
 					// repeat, which produces a single hop. The clones keep the live struct
 					// unmodified.
 					var ttd = new fpga9001_TddConfig_t();
-					ttd.enables[(int)fpga9001_TddEnableTiming_e.TxDma] = (fpga9001_TddEnableTiming_t)Logger.DeepClone(DeviceModel.TDD.Struct.enables[(int)fpga9001_TddEnableTiming_e.TxDma]);
-					ttd.enables[(int)fpga9001_TddEnableTiming_e.Tx1Adrv9001] = (fpga9001_TddEnableTiming_t)Logger.DeepClone(DeviceModel.TDD.Struct.enables[(int)fpga9001_TddEnableTiming_e.Tx1Adrv9001]);
+					ttd.enables[(int)fpga9001_TddSelect_e.FPGA9001_TDDSELECT_DMA_TX1] = (fpga9001_TddEnableTiming_t)Logger.DeepClone(DeviceModel.TDD.Struct.enables[(int)fpga9001_TddSelect_e.FPGA9001_TDDSELECT_DMA_TX1]);
+					ttd.enables[(int)fpga9001_TddSelect_e.FPGA9001_TDDSELECT_TX1] = (fpga9001_TddEnableTiming_t)Logger.DeepClone(DeviceModel.TDD.Struct.enables[(int)fpga9001_TddSelect_e.FPGA9001_TDDSELECT_TX1]);
 
 					if (hopping.DualHopEnabled)
 					{
-						ttd.enables[(int)fpga9001_TddEnableTiming_e.RxDma] = (fpga9001_TddEnableTiming_t)Logger.DeepClone(DeviceModel.TDD.Struct.enables[(int)fpga9001_TddEnableTiming_e.RxDma]);
+						ttd.enables[(int)fpga9001_TddSelect_e.FPGA9001_TDDSELECT_DMA_RX1] = (fpga9001_TddEnableTiming_t)Logger.DeepClone(DeviceModel.TDD.Struct.enables[(int)fpga9001_TddSelect_e.FPGA9001_TDDSELECT_DMA_RX1]);
 					}
 
 					ttd.frameTiming = (fpga9001_TddFrameTiming_t)Logger.DeepClone(DeviceModel.TDD.Struct.frameTiming);
@@ -142,14 +140,14 @@ namespace Navassa.Periplous.Tasks.StateTransitions
 
 			// Streaming stops only for the ports named in channels, after the radio side is
 			// already off.
-			if (channels.Contains(Ports.Rx1))
+			if (channels.Contains(Ports.Rx))
 			{
-				connectionModel.StopReceive(Ports.Rx1);
+				connectionModel.StopReceive(Ports.Rx);
 			}
 
-			if (channels.Contains(Ports.Rx2))
+			if (channels.Contains(Ports.ORx))
 			{
-				connectionModel.StopReceive(Ports.Rx2);
+				connectionModel.StopReceive(Ports.ORx);
 			}
 
 			if (channels.Contains(Ports.Tx))

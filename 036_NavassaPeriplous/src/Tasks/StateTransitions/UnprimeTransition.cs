@@ -26,16 +26,16 @@ namespace Navassa.Periplous.Tasks.StateTransitions
             {
                 var result = true;
 
-                foreach (var p in DeviceModel.EnabledPortModels(channels.Restrict(Ports.Both)))
+                foreach (var p in DeviceModel.EnabledPortModels(channels.Restrict(Ports.Rx | Ports.Tx)))
                 {
                     platform.Adrv9001Device.radio.Channel_State_Get(p.Port_e, p.Channel_e, out x.adrv9001_ChannelState_e state);
-                    result &= x.adrv9001_ChannelState_e.Prime == state;
+                    result &= x.adrv9001_ChannelState_e.ADRV9001_CHANNEL_PRIMED == state;
                 }
 
                 if (result || tries++ >= 25) break;
             }
 
-            foreach (var p in DeviceModel.EnabledPortModels(channels.Restrict(Ports.Both)))
+            foreach (var p in DeviceModel.EnabledPortModels(channels.Restrict(Ports.Rx | Ports.Tx)))
             {
                 platform.Adrv9001Device.radio.Channel_ToCalibrated(Port(p), ChannelIndex(p));
             }

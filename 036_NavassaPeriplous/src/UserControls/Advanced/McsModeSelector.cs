@@ -16,12 +16,12 @@ namespace Navassa.Periplous.UserControls.Advanced
             // Array order sets display order, and each entry pairs an enum value with its label.
             DataSource = new[]
             {
-                new EnumViewModel<adrv9001_McsMode_e> {Enum = adrv9001_McsMode_e.Disabled, Label = "Disabled"},
-                new EnumViewModel<adrv9001_McsMode_e> {Enum = adrv9001_McsMode_e.Enabled, Label = "Enabled"},
+                new EnumViewModel<adrv9001_McsMode_e> {Enum = adrv9001_McsMode_e.ADRV9001_MCSMODE_DISABLED, Label = "Disabled"},
+                new EnumViewModel<adrv9001_McsMode_e> {Enum = adrv9001_McsMode_e.ADRV9001_MCSMODE_ENABLED, Label = "Enabled"},
                 new EnumViewModel<adrv9001_McsMode_e>
                 {
                     Enum = adrv9001_McsMode_e
-                        .Enabled_With_Rfpll_Phase,
+                        .ADRV9001_MCSMODE_ENABLED_WITH_RFPLL_PHASE,
                     Label = "Enabled with RF PLL Phase"
                 }
             };

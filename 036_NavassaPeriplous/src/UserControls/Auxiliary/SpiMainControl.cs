@@ -103,7 +103,7 @@ namespace Navassa.Periplous.UserControls.Auxiliary
             {
                 // The Api source uses the analog pin and any other source uses the digital pin.
                 // Both selectors share one location, so exactly one is shown.
-                var spiPinSelected = (spiModel.CsSource == adrv9001_spiMasterSource_e.Adrv9001_Spi_source_Api); 
+                var spiPinSelected = (spiModel.CsSource == adrv9001_spiMasterSource_e.ADRV9001_SPI_MASTER_CS_SOURCE_GPIO_ANALOG); 
                 analogPinSelector.Visible = spiPinSelected;
                 digitalPinSelector.Visible = !spiPinSelected;
                 // The source decides which pin's assignment gates the trigger button, so this is
@@ -118,8 +118,8 @@ namespace Navassa.Periplous.UserControls.Auxiliary
             {
                 // The wakeup time is editable only for the timer-wakeup trigger. In that mode the
                 // manual trigger button is turned off.
-                wakeupTimerTextBox.Enabled = adrv9001_spiMasterTriggerSource_e.Adrv9001_Spi_trigger_source_timerWakeup == spiModel.TriggerSource;
-                button1.Enabled = !(adrv9001_spiMasterTriggerSource_e.Adrv9001_Spi_trigger_source_timerWakeup == spiModel.TriggerSource);
+                wakeupTimerTextBox.Enabled = adrv9001_spiMasterTriggerSource_e.ADRV9001_SPI_MASTER_TRIGGER_SOURCE_MONITOR == spiModel.TriggerSource;
+                button1.Enabled = !(adrv9001_spiMasterTriggerSource_e.ADRV9001_SPI_MASTER_TRIGGER_SOURCE_MONITOR == spiModel.TriggerSource);
                 return spiModel.TriggerSource;
             }, spiModel.PrefixedProperty(nameof(spiModel.TriggerSource)));
             TriggerSourceSet = new ComboBoxEnumSetterTransaction<adrv9001_spiMasterTriggerSource_e>(x => spiModel.TriggerSource = x, spiModel.PrefixedProperty(nameof(spiModel.TriggerSource)));
@@ -205,7 +205,7 @@ namespace Navassa.Periplous.UserControls.Auxiliary
         {
             // The button is enabled only when the pin for the current chip-select source has an
             // assignment.
-            var analogSource = spiModel.CsSource == adrv9001_spiMasterSource_e.Adrv9001_Spi_source_Api;
+            var analogSource = spiModel.CsSource == adrv9001_spiMasterSource_e.ADRV9001_SPI_MASTER_CS_SOURCE_GPIO_ANALOG;
             button1.Enabled = analogSource 
                 ? spiModel.AnalogPin.IsAssigned()
                 : spiModel.DigitalPin.IsAssigned();

@@ -15,8 +15,8 @@ namespace Navassa.Periplous.UserControls.Auxiliary
             // text shown and Enum is the value it selects.
             this.DataSource = new EnumViewModel<adrv9001_spiMasterTransferMode_e>[]
             {
-                new EnumViewModel<adrv9001_spiMasterTransferMode_e> { Enum = adrv9001_spiMasterTransferMode_e.ADRV9001_SPI_MASTER_TRANSFER_BY_NUMBER_OF_BYTES, Label = "Number of Bytes" },
-                new EnumViewModel<adrv9001_spiMasterTransferMode_e> { Enum = adrv9001_spiMasterTransferMode_e.ADRV9001_SPI_MASTER_TRANSFER_BY_TRANSACTION_BYTES,    Label = "Transaction Bytes"   }
+                new EnumViewModel<adrv9001_spiMasterTransferMode_e> { Enum = adrv9001_spiMasterTransferMode_e.ADRV9001_SPI_MASTER_CS_TRANSFER_NUM_BYTES, Label = "Number of Bytes" },
+                new EnumViewModel<adrv9001_spiMasterTransferMode_e> { Enum = adrv9001_spiMasterTransferMode_e.ADRV9001_SPI_MASTER_CS_TRANSFER_TRANSACTION_BYTES,    Label = "Transaction Bytes"   }
             };
         }
     }
@@ -29,7 +29,7 @@ namespace Navassa.Periplous.UserControls.Auxiliary
             // member of the enum.
             this.DataSource = new EnumViewModel<adrv9001_spiMasterSlaveDevices_e>[]
             {
-                new EnumViewModel<adrv9001_spiMasterSlaveDevices_e> { Enum = adrv9001_spiMasterSlaveDevices_e.ADRV9001_SPI_MASTER_SINGLE, Label = "Single" }
+                new EnumViewModel<adrv9001_spiMasterSlaveDevices_e> { Enum = adrv9001_spiMasterSlaveDevices_e.ADRV9001_SPI_MASTER_SLAVE_SINGLE, Label = "Single" }
             };
         }
     }
@@ -41,8 +41,8 @@ namespace Navassa.Periplous.UserControls.Auxiliary
             // Offers only the analog and digital sources, in that order.
             this.DataSource = new EnumViewModel<adrv9001_spiMasterSource_e>[]
             {
-                new EnumViewModel<adrv9001_spiMasterSource_e> { Enum = adrv9001_spiMasterSource_e.ADRV9001_SPI_MASTER_ANALOG,  Label = "Analog"  },
-                new EnumViewModel<adrv9001_spiMasterSource_e> { Enum = adrv9001_spiMasterSource_e.ADRV9001_SPI_MASTER_DIGITAL, Label = "Digital" }
+                new EnumViewModel<adrv9001_spiMasterSource_e> { Enum = adrv9001_spiMasterSource_e.ADRV9001_SPI_MASTER_CS_SOURCE_GPIO_ANALOG,  Label = "Analog"  },
+                new EnumViewModel<adrv9001_spiMasterSource_e> { Enum = adrv9001_spiMasterSource_e.ADRV9001_SPI_MASTER_CS_SOURCE_GPIO_DIGITAL, Label = "Digital" }
             };
         }
     }
@@ -55,8 +55,8 @@ namespace Navassa.Periplous.UserControls.Auxiliary
             // select.
             this.DataSource = new EnumViewModel<adrv9001_spiMasterTriggerSource_e>[]
             {
-                new EnumViewModel<adrv9001_spiMasterTriggerSource_e> { Enum = adrv9001_spiMasterTriggerSource_e.ADRV9001_SPI_MASTER_TRIGGER_ARM,     Label = "ARM"     },
-                new EnumViewModel<adrv9001_spiMasterTriggerSource_e> { Enum = adrv9001_spiMasterTriggerSource_e.ADRV9001_SPI_MASTER_TRIGGER_MONITOR, Label = "Monitor" }
+                new EnumViewModel<adrv9001_spiMasterTriggerSource_e> { Enum = adrv9001_spiMasterTriggerSource_e.ADRV9001_SPI_MASTER_TRIGGER_SOURCE_ARM,     Label = "ARM"     },
+                new EnumViewModel<adrv9001_spiMasterTriggerSource_e> { Enum = adrv9001_spiMasterTriggerSource_e.ADRV9001_SPI_MASTER_TRIGGER_SOURCE_MONITOR, Label = "Monitor" }
             };
         }
     }

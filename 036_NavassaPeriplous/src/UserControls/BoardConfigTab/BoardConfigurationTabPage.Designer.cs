@@ -31,7 +31,7 @@ namespace Navassa.Periplous.UserControls.BoardConfigTab
             this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
             this.externalLoopbackPanel1 = new Navassa.Periplous.UserControls.BoardConfigTab.ExternalLoopbackPanel.ExternalLoopbackPanel();
             this.ssiRefClockPanel1 = new Navassa.Periplous.UserControls.BoardConfigTab.ExternalLoopbackPanel.SsiRefClockPanel();
-            this.navassaCollapsiblePanel1 = new Navassa.Periplous.UserControls.BoardConfigTab.NavassaCollapsiblePanel();
+            this.navassaCollapsiblePanel1 = new Navassa.Periplous.UserControls.NavassaCollapsiblePanel();
             this.flowLayoutPanel2 = new System.Windows.Forms.FlowLayoutPanel();
             this.externalLnaControl1 = new Navassa.Periplous.UserControls.BoardConfigTab.ExternalLnaControl();
             this.externalLnaControl2 = new Navassa.Periplous.UserControls.BoardConfigTab.ExternalLnaControl();

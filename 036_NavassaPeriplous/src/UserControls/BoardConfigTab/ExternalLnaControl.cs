@@ -85,10 +85,10 @@ namespace Navassa.Periplous.UserControls.BoardConfigTab
                                        // two leaves the previous label text unchanged.
                                        switch ( model.LnaType)
                                        {
-                                           case adrv9001_ExternalLnaType_e.ADRV9001_EXT_LNA_TYPE_LNA_GAIN_EXT_PIN:
+                                           case adrv9001_ExternalLnaType_e.ADRV9001_EXTERNAL_LNA_TYPE_SINGLE:
                                                numGainStepsLabel.Text = "Number of LNA Gain Steps";                                           
                                                break;
-                                           case adrv9001_ExternalLnaType_e.ADRV9001_EXT_LNA_TYPE_LNA_ENABLE_EXT_PIN:
+                                           case adrv9001_ExternalLnaType_e.ADRV9001_EXTERNAL_LNA_TYPE_MULTIPLE:
                                                numGainStepsLabel.Text = "Number of LNAs";
                                                break;
                                        }

@@ -129,7 +129,7 @@ namespace Navassa.Periplous.UserControls.BoardConfigTab
         private System.Windows.Forms.RadioButton ADRV9001_EXTERNAL_LNA_PIN_RX1_LOWER_RX2_UPPER;
         private System.Windows.Forms.RadioButton ADRV9001_EXTERNAL_LNA_PIN_RX1_UPPER_RX2_LOWER;
         private System.Windows.Forms.Label crumbAssignmentLabel;
-        private NavassaAnalogNibbleSelector nibbleSelector;
+        private Navassa.Periplous.UserControls.GpioTab.NavassaAnalogNibbleSelector nibbleSelector;
         private System.Windows.Forms.Label nibbleSelectLabel;
     }
 }

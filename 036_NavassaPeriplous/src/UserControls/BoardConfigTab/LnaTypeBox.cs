@@ -16,12 +16,12 @@ namespace Navassa.Periplous.UserControls.BoardConfigTab
             {
                 new Raldaren.Thisavros.Transactions.EnumViewModel<ProfileTypes.adrv9001_ExternalLnaType_e>()
                 {
-                    Enum = ProfileTypes.adrv9001_ExternalLnaType_e.ADRV9001_EXTERNAL_LNA_TYPE_0_SINGLE_EXT_LNA_ON_RX1_AND_RX2,
+                    Enum = ProfileTypes.adrv9001_ExternalLnaType_e.ADRV9001_EXTERNAL_LNA_TYPE_SINGLE,
                     Label = "Single"
                 },
                 new Raldaren.Thisavros.Transactions.EnumViewModel<ProfileTypes.adrv9001_ExternalLnaType_e>()
                 {
-                    Enum = ProfileTypes.adrv9001_ExternalLnaType_e.ADRV9001_EXTERNAL_LNA_TYPE_1_EXT_LNA_PER_RX1_AND_RX2,
+                    Enum = ProfileTypes.adrv9001_ExternalLnaType_e.ADRV9001_EXTERNAL_LNA_TYPE_MULTIPLE,
                     Label = "Multiple"
                 }
             };

@@ -24,9 +24,9 @@ namespace Navassa.Periplous.UserControls.CarriersTab
             // here has no entry to show.
             this.DataSource = new EnumViewModel<adrv9001_PllPower_e>[]
             {
-                new EnumViewModel<adrv9001_PllPower_e>{ Enum = adrv9001_PllPower_e.ADRV9001_PLL_LOW_POWER, Label = "Low Power" },
-                new EnumViewModel<adrv9001_PllPower_e>{ Enum = adrv9001_PllPower_e.ADRV9001_PLL_MEDIUM_POWER, Label = "Medium Power"},
-                new EnumViewModel<adrv9001_PllPower_e>{ Enum = adrv9001_PllPower_e.ADRV9001_PLL_HIGH_POWER, Label = "High Power"}
+                new EnumViewModel<adrv9001_PllPower_e>{ Enum = adrv9001_PllPower_e.ADRV9001_PLL_POWER_LOW, Label = "Low Power" },
+                new EnumViewModel<adrv9001_PllPower_e>{ Enum = adrv9001_PllPower_e.ADRV9001_PLL_POWER_MEDIUM, Label = "Medium Power"},
+                new EnumViewModel<adrv9001_PllPower_e>{ Enum = adrv9001_PllPower_e.ADRV9001_PLL_POWER_HIGH, Label = "High Power"}
             };
         }
     }

@@ -10,7 +10,7 @@ namespace Navassa.Periplous.UserControls.CarriersTab
 {
     public partial class PortSwitchingToggle : UserControl,
         IModelSubscriber<RxPortSwitchModel>,
-        IModelSubscriber<RxPortModel>
+        IModelSubscriber<PortModel>
     {
         public PortSwitchingToggle()
         {
@@ -44,7 +44,7 @@ namespace Navassa.Periplous.UserControls.CarriersTab
             portSwitch.AddSubscriber(this);
         }
 
-        public void NotifyPropertyChanged(RxPortModel model, string propertyName)
+        public void NotifyPropertyChanged(PortModel model, string propertyName)
         {
             switch (propertyName)
             {

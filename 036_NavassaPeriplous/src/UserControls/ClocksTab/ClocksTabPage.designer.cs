@@ -30,7 +30,7 @@ namespace Navassa.Periplous.UserControls.ClocksTab
         private void InitializeComponent()
         {
             this.inputGroup1 = new Navassa.Periplous.UserControls.ClocksTab.InputGroup();
-            this.outputGroup1 = new Navassa.Periplous.UserControls.ClocksTab.OutputGroup();
+            this.outputGroup1 = new Navassa.Periplous.UserControls.OutputGroup();
             this.clockPllGroup1 = new Navassa.Periplous.UserControls.ClocksTab.ClockPllGroup();
             this.armClockGroup1 = new Navassa.Periplous.UserControls.InitializationTab.DeviceClockPanel.ARMClockGroup();
             this.SuspendLayout();

@@ -1,6 +1,5 @@
 using Raldaren.Thisavros.Forms.Controls;
 using DortaTor.Adrv9001;
-using DortaTor.Adrv9001.ProfileTypes;
 using DortaTor.EvalClient.Adrv9001.Board;
 using DortaTor.EvalClient.Adrv9001ProfileTypes;
 using Navassa.Periplous.ViewModels.DeviceConfigTab;
@@ -45,8 +44,8 @@ namespace Navassa.Periplous.UserControls.DeviceConfigTab
             // rather than taken from the enum names.
             this.DataSource = new[]
             {
-                new Raldaren.Thisavros.Transactions.EnumViewModel<adrv9001_SsiStrobeType_e>() { Enum = adrv9001_SsiStrobeType_e.SHORT_STROBE, Label = "Short Strobe"},
-                new Raldaren.Thisavros.Transactions.EnumViewModel<adrv9001_SsiStrobeType_e>() { Enum = adrv9001_SsiStrobeType_e.LONG_STROBE, Label = "Long Strobe" }
+                new Raldaren.Thisavros.Transactions.EnumViewModel<adrv9001_SsiStrobeType_e>() { Enum = adrv9001_SsiStrobeType_e.ADRV9001_SSI_SHORT_STROBE, Label = "Short Strobe"},
+                new Raldaren.Thisavros.Transactions.EnumViewModel<adrv9001_SsiStrobeType_e>() { Enum = adrv9001_SsiStrobeType_e.ADRV9001_SSI_LONG_STROBE, Label = "Long Strobe" }
             };
         }
     }

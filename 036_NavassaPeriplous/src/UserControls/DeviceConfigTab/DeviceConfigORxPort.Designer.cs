@@ -23,9 +23,9 @@ namespace Navassa.Periplous.UserControls.DeviceConfigTab
         {
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.rfInputLabel = new System.Windows.Forms.Label();
-            this.rfInputSelector = new Navassa.Periplous.UserControls.RfInputSelector();
+            this.rfInputSelector = new Navassa.Periplous.UserControls.DeviceConfigTab.RfInputSelector();
             this.enableORxLabel = new System.Windows.Forms.Label();
-            this.enableORxSelector = new Navassa.Periplous.UserControls.RxSignalTypeBox();
+            this.enableORxSelector = new Navassa.Periplous.UserControls.DeviceConfigTab.RxSignalTypeBox();
             this.groupBox1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -98,8 +98,8 @@ namespace Navassa.Periplous.UserControls.DeviceConfigTab
 
         private System.Windows.Forms.GroupBox groupBox1;
         protected System.Windows.Forms.Label rfInputLabel;
-        protected Navassa.Periplous.UserControls.RfInputSelector rfInputSelector;
+        protected Navassa.Periplous.UserControls.DeviceConfigTab.RfInputSelector rfInputSelector;
         protected System.Windows.Forms.Label enableORxLabel;
-        protected Navassa.Periplous.UserControls.RxSignalTypeBox enableORxSelector;
+        protected Navassa.Periplous.UserControls.DeviceConfigTab.RxSignalTypeBox enableORxSelector;
     }
 }

@@ -60,12 +60,12 @@ namespace Navassa.Periplous.UserControls.DeviceConfigTab
             {
                 new RfInputViewModel
                 {
-                    Enum = adrv9001_RxRfInputSel_e.adrv9001_RxRfInputSel_RxA,
+                    Enum = adrv9001_RxRfInputSel_e.ADRV9001_RX_A,
                     Label = "Rx" + orxPort.ChannelIndex.ToString() + "A"
                 },
                 new RfInputViewModel
                 {
-                    Enum = adrv9001_RxRfInputSel_e.adrv9001_RxRfInputSel_RxB,
+                    Enum = adrv9001_RxRfInputSel_e.ADRV9001_RX_B,
                     Label = "Rx" + orxPort.ChannelIndex.ToString() + "B"
                 },
             };

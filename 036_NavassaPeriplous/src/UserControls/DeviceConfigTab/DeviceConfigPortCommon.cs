@@ -9,8 +9,6 @@ using Navassa.Periplous.Models.PortModels;
 using Navassa.Periplous.Transactions;
 using Navassa.Periplous.ViewModels;
 using Navassa.Periplous.ViewModels.DeviceConfigTab;
-using Navassa.Periplous.Views;
-using Region = Navassa.Periplous.Models.Region;
 using Raldaren.Thisavros.Forms.Controls;
 using DortaTor.Argo.Interfaces;
 using DortaTor.EvalClient.Adrv9001ProfileTypes;
@@ -83,10 +81,10 @@ namespace Navassa.Periplous.UserControls.DeviceConfigTab
                 this.dataportSampleRateSelector, this.dataportSampleRateTextbox, "SPS",
                 () => portModel.DataportSampleRate_Hz, x => portModel.DataportSampleRate_Hz = x,
                 () => this.dpsrProvider.GetDataportSampleRates(DeviceModel, channelModel, portModel),
-                portModel.PrefixedProperty(() => portModel.DataportSampleRate_Hz));
+                portModel.PrefixedProperty(nameof(portModel.DataportSampleRate_Hz)));
 
             DataportSampleRateSet = new DiscreteOrArbitrarySetterTransaction(DeviceModel,
-            x => portModel.DataportSampleRate_Hz = x, portModel.PrefixedProperty(() => portModel.DataportSampleRate_Hz));
+            x => portModel.DataportSampleRate_Hz = x, portModel.PrefixedProperty(nameof(portModel.DataportSampleRate_Hz)));
 
             // The list and the textbox share one setter because the setup mode shows only one of
             // them at a time.
@@ -101,25 +99,25 @@ namespace Navassa.Periplous.UserControls.DeviceConfigTab
                 rfBandwidthSelector, rfBandwidthTextbox, "Hz",
                 () => portModel.RfBandwidth_Hz, x => portModel.RfBandwidth_Hz = x,
                 () => rfbwProvider.GetBandwidths(DeviceModel, channelModel, portModel),
-                portModel.PrefixedProperty(() => portModel.RfBandwidth_Hz));
+                portModel.PrefixedProperty(nameof(portModel.RfBandwidth_Hz)));
 
             RfBandwidthSet = new DiscreteOrArbitrarySetterTransaction(DeviceModel,
-            x => portModel.RfBandwidth_Hz = x, portModel.PrefixedProperty(() => portModel.RfBandwidth_Hz));
+            x => portModel.RfBandwidth_Hz = x, portModel.PrefixedProperty(nameof(portModel.RfBandwidth_Hz)));
 
             rfBandwidthSelector.SelectedValueChanged += RfBandwidthSet.Set;
             rfBandwidthTextbox.Submit += RfBandwidthSet.Set;
 
             // interface rate
             InterfaceRateGet = new BoundedTextBoxGetterTransaction<double>(interfaceRateBox,
-                () => portModel.SsiInterfaceRate_Hz/ (DeviceModel.UnitPreferences.ForFrequency == Frequency.kSps ? 1_000d : 1_000_000d),
-                portModel.PrefixedProperty(() => portModel.SsiInterfaceRate_Hz));
+                () => portModel.SsiInterfaceRate_Hz/ (DeviceModel.UnitPreferences.ForFrequency == FrequencyUnits.Kilohertz ? 1_000d : 1_000_000d),
+                portModel.PrefixedProperty(nameof(portModel.SsiInterfaceRate_Hz)));
             InterfaceRateSet = new BoundedTextBoxSetterTransaction<double>(x =>
             {
                 // Converts back to hertz using the unit in force at submit time, then rounds. For
                 // example, 61.44 MSPS gives 61,440,000.
-                x *= DeviceModel.UnitPreferences.ForFrequency == Frequency.kSps ? 1_000d : 1_000_000d;
+                x *= DeviceModel.UnitPreferences.ForFrequency == FrequencyUnits.Kilohertz ? 1_000d : 1_000_000d;
                 portModel.SsiInterfaceRate_Hz=(uint) Math.Round(x);
-            } , portModel.PrefixedProperty(() => portModel.SsiInterfaceRate_Hz));
+            } , portModel.PrefixedProperty(nameof(portModel.SsiInterfaceRate_Hz)));
 
             interfaceRateBox.Submit += InterfaceRateSet.Set;
 
@@ -151,7 +149,7 @@ namespace Navassa.Periplous.UserControls.DeviceConfigTab
                 // before values are refreshed. The bandwidth options depend on the port, so they
                 // are refreshed too.
                 case nameof(PortModel.DataportSampleRate_Hz):
-                case nameof(PortModel.SignalType):
+                case PortModel.SIGNAL_TYPE:
                     this.dataportSampleRateTextbox.MinimumAndMaximumBounds(0,
                         (this.dpsrProvider.MaximumDataportSampleRate(channelModel, model)));
                     this.DataportSampleRateGet?.Get();
@@ -220,9 +218,9 @@ namespace Navassa.Periplous.UserControls.DeviceConfigTab
                 case nameof(model.ForFrequency):
                     // The sample-rate and interface-rate labels use SPS, and the bandwidth label
                     // uses Hz.
-                    this.unitsLabel1.Text = (model.ForFrequency == Frequency.kSps) ? "kSPS" : "MSPS";
-                    this.unitsLabel2.Text = (model.ForFrequency == Frequency.kSps) ? "kHz" : "MHz";
-                    this.unitsLabel3.Text = (model.ForFrequency == Frequency.kSps) ? "kSPS" : "MSPS";
+                    this.unitsLabel1.Text = (model.ForFrequency == FrequencyUnits.Kilohertz) ? "kSPS" : "MSPS";
+                    this.unitsLabel2.Text = (model.ForFrequency == FrequencyUnits.Kilohertz) ? "kHz" : "MHz";
+                    this.unitsLabel3.Text = (model.ForFrequency == FrequencyUnits.Kilohertz) ? "kSPS" : "MSPS";
                     // All three values are re-read so they are rescaled to the new unit.
                     this.DataportSampleRateGet?.Get();
                     this.RfBandwidthGet?.Get();

@@ -59,17 +59,17 @@ namespace Navassa.Periplous.UserControls.DeviceConfigTab
             {
                 new RfInputViewModel
                 {
-                    Enum = adrv9001_RxRfInputSel_e.adrv9001_RxRfInputSel_InputA,
+                    Enum = adrv9001_RxRfInputSel_e.ADRV9001_RX_A,
                     Label = $"Rx{portModel.ChannelIndex}A"
                 },
                 new RfInputViewModel
                 {
-                    Enum = adrv9001_RxRfInputSel_e.adrv9001_RxRfInputSel_InputB,
+                    Enum = adrv9001_RxRfInputSel_e.ADRV9001_RX_B,
                     Label = $"Rx{portModel.ChannelIndex}B",
                 },
                 new RfInputViewModel
                 {
-                    Enum = adrv9001_RxRfInputSel_e.adrv9001_RxRfInputSel_Undefined,
+                    Enum = (adrv9001_RxRfInputSel_e)(-1),
                     Label = "Port Switching",
                 }
             };

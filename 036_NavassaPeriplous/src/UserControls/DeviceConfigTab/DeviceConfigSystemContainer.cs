@@ -68,13 +68,13 @@ namespace Navassa.Periplous.UserControls.DeviceConfigTab
             this.productSelector.DataSource = new EnumViewModel<adrv9001_PartNumber_e>[]
             {
                 new EnumViewModel<adrv9001_PartNumber_e>
-                    {Label = "ADRV9002 2T2R", Enum = adrv9001_PartNumber_e.adrv9002},
+                    {Label = "ADRV9002 2T2R", Enum = adrv9001_PartNumber_e.ADRV9001_PART_NUMBER_ADRV9002},
                 new EnumViewModel<adrv9001_PartNumber_e>
-                    {Label = "ADRV9003 1T2R NoDPD", Enum = adrv9001_PartNumber_e.adrv9003},
+                    {Label = "ADRV9003 1T2R NoDPD", Enum = adrv9001_PartNumber_e.ADRV9001_PART_NUMBER_ADRV9003},
                 new EnumViewModel<adrv9001_PartNumber_e>
-                    {Label = "ADRV9004 2T2R NoDPD", Enum = adrv9001_PartNumber_e.adrv9004},
+                    {Label = "ADRV9004 2T2R NoDPD", Enum = adrv9001_PartNumber_e.ADRV9001_PART_NUMBER_ADRV9004},
                 new EnumViewModel<adrv9001_PartNumber_e>
-                    {Label = "ADRV9005 1T1R TDD", Enum = adrv9001_PartNumber_e.adrv9005},
+                    {Label = "ADRV9005 1T1R TDD", Enum = adrv9001_PartNumber_e.ADRV9001_PART_NUMBER_ADRV9005},
                 new EnumViewModel<adrv9001_PartNumber_e>
                     {Label = "ADRV9006 2T2R Lite", Enum = (adrv9001_PartNumber_e)6537}
             };

@@ -2,13 +2,10 @@ using System.Windows.Forms;
 using Raldaren.Thisavros.Forms.Controls;
 using Navassa.Periplous.Models.PortModels;
 using Navassa.Periplous.Models;
-using Navassa.Periplous.Views;
 using Navassa.Periplous.Transactions;
 using Raldaren.Thisavros.Transactions;
 using Navassa.Periplous.ViewModels.DeviceConfigTab;
-using Region = Navassa.Periplous.Models.Region;
 using DortaTor.EvalClient.Adrv9001ProfileTypes;
-using DortaTor.Adrv9001.ProfileTypes;
 
 namespace Navassa.Periplous.UserControls.DeviceConfigTab
 { 

@@ -517,7 +517,7 @@ namespace Navassa.Periplous.UserControls.DpdConfigurationTab
         
         public void NotifyPropertyChanged(FileUploadViewModel<adrv9001_DpdCoefficients_t> model, string propertyName)
         {
-            if (propertyName == nameof(FileUploadViewModel<adrv9001_DpdCoefficients_t>.Region))
+            if (propertyName == nameof(DpdCoefficientsViewModel.Region))
             {
                 // This refreshes the region box when the coefficient file model's region changes,
                 // for example when the coefficient selector sets it.

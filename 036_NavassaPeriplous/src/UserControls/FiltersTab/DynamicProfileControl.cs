@@ -70,7 +70,7 @@ namespace Navassa.Periplous.UserControls.FiltersTab
             {
                 // Controls at or beyond the profile count are disabled and keep their previous
                 // text.
-                Enabled = ProfileIndex < model.NumDynamicProfiles;
+                Enabled = ProfileIndex < (int)model.NumDynamicProfiles;
                 if (Enabled) updateSampleRates();
             }
         }

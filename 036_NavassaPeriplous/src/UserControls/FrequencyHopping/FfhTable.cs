@@ -9,7 +9,7 @@ using Raldaren.Thisavros.Transactions;
 namespace Navassa.Periplous.UserControls.FrequencyHopping
 {
     public partial class FfhTable : UserControl,
-        IModelSubscriber<FfhUploadViewModel>,
+        IModelSubscriber<DortaTor.Argo.ViewModels.FileUploadViewModel<FfhTableViewModel>>,
         IModelSubscriber<FhTableIndexByPinModel>,
         IModelSubscriber<FhGainSetupByPinModel>
     {
@@ -40,7 +40,7 @@ namespace Navassa.Periplous.UserControls.FrequencyHopping
             viewModel.AddSubscriber(this);
         }
 
-        public void NotifyPropertyChanged(FfhUploadViewModel model, string propertyName)
+        public void NotifyPropertyChanged(DortaTor.Argo.ViewModels.FileUploadViewModel<FfhTableViewModel> model, string propertyName)
         {
             // Any property change rebinds the grid. A file name of "Disabled" or a missing
             // selection leaves the grid unbound, so no rows show.

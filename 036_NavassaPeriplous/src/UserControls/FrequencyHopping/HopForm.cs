@@ -41,8 +41,8 @@ namespace Navassa.Periplous.UserControls.FrequencyHopping
         {
             FrequencyHoppingModel model = plugin.DeviceModel.FrequencyHopping;
             viewModel = model.ViewModel;
-            HopRx = new DoTransaction(new TrivialDelegate(() => hop(plugin, Ports.RX1RX2)), "hop rx" );
-            HopTx = new DoTransaction(new TrivialDelegate(() => hop(plugin, Ports.TX1TX2)), "hop tx" );
+            HopRx = new DoTransaction(new TrivialDelegate(() => hop(plugin, Ports.Rx)), "hop rx" );
+            HopTx = new DoTransaction(new TrivialDelegate(() => hop(plugin, Ports.Tx)), "hop tx" );
             SetInterfaceGain = new SetInterfaceGainTask(plugin);
 
             commitRxHopButton.Click += HopRx.Do;
@@ -53,8 +53,8 @@ namespace Navassa.Periplous.UserControls.FrequencyHopping
             SuspendLayout();
             flowLayoutPanel1.SuspendLayout();
             flowLayoutPanel1.Controls.Clear();
-            tryAddTable(model.ViewModel, model.TableA, adrv9001_FhHopTable_e.RALDAREN_ADRV9001_FHTABLE_A, 0);
-            tryAddTable(model.ViewModel, model.TableB, adrv9001_FhHopTable_e.RALDAREN_ADRV9001_FHTABLE_B, model.TableA.Length);
+            tryAddTable(model.ViewModel, model.TableA, adrv9001_FhHopTable_e.ADRV9001_FHHOPTABLE_A, 0);
+            tryAddTable(model.ViewModel, model.TableB, adrv9001_FhHopTable_e.ADRV9001_FHHOPTABLE_B, model.TableA.Length);
             flowLayoutPanel1.ResumeLayout(true);
             ResumeLayout(false);
 
@@ -75,21 +75,21 @@ namespace Navassa.Periplous.UserControls.FrequencyHopping
             // The hop pins are toggled only while every enabled channel of the port is held in
             // manual-on TDD mode. Those channels are set back to manual-off afterwards.
             foreach (PortModel channel in plugin.DeviceModel.EnabledPortModels(port))
-                plugin.Platform.Fpga9001Device.tdd.Enable_Set(channel.Pin, fpga9001_TddMode_e.RALDAREN_FPGA9001_TDD_MANUAL_ON);
+                plugin.Platform.Fpga9001Device.tdd.Enable_Set(channel.Pin, fpga9001_TddMode_e.FPGA9001_TDD_ENABLE_HIGH);
             
             model.HopPin1.ViewModel.Toggle();
             // The second pin is toggled only when dual hop is enabled.
             if (model.DualHopEnabled) model.HopPin2.ViewModel.Toggle();
 
             foreach (PortModel channel in plugin.DeviceModel.EnabledPortModels(port))
-                plugin.Platform.Fpga9001Device.tdd.Enable_Set(channel.Pin, fpga9001_TddMode_e.RALDAREN_FPGA9001_TDD_MANUAL_OFF);
+                plugin.Platform.Fpga9001Device.tdd.Enable_Set(channel.Pin, fpga9001_TddMode_e.FPGA9001_TDD_ENABLE_LOW);
 
             // A negative index means no frame is current yet, so there is nothing to release.
             if (0 <= viewModel.RuntimeFrameIndex)
             {
-                model.FrameAt(viewModel.RuntimeFrameIndex).Port = Ports.INVALID;
+                model.FrameAt(viewModel.RuntimeFrameIndex).Port = (Ports)0;
 
-                if (Ports.RX1RX2 == model.FrameAt(viewModel.RuntimeFrameIndex).Port)
+                if (Ports.Rx == model.FrameAt(viewModel.RuntimeFrameIndex).Port)
                     foreach (RxPortModelBase rx in plugin.DeviceModel.EnabledRxPorts())
                         SetInterfaceGain.Do(rx.InterfaceGain, true);
             }

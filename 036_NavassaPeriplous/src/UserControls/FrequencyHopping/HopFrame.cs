@@ -40,7 +40,7 @@ namespace Navassa.Periplous.UserControls.FrequencyHopping
 
             // This runs before subscribing, so the reset doesn't pass through this control's own
             // Port handler.
-            model.Port = Ports.INVALID;
+            model.Port = (Ports)0;
 
             viewModel.AddSubscriber(this);
             model.AddSubscriber(this);
@@ -63,7 +63,7 @@ namespace Navassa.Periplous.UserControls.FrequencyHopping
             {
                 // The suffix is rewritten by text replacement, so the label prefix must not
                 // contain these bracketed tokens.
-                string oldValue = Ports.INVALID == model.Port ? "(Unassigned)" : "(" + model.Port.ToString()  + ")";
+                string oldValue = (Ports)0 == model.Port ? "(Unassigned)" : "(" + model.Port.ToString()  + ")";
                 frameSourceReadout.Text =
                     frameSourceReadout.Text
                     .Replace("(Unassigned)", oldValue)

@@ -1,4 +1,3 @@
-using Raldaren.Thisavros.Forms.Extensions;
 using Raldaren.Thisavros.Transactions;
 using DortaTor.Argo;
 using DortaTor.Argo.Interfaces;
@@ -18,7 +17,7 @@ namespace Navassa.Periplous.UserControls.FrequencyHopping
     /// Wizard page that ties the hop mode, shortest frame duration and transition time to the view
     /// model and keeps the frame duration floor in step with them.
     /// </summary>
-    public class TimingConstraintsWizardPage : WizardPage, IModelSubscriber<TimingConstraintsWizardPageViewModel>, IModelSubscriber<NavassaDeviceModel>
+    public class TimingConstraintsWizardPage : WizardPage, IModelSubscriber<TimingConstraintsWizardPageViewModel>, IModelSubscriber<WizardPageViewModel>, IModelSubscriber<NavassaDeviceModel>
     {
         private NavassaDeviceModel deviceModel;
 
@@ -110,14 +109,14 @@ namespace Navassa.Periplous.UserControls.FrequencyHopping
                     string fileName = "Images/FrequencyHopping/";
                     switch (model.Mode)
                     {
-                        case DortaTor.EvalClient.Adrv9001.adrv9001_FhMode_e.Foh:
-                        case DortaTor.EvalClient.Adrv9001.adrv9001_FhMode_e.Mspi:
+                        case DortaTor.EvalClient.Adrv9001.adrv9001_FhMode_e.ADRV9001_FH_MODE_INTRA_FREQ:
+                        case DortaTor.EvalClient.Adrv9001.adrv9001_FhMode_e.ADRV9001_FH_MODE_CROSS_BAND:
                             fileName += "mux-preprocess.png";
                             break;
-                        case DortaTor.EvalClient.Adrv9001.adrv9001_FhMode_e.Lore:
+                        case DortaTor.EvalClient.Adrv9001.adrv9001_FhMode_e.ADRV9001_FH_MODE_LO_RETUNE:
                             fileName += "lo-retuning.png";
                             break;
-                        case DortaTor.EvalClient.Adrv9001.adrv9001_FhMode_e.DualHop:
+                        case DortaTor.EvalClient.Adrv9001.adrv9001_FhMode_e.ADRV9001_FH_MODE_INTER_BAND:
                             fileName += "dual-hop.png";
                             break;
                     }
@@ -138,12 +137,12 @@ namespace Navassa.Periplous.UserControls.FrequencyHopping
                 },
                 modeSetter,
                 delegate () { return provider.GetModes(plugin.DeviceModel, model); },
-                model.PrefixedProperty(x => x.Mode));
+                model.PrefixedProperty(nameof(model.Mode)));
 
 
             HopModeSet = new ComboBoxEnumSetterTransaction<DortaTor.EvalClient.Adrv9001.adrv9001_FhMode_e>(
                 modeSetter,
-                model.PrefixedProperty(x => x.Mode));
+                model.PrefixedProperty(nameof(model.Mode)));
             hopModeSelector.SelectedIndexChanged += HopModeSet.Set;
 
 
@@ -153,14 +152,14 @@ namespace Navassa.Periplous.UserControls.FrequencyHopping
                 {
                     return model.MinFrameDuration_us;
                 },
-                model.PrefixedProperty(x => x.MinFrameDuration_us));
+                model.PrefixedProperty(nameof(model.MinFrameDuration_us)));
 
             FrameDurationSet = new BoundedTextBoxSetterTransaction<uint>(
                 delegate (uint x)
                 {
                     model.MinFrameDuration_us = x;
                 },
-            model.PrefixedProperty(x => x.MinFrameDuration_us));
+            model.PrefixedProperty(nameof(model.MinFrameDuration_us)));
             // Both KeyUp and Submit push the value, so the model follows each keystroke as well as
             // an explicit submit.
             minFrameDurationTextBox.KeyUp += FrameDurationSet.Set;
@@ -174,14 +173,14 @@ namespace Navassa.Periplous.UserControls.FrequencyHopping
                 {
                     return model.TransitionTime_us;
                 },
-                model.PrefixedProperty(x => x.TransitionTime_us));
+                model.PrefixedProperty(nameof(model.TransitionTime_us)));
 
             TransitionTimeSet = new BoundedTextBoxSetterTransaction<double>(
                 delegate (double x)
                 {
                     model.TransitionTime_us = x;
                 },
-                model.PrefixedProperty(x => x.TransitionTime_us));
+                model.PrefixedProperty(nameof(model.TransitionTime_us)));
             transitionTimeTextbox.KeyUp += TransitionTimeSet.Set;
             transitionTimeTextbox.Submit += TransitionTimeSet.Set;
 
@@ -192,6 +191,9 @@ namespace Navassa.Periplous.UserControls.FrequencyHopping
             model.AddSubscriber(this);
         }
 
+
+        void IModelSubscriber<WizardPageViewModel>.NotifyPropertyChanged(WizardPageViewModel model, string propertyName) =>
+            NotifyPropertyChanged((TimingConstraintsWizardPageViewModel)model, propertyName);
 
         public void NotifyPropertyChanged(TimingConstraintsWizardPageViewModel model, string propertyName)
         {
@@ -238,8 +240,8 @@ namespace Navassa.Periplous.UserControls.FrequencyHopping
             uint iMinFrame = (uint)Math.Round(1 + ((TimingConstraintsWizardPageViewModel)ViewModel).TransitionTime_us);
             switch (deviceModel.Channels)   // Default variable will allow frame size to work
             {
-                case Channels.One:
-                case Channels.Two:
+                case Channels.Channel1:
+                case Channels.Channel2:
                     minFrameDurationTextBox.MinimumBoundOnly(Math.Max(13, iMinFrame));
                     break;
                 default:

@@ -297,7 +297,7 @@ namespace Navassa.Periplous.UserControls.GainControlTab
                 // The gain steps may not exceed the span between the overload and underload
                 // thresholds of the active detection mode. For example, peak overload -10 and
                 // underload -20 give a range of 10, so an overload step of 12 becomes 10.
-                var range = model.Mode == adrv9001_RxGainControlDetectionMode_e.RALDAREN_ADRV9001_RX_GAIN_CONTROL_PEAK_MODE
+                var range = model.Mode == adrv9001_RxGainControlDetectionMode_e.ADRV9001_RX_GAIN_CONTROL_DETECTION_MODE_PEAK
                     ? model.PeakOverloadThreshold - model.PeakUnderloadThreshold
                     : model.PowerOverloadThreshold - model.PowerUnderloadThreshold;
 
@@ -356,10 +356,10 @@ namespace Navassa.Periplous.UserControls.GainControlTab
                 case "Mode":
                     // The power thresholds and measurement timing are editable only in power
                     // detection mode.
-                    powerOverloadTextbox.Enabled = model.Mode == adrv9001_RxGainControlDetectionMode_e.RALDAREN_ADRV9001_RX_GAIN_CONTROL_POWER_MODE;
-                    powerUnderloadTextbox.Enabled = model.Mode == adrv9001_RxGainControlDetectionMode_e.RALDAREN_ADRV9001_RX_GAIN_CONTROL_POWER_MODE;
-                    measurementDelayTextbox.Enabled = model.Mode == adrv9001_RxGainControlDetectionMode_e.RALDAREN_ADRV9001_RX_GAIN_CONTROL_POWER_MODE;
-                    measurementDurationTextbox.Enabled = model.Mode == adrv9001_RxGainControlDetectionMode_e.RALDAREN_ADRV9001_RX_GAIN_CONTROL_POWER_MODE;
+                    powerOverloadTextbox.Enabled = model.Mode == adrv9001_RxGainControlDetectionMode_e.ADRV9001_RX_GAIN_CONTROL_DETECTION_MODE_PEAK_AND_POWER;
+                    powerUnderloadTextbox.Enabled = model.Mode == adrv9001_RxGainControlDetectionMode_e.ADRV9001_RX_GAIN_CONTROL_DETECTION_MODE_PEAK_AND_POWER;
+                    measurementDelayTextbox.Enabled = model.Mode == adrv9001_RxGainControlDetectionMode_e.ADRV9001_RX_GAIN_CONTROL_DETECTION_MODE_PEAK_AND_POWER;
+                    measurementDurationTextbox.Enabled = model.Mode == adrv9001_RxGainControlDetectionMode_e.ADRV9001_RX_GAIN_CONTROL_DETECTION_MODE_PEAK_AND_POWER;
                     break;
 
                 case "GainRefreshPeriod_us":
@@ -414,8 +414,8 @@ namespace Navassa.Periplous.UserControls.GainControlTab
             switch (propertyName)
             {
                 case "GainControlMode":
-                    overloadGainstepTextbox.Enabled = adrv9001_RxGainControlMode_e.ADRV9001_RX_GAIN_CONTROL_AGC_MODE == model.GainControlMode;
-                    underloadGainstepTextbox.Enabled = adrv9001_RxGainControlMode_e.ADRV9001_RX_GAIN_CONTROL_AGC_MODE == model.GainControlMode;
+                    overloadGainstepTextbox.Enabled = adrv9001_RxGainControlMode_e.ADRV9001_RX_GAIN_CONTROL_MODE_AUTO == model.GainControlMode;
+                    underloadGainstepTextbox.Enabled = adrv9001_RxGainControlMode_e.ADRV9001_RX_GAIN_CONTROL_MODE_AUTO == model.GainControlMode;
                     break;
             }
         }

@@ -43,11 +43,11 @@ namespace Navassa.Periplous.UserControls.GainControlTab
             // The list order is the display order; only these two detection modes can be picked.
             modeSelector.DataSource = new AgcModeViewModel[] {
                 new AgcModeViewModel() {
-                    Enum = adrv9001_RxGainControlDetectionMode_e.ADRV9001_RXGAINCONTROL_DETECTION_PEAK_POWER,
+                    Enum = adrv9001_RxGainControlDetectionMode_e.ADRV9001_RX_GAIN_CONTROL_DETECTION_MODE_PEAK_AND_POWER,
                     Label = BoardMessages.AgcDetectionPeakAndPower
                 },
                 new AgcModeViewModel() {
-                    Enum = adrv9001_RxGainControlDetectionMode_e.ADRV9001_RXGAINCONTROL_DETECTION_PEAK,
+                    Enum = adrv9001_RxGainControlDetectionMode_e.ADRV9001_RX_GAIN_CONTROL_DETECTION_MODE_PEAK,
                     Label = BoardMessages.AgcDetectionPeak
                 }
             };

@@ -14,11 +14,11 @@ namespace Navassa.Periplous.UserControls.GainControlTab
             this.DataSource = new EnumViewModel<adrv9001_AgcFreezeType_e>[]
             {
                 new EnumViewModel<adrv9001_AgcFreezeType_e>() {
-                    Enum = adrv9001_AgcFreezeType_e.ADRV9001_AGC_HARDWARE_FREEZE,
+                    Enum = adrv9001_AgcFreezeType_e.ADRV9001_RX_AGC_HW_FREEZE,
                     Label = "Hardware Freeze"
                 },
                 new EnumViewModel<adrv9001_AgcFreezeType_e>() {
-                    Enum = adrv9001_AgcFreezeType_e.ADRV9001_AGC_SOFTWARE_FREEZE,
+                    Enum = adrv9001_AgcFreezeType_e.ADRV9001_RX_AGC_SW_FREEZE,
                     Label = "Software Freeze"
                 }
             };

@@ -2,7 +2,6 @@ using Navassa.Periplous.Models.Rx;
 using System;
 using System.Windows.Forms;
 using DortaTor.Argo.Interfaces;
-using Navassa.Periplous.Models.HealthMonitor;
 using Navassa.Periplous.Models.GPIO;
 using DortaTor.EvalClient.Adrv9001;
 using Navassa.Periplous.ViewModels;
@@ -80,9 +79,9 @@ namespace Navassa.Periplous.UserControls.GainControlTab
                 // The manual index is editable only in MGC mode. The step sizes are editable only
                 // in PIN mode. Any other mode disables all three fields.
                 case "GainControlMode":
-                    rxGainTextbox.Enabled = model.GainControlMode == adrv9001_RxGainControlMode_e.ADRV9001_RXGAINCONTROL_MGC;
-                    incrementStepTextbox.Enabled = adrv9001_RxGainControlMode_e.ADRV9001_RXGAINCONTROL_PIN == model.GainControlMode;
-                    decrementStepTextbox.Enabled = adrv9001_RxGainControlMode_e.ADRV9001_RXGAINCONTROL_PIN == model.GainControlMode;
+                    rxGainTextbox.Enabled = model.GainControlMode == adrv9001_RxGainControlMode_e.ADRV9001_RX_GAIN_CONTROL_MODE_SPI;
+                    incrementStepTextbox.Enabled = adrv9001_RxGainControlMode_e.ADRV9001_RX_GAIN_CONTROL_MODE_PIN == model.GainControlMode;
+                    decrementStepTextbox.Enabled = adrv9001_RxGainControlMode_e.ADRV9001_RX_GAIN_CONTROL_MODE_PIN == model.GainControlMode;
                     // Enabled state changes only on this notification. Until GainControlMode is
                     // first reported, the fields keep their designer state.
                     return;

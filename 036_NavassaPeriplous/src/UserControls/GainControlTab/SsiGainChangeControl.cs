@@ -1,7 +1,6 @@
 using Raldaren.Thisavros.Forms;
 using Raldaren.Thisavros.Forms.Controls;
 using Raldaren.Thisavros.Transactions;
-using DortaTor.Argo.Views;
 using DortaTor.EvalClient.Adrv9001;
 using System.Windows.Forms;
 using DortaTor.Argo.Interfaces;
@@ -22,9 +21,9 @@ namespace Navassa.Periplous.UserControls.GainControlTab
             interfaceDelayBox.MinimumAndMaximumBounds(0x00, 0x1F);
             gainChangeSelector.DataSource = new[]
             {
-                new EnumViewModel<adrv9001_SsiRxGainSelect_e> { Enum = adrv9001_SsiRxGainSelect_e.ADRV9001_RX_SSI_GAIN_SELECT_NONE, Label = "Nothing"},
-                new EnumViewModel<adrv9001_SsiRxGainSelect_e> { Enum = adrv9001_SsiRxGainSelect_e.ADRV9001_RX_SSI_GAIN_SELECT_EXTERNAL_GAIN_CTRL, Label = "Gain Index"},
-                new EnumViewModel<adrv9001_SsiRxGainSelect_e> { Enum = adrv9001_SsiRxGainSelect_e.ADRV9001_RX_SSI_GAIN_SELECT_SPI_GAIN_VALUE, Label = "Interface Gain"}
+                new EnumViewModel<adrv9001_SsiRxGainSelect_e> { Enum = adrv9001_SsiRxGainSelect_e.ADRV9001_RX_GAIN_INDEX_GAIN_CHANGE_ZEROES, Label = "Nothing"},
+                new EnumViewModel<adrv9001_SsiRxGainSelect_e> { Enum = adrv9001_SsiRxGainSelect_e.ADRV9001_RX_GAIN_INDEX_GAIN_CHANGE_AGC, Label = "Gain Index"},
+                new EnumViewModel<adrv9001_SsiRxGainSelect_e> { Enum = adrv9001_SsiRxGainSelect_e.ADRV9001_RX_GAIN_INDEX_GAIN_CHANGE_INTERFACE_GAIN, Label = "Interface Gain"}
             };
         }
 
@@ -50,8 +49,8 @@ namespace Navassa.Periplous.UserControls.GainControlTab
                     // Delay boxes are enabled only from this getter, so their state changes only
                     // when a "Select" notification arrives. Gain index enables the AGC delay,
                     // interface gain enables the interface delay, and "Nothing" disables both.
-                    agcDelayBox.Enabled = adrv9001_SsiRxGainSelect_e.ADRV9001_RX_SSI_GAIN_SELECT_EXTERNAL_GAIN_CTRL == model.Select;
-                    interfaceDelayBox.Enabled = adrv9001_SsiRxGainSelect_e.ADRV9001_RX_SSI_GAIN_SELECT_SPI_GAIN_VALUE == model.Select;
+                    agcDelayBox.Enabled = adrv9001_SsiRxGainSelect_e.ADRV9001_RX_GAIN_INDEX_GAIN_CHANGE_AGC == model.Select;
+                    interfaceDelayBox.Enabled = adrv9001_SsiRxGainSelect_e.ADRV9001_RX_GAIN_INDEX_GAIN_CHANGE_INTERFACE_GAIN == model.Select;
                     return model.Select;
                 },
                 model.PrefixedProperty(nameof(model.Select)));

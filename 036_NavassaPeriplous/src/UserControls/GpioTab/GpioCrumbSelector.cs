@@ -5,6 +5,7 @@ using DortaTor.Argo.Models;
 using DortaTor.EvalClient.Adrv9001;
 using Navassa.Periplous.Models;
 using Navassa.Periplous.ViewModels;
+using Navassa.Periplous.ViewModels.GPIO;
 
 namespace Navassa.Periplous.UserControls.GpioTab
 {

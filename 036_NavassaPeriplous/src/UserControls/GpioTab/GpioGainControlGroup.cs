@@ -40,8 +40,8 @@ namespace Navassa.Periplous.UserControls.GpioTab
 			this.detectionModeControl1.SetModel(agcModel);
 			this.seedSaveSelector.SetModel(viewModel,
 				rxPort.InterfaceGain.SeedPin);
-			this.overrangePinSelector.SetModel(viewModel, agcModel.DetectionPinConfiguration, nameof(GainControlPinConfigurationModel.UnderrangeCrumb));
-			this.underrangePinSelector.SetModel(viewModel, agcModel.DetectionPinConfiguration, nameof(GainControlPinConfigurationModel.OverrangeCrumb));
+			this.overrangePinSelector.SetModel(viewModel, agcModel.DetectionPinConfiguration, nameof(GainControlDetectionPinConfigurationModel.UnderrangeCrumb));
+			this.underrangePinSelector.SetModel(viewModel, agcModel.DetectionPinConfiguration, nameof(GainControlDetectionPinConfigurationModel.OverrangeCrumb));
 			this.gainIncrementSelector.SetModel(viewModel,
 				incDecControlPins, nameof(GainControlPinConfigurationModel.IncrementPin));
 			this.gainDecrementSelector.SetModel(viewModel,
@@ -59,32 +59,32 @@ namespace Navassa.Periplous.UserControls.GpioTab
 					// mode; modes other than the two listed get an empty caption.
 					switch (agcModel.Mode)
 					{
-						case adrv9001_RxGainControlDetectionMode_e.AdrvRxgcMode_ApdPower:
+						case adrv9001_RxGainControlDetectionMode_e.ADRV9001_RX_GAIN_CONTROL_DETECTION_MODE_PEAK_AND_POWER:
 							return "APD Hi Thrshld Count Exceeded (Overload)" + "\n" +
 								"APD Lo Thrshld Count Exceeded (Not Underload)";
-						case adrv9001_RxGainControlDetectionMode_e.AdrvRxgcMode_ApdHb:
+						case adrv9001_RxGainControlDetectionMode_e.ADRV9001_RX_GAIN_CONTROL_DETECTION_MODE_PEAK:
 							return "APD Hi Thrshld Count Exceeded (Overload)" + "\n" +
 								"HB Hi Thrshld Count Exceeded (Overload)";
 						default:
 							return "";
 					}
-				}, agcModel.PrefixedProperty(nameof(AgcModel.OverrangeLabel)));
+				}, agcModel.PrefixedProperty("OverrangeLabel"));
 
 			UnderrangeLabelGet = new LabelGetterTransaction(lowThreshLabel, 
 				() =>
 				{ 
 					switch (agcModel.Mode)
 					{
-						case adrv9001_RxGainControlDetectionMode_e.AdrvRxgcMode_ApdPower:
+						case adrv9001_RxGainControlDetectionMode_e.ADRV9001_RX_GAIN_CONTROL_DETECTION_MODE_PEAK_AND_POWER:
 							return "Inner High Threshold Exceeded (Overload)" + "\n" +
 								"Inner Low Threshold Not Exceeded (Underload)";
-						case adrv9001_RxGainControlDetectionMode_e.AdrvRxgcMode_ApdHb:
+						case adrv9001_RxGainControlDetectionMode_e.ADRV9001_RX_GAIN_CONTROL_DETECTION_MODE_PEAK:
 							return "APD Lo Thrshld Count Exceeded (Not Underload)" + "\n" +
 								"HB Lo Thrshld Count Exceeded (Not Underload)";
 						default:
 							return "";
 					}
-				}, agcModel.PrefixedProperty(nameof(AgcModel.UnderrangeLabel)));
+				}, agcModel.PrefixedProperty("UnderrangeLabel"));
 
 			// Subscribing comes after both getters exist, so a Mode notification always finds them
 			// set. Nothing is applied until a property actually changes, so the increment and
@@ -106,7 +106,7 @@ namespace Navassa.Periplous.UserControls.GpioTab
 				{
 					// Only ApdHb shows "Peak Detection"; every other mode shows "Peak and Power
 					// Detection".
-					peakDetection.Text = adrv9001_RxGainControlDetectionMode_e.AdrvRxgcMode_ApdHb == model.Mode ? "Peak Detection" : "Peak and Power Detection";
+					peakDetection.Text = adrv9001_RxGainControlDetectionMode_e.ADRV9001_RX_GAIN_CONTROL_DETECTION_MODE_PEAK == model.Mode ? "Peak Detection" : "Peak and Power Detection";
 				});
 			}
 		}
@@ -115,7 +115,7 @@ namespace Navassa.Periplous.UserControls.GpioTab
 		{
 			if (propertyName == nameof(RxGainIndexModel.GainControlMode))
 			{
-				bool isManual = adrv9001_RxGainControlMode_e.AdrvRxgcMode_Manual == model.GainControlMode;
+				bool isManual = adrv9001_RxGainControlMode_e.ADRV9001_RX_GAIN_CONTROL_MODE_PIN == model.GainControlMode;
 				gainIncrementSelector.Enabled = isManual;
 				gainDecrementSelector.Enabled = isManual;
 			}

@@ -1,6 +1,7 @@
 using Raldaren.Thisavros.Forms;
 using DortaTor.EvalClient.Adrv9001;
 using Navassa.Periplous.ViewModels;
+using Navassa.Periplous.ViewModels.GPIO;
 using DortaTor.Argo.Interfaces;
 
 namespace Navassa.Periplous.UserControls.GpioTab

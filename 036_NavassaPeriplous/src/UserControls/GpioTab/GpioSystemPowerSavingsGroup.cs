@@ -149,8 +149,8 @@ namespace Navassa.Periplous.UserControls.GpioTab
             this.powerSavingsControlGroup = new System.Windows.Forms.GroupBox();
             this.panel1 = new System.Windows.Forms.Panel();
             this.pinToggledModeSelector = new Navassa.Periplous.UserControls.GpioTab.SystemPowerSavingsModeSelector();
-            this.pinToggledPowerSavingsPinSelector = new Navassa.Periplous.UserControls.NavassaDigitalPinSelector();
-            this.monitorModeWakeupSelector = new Navassa.Periplous.UserControls.NavassaDigitalPinSelector();
+            this.pinToggledPowerSavingsPinSelector = new Navassa.Periplous.UserControls.GpioTab.NavassaDigitalPinSelector();
+            this.monitorModeWakeupSelector = new Navassa.Periplous.UserControls.GpioTab.NavassaDigitalPinSelector();
             this.monitorModeWakeupLabel = new System.Windows.Forms.Label();
             this.monitorModeCheckbox = new System.Windows.Forms.CheckBox();
             this.powerSavingsControlGroup.SuspendLayout();

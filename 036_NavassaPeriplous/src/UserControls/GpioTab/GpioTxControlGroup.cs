@@ -72,8 +72,8 @@ namespace Navassa.Periplous.UserControls.GpioTab
             this.attenuationPinControl = new System.Windows.Forms.GroupBox();
             this.attenuationIncrementLabel = new System.Windows.Forms.Label();
             this.attenuationDecrementLabel = new System.Windows.Forms.Label();
-            this.attenuationIncrementSelector = new Navassa.Periplous.UserControls.NavassaDigitalPinSelector();
-            this.attenuationDecrementSelector = new Navassa.Periplous.UserControls.NavassaDigitalPinSelector();
+            this.attenuationIncrementSelector = new Navassa.Periplous.UserControls.GpioTab.NavassaDigitalPinSelector();
+            this.attenuationDecrementSelector = new Navassa.Periplous.UserControls.GpioTab.NavassaDigitalPinSelector();
             this.txControlGroup.SuspendLayout();
             this.attenuationPinControl.SuspendLayout();
             this.SuspendLayout();

@@ -1,4 +1,5 @@
 using DortaTor.Argo.Models.GPIO;
+using DortaTor.Argo.Interfaces;
 using DortaTor.Argo.UserControls.GPIO;
 using DortaTor.EvalClient.Adrv9001;
 using DortaTor.EvalClient.Adrv9001ProfileTypes;

@@ -42,13 +42,13 @@ namespace Navassa.Periplous.UserControls.Graphing
             // pm0 to pm4 are table rows 1 to 5. An enum value with no case here updates nothing.
             switch (monitorMode)
             {
-                case adrv9001Ce01_PowerMonitor_e.POWER_MON_CHIP:
+                case adrv9001Ce01_PowerMonitor_e.ADRV9001CE01_POWERMONITOR_VDD_1P0:
                     pm0_currentReadout.Text = current.ToString() + " mA";
                     pm0_voltageReadout.Text = voltage.ToString() + " mV";
                     pm0_powerReadout.Text = power.ToString() + " mW";
                     break;
 
-                case adrv9001Ce01_PowerMonitor_e.POWER_MON_CHIP_C:
+                case adrv9001Ce01_PowerMonitor_e.ADRV9001CE01_POWERMONITOR_VDDA_1P0:
                     pm1_currentReadout.Text = current.ToString() + " mA";
                     pm1_voltageReadout.Text = voltage.ToString() + " mV";
                     pm1_powerReadout.Text = power.ToString() + " mW";
@@ -57,19 +57,19 @@ namespace Navassa.Periplous.UserControls.Graphing
                     tempReadout.Text = capture.Temp_C == 0 ? "Not Detecting" : capture.Temp_C.ToString() + " °C";
                     break;
 
-                case adrv9001Ce01_PowerMonitor_e.POWER_MON_CHIP_D:
+                case adrv9001Ce01_PowerMonitor_e.ADRV9001CE01_POWERMONITOR_VDD_1P8:
                     pm2_currentReadout.Text = current.ToString() + " mA";
                     pm2_voltageReadout.Text = voltage.ToString() + " mV";
                     pm2_powerReadout.Text = power.ToString() + " mW";
                     break;
 
-                case adrv9001Ce01_PowerMonitor_e.POWER_MON_CHIP_OBSERV:
+                case adrv9001Ce01_PowerMonitor_e.ADRV9001CE01_POWERMONITOR_VDDA_1P8:
                     pm3_currentReadout.Text = current.ToString() + " mA";
                     pm3_voltageReadout.Text = voltage.ToString() + " mV";
                     pm3_powerReadout.Text = power.ToString() + " mW";
                     break;
 
-                case adrv9001Ce01_PowerMonitor_e.POWER_MON_CHIP_E:
+                case adrv9001Ce01_PowerMonitor_e.ADRV9001CE01_POWERMONITOR_VDDA_1P3:
                     pm4_currentReadout.Text = current.ToString() + " mA";
                     pm4_voltageReadout.Text = voltage.ToString() + " mV";
                     pm4_powerReadout.Text = power.ToString() + " mW";

@@ -98,14 +98,14 @@ namespace Navassa.Periplous.UserControls.Graphing
                         if (2 < model.TotalPower.Count)
                         {
                             navassaGraph1.graphControl1.PlotY(0, model.TotalPower.ToArray(), xOffset, 0.05);
-                            navassaGraph1.graphControl1.PlotY(1, model.History[adrv9001Ce01_PowerMonitor_e.ADRV9001_Ce01_PowerMonitor_Ch_15].Select(x => x.Power_mW).ToArray(), xOffset, 0.05);
-                            navassaGraph1.graphControl1.PlotY(2, model.History[adrv9001Ce01_PowerMonitor_e.ADRV9001_Ce01_PowerMonitor_Ch_7].Select(x => x.Power_mW).ToArray(), xOffset, 0.05);
-                            navassaGraph1.graphControl1.PlotY(3, model.History[adrv9001Ce01_PowerMonitor_e.ADRV9001_Ce01_PowerMonitor_Ch_6].Select(x => x.Power_mW).ToArray(), xOffset, 0.05);
-                            navassaGraph1.graphControl1.PlotY(4, model.History[adrv9001Ce01_PowerMonitor_e.ADRV9001_Ce01_PowerMonitor_Ch_5].Select(x => x.Power_mW).ToArray(), xOffset, 0.05);
-                            navassaGraph1.graphControl1.PlotY(5, model.History[adrv9001Ce01_PowerMonitor_e.ADRV9001_Ce01_PowerMonitor_Ch_4].Select(x => x.Power_mW).ToArray(), xOffset, 0.05);
+                            navassaGraph1.graphControl1.PlotY(1, model.History[adrv9001Ce01_PowerMonitor_e.ADRV9001CE01_POWERMONITOR_VDDA_1P3].Select(x => x.Power_mW).ToArray(), xOffset, 0.05);
+                            navassaGraph1.graphControl1.PlotY(2, model.History[adrv9001Ce01_PowerMonitor_e.ADRV9001CE01_POWERMONITOR_VDDA_1P8].Select(x => x.Power_mW).ToArray(), xOffset, 0.05);
+                            navassaGraph1.graphControl1.PlotY(3, model.History[adrv9001Ce01_PowerMonitor_e.ADRV9001CE01_POWERMONITOR_VDD_1P8].Select(x => x.Power_mW).ToArray(), xOffset, 0.05);
+                            navassaGraph1.graphControl1.PlotY(4, model.History[adrv9001Ce01_PowerMonitor_e.ADRV9001CE01_POWERMONITOR_VDDA_1P0].Select(x => x.Power_mW).ToArray(), xOffset, 0.05);
+                            navassaGraph1.graphControl1.PlotY(5, model.History[adrv9001Ce01_PowerMonitor_e.ADRV9001CE01_POWERMONITOR_VDD_1P0].Select(x => x.Power_mW).ToArray(), xOffset, 0.05);
                             // Temperature is read from the Ch_5 history, the same channel as plot
                             // 4.
-                            navassaGraph1.graphControl1.PlotY(6, model.History[adrv9001Ce01_PowerMonitor_e.ADRV9001_Ce01_PowerMonitor_Ch_5].Select(x => x.Temp_C).ToArray(), xOffset, 0.05);
+                            navassaGraph1.graphControl1.PlotY(6, model.History[adrv9001Ce01_PowerMonitor_e.ADRV9001CE01_POWERMONITOR_VDDA_1P0].Select(x => x.Temp_C).ToArray(), xOffset, 0.05);
                             navassaGraph1.graphControl1.Graph.YAxes[1].Range = new NationalInstruments.UI.Range(0, 110);
                         }
                         _graphUpdateScheduled = false;

@@ -14,7 +14,9 @@ using Navassa.Periplous.Models.PortModels;
 using Navassa.Periplous.Models.Rx;
 using Navassa.Periplous.Models.Calibrations;
 using Navassa.Periplous.ViewModels;
-using DortaTor.Analysis.Fft;
+using DortaTor.Shared.Analysis.Structs;
+using DortaTor.Shared.FftAnalysis.Interfaces;
+using DortaTor.Shared.FftAnalysis.Wrappers;
 using Navassa.Periplous.Models.GPIO;
 using Navassa.Periplous.Models.FrequencyHopping;
 using Navassa.Periplous.UserControls.CarriersTab;
@@ -111,7 +113,7 @@ namespace Navassa.Periplous.UserControls.Graphing
             GetterTransaction getNSDPresenter = new GetterTransaction(() => nsd.ToString(), myPortModel.PrefixedProperty("nsd"));
 
             //  GPIO
-            if (Ports.FDD_0 == port) {
+            if (Ports.Rx == port) {
                 // FDD_0 is assumed to map to an RxPortModel. For any other type these casts yield
                 // null.
                 rxAgcFreezePinToggle.SetModel(DeviceModel.DigitalGpioAssignmentsViewModel, ((myPortModel as RxPortModel).GainIndex.Agc.FreezePin).ViewModel);
@@ -141,7 +143,7 @@ namespace Navassa.Periplous.UserControls.Graphing
                     // step sizes as they were.
                     switch (gainIndexModel.GainControlMode)
                     {
-                        case adrv9001_RxGainControlMode_e.MGC:
+                        case adrv9001_RxGainControlMode_e.ADRV9001_RX_GAIN_CONTROL_MODE_SPI:
                             this.gainIndexSpinbox.Enabled = true;
                             this.gainIndexSpinbox.textbox.Enabled = true;
                             this.gainIndexSpinbox.IncrementStepSize = 1;
@@ -149,13 +151,13 @@ namespace Navassa.Periplous.UserControls.Graphing
                             break;
                         // Only the spinbox is disabled here. The textbox keeps whatever enabled
                         // state it had before.
-                        case adrv9001_RxGainControlMode_e.AGC:
+                        case adrv9001_RxGainControlMode_e.ADRV9001_RX_GAIN_CONTROL_MODE_AUTO:
                             this.gainIndexSpinbox.Enabled = false;
                             break;
                         // In hybrid mode the spin buttons stay live but typing is blocked. The
                         // step sizes come from the pin configuration, so one click matches one
                         // pulse of the increment or decrement pin.
-                        case adrv9001_RxGainControlMode_e.HYBRID:
+                        case adrv9001_RxGainControlMode_e.ADRV9001_RX_GAIN_CONTROL_MODE_PIN:
                             this.gainIndexSpinbox.Enabled = true;
                             this.gainIndexSpinbox.textbox.Enabled = false;
                             this.gainIndexSpinbox.IncrementStepSize = gainIndexModel.IncDecPinConfiguration.IncrementStepSize;
@@ -176,7 +178,7 @@ namespace Navassa.Periplous.UserControls.Graphing
                     spin =>
                     { //The pins are only pulsed in hybrid mode. It's the responsibility of the user
                         //to set them up properly.
-                        if (adrv9001_RxGainControlMode_e.HYBRID == gainIndexModel.GainControlMode)
+                        if (adrv9001_RxGainControlMode_e.ADRV9001_RX_GAIN_CONTROL_MODE_PIN == gainIndexModel.GainControlMode)
                         {
                             switch (spin)
                             {
@@ -232,7 +234,7 @@ namespace Navassa.Periplous.UserControls.Graphing
                 {
                     // Only FDD_0 has an intermediate frequency readout. Every other port shows
                     // "N/A".
-                    if (Ports.FDD_0 != myPortModel.Port)
+                    if (Ports.Rx != myPortModel.Port)
                         return "N/A";
                     return myPortModel.LO.IntermediateFrequency_kHz + " kHz";
                 },
@@ -359,7 +361,7 @@ namespace Navassa.Periplous.UserControls.Graphing
             }
             else if (propertyName == nameof(model.SampleRate_Hz))
                 syncCaptureTimeReadout(DeviceModel?.NumSamples ?? 1024, model.SampleRate_Hz);
-            else if ((propertyName == nameof(model.GainTableType)) || (propertyName == nameof(model.OperationalBandwidth)))
+            else if ((propertyName == nameof(RxPortModel.GainTableType)) || (propertyName == nameof(model.OperationalBandwidth)))
                 this.RxInterfaceGainGet?.Get();
             else if (propertyName == "IntermediateFrequency_kHz")
                 this.IntermediateFrequencyGet?.Get();
@@ -386,14 +388,14 @@ namespace Navassa.Periplous.UserControls.Graphing
         private void syncInterfaceGainIsConfigurable()
         {
             // Interface gain is selectable only under MANUAL control with automated TDD off.
-            this.interfaceGainSelector.Enabled = (adrv9001_RxInterfaceGainCtrlMode_e.MANUAL == channelModel.RxPort.InterfaceGain.ControlMode) && (!DeviceModel.AutomatedTddEnable);
+            this.interfaceGainSelector.Enabled = (adrv9001_RxInterfaceGainCtrlMode_e.ADRV9001_RX_INTERFACE_GAIN_CONTROL_MANUAL == channelModel.RxPort.InterfaceGain.ControlMode) && (!DeviceModel.AutomatedTddEnable);
         }
 
         private void syncFrequencyHoppingSuppressesEverything()
         {
             // This covers the entire split container, both the channel table and the lower table.
             // With hopping enabled, only DIRECT_JUMP_Index mode keeps it usable.
-            this.splitContainer2.Enabled = (false == DeviceModel.FrequencyHoppingEnabled) || (adrv9001_FhMode_e.DIRECT_JUMP_Index == DeviceModel.FrequencyHopping.Mode);
+            this.splitContainer2.Enabled = (false == DeviceModel.FrequencyHoppingEnabled) || ((adrv9001_FhMode_e)(-1) == DeviceModel.FrequencyHopping.Mode);
         }
 
         public void NotifyPropertyChanged(NavassaDeviceModel model, string propertyName)

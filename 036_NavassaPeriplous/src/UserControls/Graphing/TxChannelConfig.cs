@@ -63,8 +63,8 @@ namespace Navassa.Periplous.UserControls.Graphing
                     // enabled, which leaves the spin arrows as the only input.
                     txAttenSpinbox.Enabled =
                         (!plugin.DeviceModel.FrequencyHoppingEnabled) &&
-                            ((adrv9001_TxAttenuationControlMode_e.SPI_BACKOFF == attenuationModel.AttenuationControlMode) ||
-                            (adrv9001_TxAttenuationControlMode_e.SDM_BACKOFF == attenuationModel.AttenuationControlMode));
+                            ((adrv9001_TxAttenuationControlMode_e.ADRV9001_TX_ATTENUATION_CONTROL_MODE_SPI == attenuationModel.AttenuationControlMode) ||
+                            (adrv9001_TxAttenuationControlMode_e.ADRV9001_TX_ATTENUATION_CONTROL_MODE_PIN == attenuationModel.AttenuationControlMode));
                     txAttenSpinbox.textbox.Enabled = !attenuationModel.PinConfiguration.Enabled;
                     return (double)attenuationModel.RuntimeTxAtten_dB;
                 }, attenuationModel.PrefixedProperty(nameof(TxAttenuationModel.RuntimeTxAtten_dB)));
@@ -86,7 +86,7 @@ namespace Navassa.Periplous.UserControls.Graphing
                 {
                     // In SDM_BACKOFF mode a submitted value only updates the label. The model
                     // changes there only through the spin handler's pin pulses.
-                    if (adrv9001_TxAttenuationControlMode_e.SDM_BACKOFF != attenuationModel.AttenuationControlMode)
+                    if (adrv9001_TxAttenuationControlMode_e.ADRV9001_TX_ATTENUATION_CONTROL_MODE_PIN != attenuationModel.AttenuationControlMode)
                     {
                         attenuationModel.RuntimeTxAtten_dB = (decimal)x;
                     }
@@ -111,7 +111,7 @@ namespace Navassa.Periplous.UserControls.Graphing
                     // Spins act only in SDM_BACKOFF mode. They pulse the increment or decrement
                     // pin, then copy the box text into the model so the model matches the
                     // displayed value.
-                    if (adrv9001_TxAttenuationControlMode_e.SDM_BACKOFF == attenuationModel.AttenuationControlMode)
+                    if (adrv9001_TxAttenuationControlMode_e.ADRV9001_TX_ATTENUATION_CONTROL_MODE_PIN == attenuationModel.AttenuationControlMode)
                     {
                         switch (spin)
                         {
@@ -178,7 +178,7 @@ namespace Navassa.Periplous.UserControls.Graphing
         {
             // The carrier settings table is disabled only when hopping is enabled and its mode is
             // anything other than DISABLE.
-            splitContainer1.Panel1.Enabled = !DeviceModel.FrequencyHoppingEnabled || DeviceModel.FrequencyHopping.Mode == adrv9001_FhMode_e.DISABLE;
+            splitContainer1.Panel1.Enabled = !DeviceModel.FrequencyHoppingEnabled || DeviceModel.FrequencyHopping.Mode == (adrv9001_FhMode_e)(-1);
         }
 
         public void NotifyPropertyChanged(TxAttenuationModel model, string propertyName)
@@ -206,14 +206,14 @@ namespace Navassa.Periplous.UserControls.Graphing
                 case(nameof(TxPortModel.SignalType)):
                     switch((model as TxPortModel).SignalType)
                     {
-                        case adrv9001_TxSignalType_e.CW:
-                        case adrv9001_TxSignalType_e.WBTONE:
+                        case adrv9001_TxSignalType_e.ADRV9001_TX_IQ:
+                        case adrv9001_TxSignalType_e.ADRV9001_TX_IQ_FM_FSK:
                             RuntimeTxAttenGet.Get();
                             // CW and WBTONE allow 0 to 41.95 dB in 0.05 dB steps.
                             txAttenSpinbox.textbox.BoundsAndStepSize(0, 41.95, 0.05);
                             break;
 
-                        case adrv9001_TxSignalType_e.TDDTONE:
+                        case adrv9001_TxSignalType_e.ADRV9001_TX_DIRECT_FM_FSK:
                             RuntimeTxAttenGet.Get();
                             // TDDTONE allows 0 to 12 dB in 0.5 dB steps. Other signal types keep
                             // whatever bounds were last set.

@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using DortaTor.Argo.Interfaces;
 using Navassa.Periplous.Models.PortModels;
+using Navassa.Periplous.Models.Rx;
 using Raldaren.Thisavros.Forms;
 
 namespace Navassa.Periplous.UserControls.InitializationTab

@@ -90,19 +90,19 @@ namespace Navassa.Periplous.UserControls.LoopbackTab
                     var specificPart = "";
                     switch (model.Product)
                     {
-                        case DortaTor.EvalClient.Adrv9001.adrv9001_PartNumber_e.ADRV9002:
+                        case DortaTor.EvalClient.Adrv9001.adrv9001_PartNumber_e.ADRV9001_PART_NUMBER_ADRV9002:
                             specificPart = "ADRV9002";
                             break;
-                        case DortaTor.EvalClient.Adrv9001.adrv9001_PartNumber_e.ADRV9003:
+                        case DortaTor.EvalClient.Adrv9001.adrv9001_PartNumber_e.ADRV9001_PART_NUMBER_ADRV9003:
                             specificPart = "ADRV9003";
                             break;
-                        case DortaTor.EvalClient.Adrv9001.adrv9001_PartNumber_e.ADRV9004:
+                        case DortaTor.EvalClient.Adrv9001.adrv9001_PartNumber_e.ADRV9001_PART_NUMBER_ADRV9004:
                             specificPart = "ADRV9004";
                             break;
-                        case DortaTor.EvalClient.Adrv9001.adrv9001_PartNumber_e.ADRV9005:
+                        case DortaTor.EvalClient.Adrv9001.adrv9001_PartNumber_e.ADRV9001_PART_NUMBER_ADRV9005:
                             specificPart = "ADRV9005";
                             break;
-                        case DortaTor.EvalClient.Adrv9001.adrv9001_PartNumber_e.ADRV9006:
+                        case DortaTor.EvalClient.Adrv9001.adrv9001_PartNumber_e.ADRV9001_PART_NUMBER_ADRV9006:
                             specificPart = "ADRV9006";
                             break;
                     }

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Raldaren.Thisavros.Forms;
 using DortaTor.Argo.Interfaces;
 using Navassa.Periplous.Models.MonitorMode;
-using Navassa.Periplous.Utilities;
 
 namespace Navassa.Periplous.UserControls.MonitorMode
 {

@@ -74,7 +74,7 @@ namespace Navassa.Periplous.UserControls.MonitorMode
         {        
           newState = ArmState.NOT_MONITORING;
         }
-        else if(adrv9001_PowerSavingAndMonitorMode_ArmMonitorModeStates_e.ADRV9001_PSMM_ARMMONITORMODESTATE_DETECTING == readState.monitorModeState)
+        else if(adrv9001_PowerSavingAndMonitorMode_ArmMonitorModeStates_e.ADRV9001_POWERSAVINGANDMONITORMODE_ARM_MONITORMODE_DETECTING == readState.monitorModeState)
         {
           newState = ArmState.DETECTED;
         }

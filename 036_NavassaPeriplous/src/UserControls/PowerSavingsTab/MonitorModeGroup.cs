@@ -4,7 +4,6 @@ using Raldaren.Thisavros.Forms;
 using Raldaren.Thisavros.Transactions;
 using DortaTor.EvalClient.Adrv9001;
 using DortaTor.EvalClient.Adrv9001.Device;
-using DortaTor.EvalClient.Adrv9001.Rosetta;
 using DortaTor.Argo.Interfaces;
 using Navassa.Periplous.Models;
 using Navassa.Periplous.Models.GPIO;
@@ -12,7 +11,6 @@ using Navassa.Periplous.Models.MonitorMode;
 using Navassa.Periplous.Models.PortModels;
 using Navassa.Periplous.Models.Rx;
 using Navassa.Periplous.ViewModels.MonitorMode;
-using ucCollapsiblePanel;
 using DortaTor.EvalClient.Adrv9001ProfileTypes;
 using DortaTor.Argo.Models;
 
@@ -79,15 +77,15 @@ namespace Navassa.Periplous.UserControls.PowerSavingsTab
             var rssiOnly = new[]
             {
                 new EnumViewModel<adrv9001_PowerSavingAndMonitorMode_MonitorDetectionMode_e>()
-                    {Enum = adrv9001_PowerSavingAndMonitorMode_MonitorDetectionMode_e.SystemPowerUp, Label = "RSSI"},
+                    {Enum = adrv9001_PowerSavingAndMonitorMode_MonitorDetectionMode_e.ADRV9001_POWERSAVINGANDMONITORMODE_MONITOR_DETECTION_MODE_RSSI, Label = "RSSI"},
             };
 
             var both = new[]
             {
                 new EnumViewModel<adrv9001_PowerSavingAndMonitorMode_MonitorDetectionMode_e>()
-                    {Enum = adrv9001_PowerSavingAndMonitorMode_MonitorDetectionMode_e.SystemPowerUp, Label = "RSSI"},
+                    {Enum = adrv9001_PowerSavingAndMonitorMode_MonitorDetectionMode_e.ADRV9001_POWERSAVINGANDMONITORMODE_MONITOR_DETECTION_MODE_RSSI, Label = "RSSI"},
                 new EnumViewModel<adrv9001_PowerSavingAndMonitorMode_MonitorDetectionMode_e>()
-                    {Enum = adrv9001_PowerSavingAndMonitorMode_MonitorDetectionMode_e.RxEnable, Label = "Sync"},
+                    {Enum = adrv9001_PowerSavingAndMonitorMode_MonitorDetectionMode_e.ADRV9001_POWERSAVINGANDMONITORMODE_MONITOR_DETECTION_MODE_SYNC, Label = "Sync"},
             };
 
             DetectionModeGet =
@@ -99,15 +97,15 @@ namespace Navassa.Periplous.UserControls.PowerSavingsTab
                         // (RxEnable) is selected, so the two stay in step without a separate
                         // handler.
                         vectorConfigGroup1.Enabled = adrv9001_PowerSavingAndMonitorMode_MonitorDetectionMode_e
-                                                         .RxEnable == monitorModeModel.DetectionMode;
+                                                         .ADRV9001_POWERSAVINGANDMONITORMODE_MONITOR_DETECTION_MODE_SYNC == monitorModeModel.DetectionMode;
                         return monitorModeModel.DetectionMode;
                     },
                     x => monitorModeModel.DetectionMode = x,
                     () => monitorModeModel.PathDelay.MayEnable &&
                           adrv9001_PowerSavingAndMonitorMode_SystemPowerDownMode_e
-                              .MonitorModeSpiOnAdcMixer == monitorModeModel.PowerDownMode &&
-                          adrv9001_AdcType_e.Optimized == rx1PortModel.AdcOptimization &&
-                          adrv9001_RxInterfaceGain_e.G3 == rx1PortModel.InterfaceGain.Gain_dB ? both : rssiOnly,
+                              .ADRV9001_POWERSAVINGANDMONITORMODE_SYSTEM_MODE_CLKPLL == monitorModeModel.PowerDownMode &&
+                          adrv9001_AdcType_e.ADRV9001_ADC_HP == rx1PortModel.AdcOptimization &&
+                          adrv9001_RxInterfaceGain_e.ADRV9001_RX_INTERFACE_GAIN_0_DB == rx1PortModel.InterfaceGain.Gain_dB ? both : rssiOnly,
                     monitorModeModel.PrefixedProperty("DetectionMode"));
 
             DetectionModeSet =
@@ -227,7 +225,7 @@ namespace Navassa.Periplous.UserControls.PowerSavingsTab
         public void NotifyPropertyChanged(PortModel model, string propertyName)
         {
             // ADC optimization is one of the Sync conditions.
-            if (propertyName == nameof(PortModel.AdcOptimization))
+            if (propertyName == nameof(RxPortModelBase.AdcOptimization))
             {
                 DetectionModeGet?.Get();
             }

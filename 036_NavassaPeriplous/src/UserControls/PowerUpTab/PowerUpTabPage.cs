@@ -1,6 +1,5 @@
 using Navassa.Periplous.UserControls;
 using System.Windows.Forms;
-using DortaTor.Adrv9001.ProfileTypes;
 using System.Drawing;
 
 namespace Navassa.Periplous.UserControls.PowerUpTab

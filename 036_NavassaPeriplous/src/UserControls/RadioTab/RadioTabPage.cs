@@ -3,7 +3,6 @@ using Navassa.Periplous.Models;
 using Navassa.Periplous.UserControls.InitializationTab.AdcPanel;
 using DortaTor.Argo.UserControls;
 using Navassa.Periplous.UserControls.InitializationTab.DacPanel;
-using DortaTor.Argo.Classes;
 
 
 namespace Navassa.Periplous.UserControls.RadioTab

@@ -17,9 +17,9 @@ namespace Navassa.Periplous.UserControls.SeedSave
         {
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.seedLabel = new System.Windows.Forms.Label();
-            this.seedGainSelector = new Navassa.Periplous.UserControls.GainControlTab.InterfaceGainBox();
+            this.seedGainSelector = new Navassa.Periplous.UserControls.Graphing.InterfaceGainBox();
             this.endOfFrameLabel = new System.Windows.Forms.Label();
-            this.endOfFrameReadout = new Navassa.Periplous.UserControls.GainControlTab.InterfaceGainBox();
+            this.endOfFrameReadout = new Navassa.Periplous.UserControls.Graphing.InterfaceGainBox();
             this.seedButton = new System.Windows.Forms.Button();
             this.saveButton = new System.Windows.Forms.Button();
             this.groupBox1.SuspendLayout();
@@ -108,10 +108,10 @@ namespace Navassa.Periplous.UserControls.SeedSave
 
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.Label endOfFrameLabel;
-        private Navassa.Periplous.UserControls.GainControlTab.InterfaceGainBox seedGainSelector;
+        private Navassa.Periplous.UserControls.Graphing.InterfaceGainBox seedGainSelector;
         private System.Windows.Forms.Label seedLabel;
         private System.Windows.Forms.Button saveButton;
         private System.Windows.Forms.Button seedButton;
-        private Navassa.Periplous.UserControls.GainControlTab.InterfaceGainBox endOfFrameReadout;
+        private Navassa.Periplous.UserControls.Graphing.InterfaceGainBox endOfFrameReadout;
     }
 }

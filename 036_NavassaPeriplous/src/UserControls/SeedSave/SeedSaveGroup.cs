@@ -80,7 +80,7 @@ namespace Navassa.Periplous.UserControls.SeedSave
                     // The seed gain is written to the device before the pin goes high, so raising
                     // the pin applies the value just chosen.
                     periplous.Platform.Adrv9001Device.rx.InterfaceGain_SeedGain_Set(rxPort.Channel_e, interfaceGainModel.SeedGain_dB);
-                    interfaceGainModel.SeedPin.ViewModel.ForceTo(DortaTor.Argo.ViewModels.GpioPinState.High);
+                    interfaceGainModel.SeedPin.ViewModel.ForceTo(DortaTor.Argo.ViewModels.GpioPinState.PIN_HIGH);
                 }),
                 interfaceGainModel.PrefixedProperty("SeedGain_dB"));
 
@@ -90,7 +90,7 @@ namespace Navassa.Periplous.UserControls.SeedSave
                 {
                     // The pin is lowered before the end-of-frame gain is read back, so the readout
                     // reflects the saved state.
-                    interfaceGainModel.SeedPin.ViewModel.ForceTo(DortaTor.Argo.ViewModels.GpioPinState.Low);
+                    interfaceGainModel.SeedPin.ViewModel.ForceTo(DortaTor.Argo.ViewModels.GpioPinState.PIN_LOW);
                     adrv9001_RxInterfaceGain_e gainValue = interfaceGainModel.SeedGain_dB;
                     periplous.Platform.Adrv9001Device.rx.InterfaceGain_EndOfFrameGain_Get(rxPort.Channel_e, out gainValue);
                     interfaceGainModel.EndOfFrameGain_dB = gainValue;
@@ -141,7 +141,7 @@ namespace Navassa.Periplous.UserControls.SeedSave
                 // True only when RadioState has no bits outside RX_ONLY | TX_Rx_STOPPED. For
                 // example, RX_ONLY alone passes, and any other bit set makes the masked value
                 // differ. A state of zero also passes, since 0 & mask == 0.
-                bool readyState = (int)model.RadioState == ((int)model.RadioState & (int)(PortViewModel.PortRadioState.RX_ONLY | PortViewModel.PortRadioState.TX_Rx_STOPPED));
+                bool readyState = (int)model.RadioState == ((int)model.RadioState & (int)(StateMachine.ChannelState.RF_ENABLED | StateMachine.ChannelState.PRIMED));
                 seedButton.Enabled = readyState;
                 saveButton.Enabled = readyState;
             }

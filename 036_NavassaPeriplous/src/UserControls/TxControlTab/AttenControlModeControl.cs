@@ -56,7 +56,7 @@ namespace Navassa.Periplous.UserControls.TxControlTab
         {
             switch (propertyName)
             {
-                case nameof(model.SignalType): AttenuationControlModeGet?.Get(); break;
+                case PortModel.SIGNAL_TYPE: AttenuationControlModeGet?.Get(); break;
             }
         }
 

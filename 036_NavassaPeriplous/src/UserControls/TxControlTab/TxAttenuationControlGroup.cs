@@ -66,8 +66,8 @@ namespace Navassa.Periplous.UserControls.TxControlTab
                 // Only the SPI and PIN modes leave both boxes editable; every other mode disables
                 // them.
                 case nameof(TxAttenuationModel.AttenuationControlMode):
-                    bool programmable = DortaTor.EvalClient.Adrv9001.adrv9001_TxAttenuationControlMode_e.SPI == model.AttenuationControlMode
-                        || DortaTor.EvalClient.Adrv9001.adrv9001_TxAttenuationControlMode_e.PIN == model.AttenuationControlMode;
+                    bool programmable = DortaTor.EvalClient.Adrv9001.adrv9001_TxAttenuationControlMode_e.ADRV9001_TX_ATTENUATION_CONTROL_MODE_SPI == model.AttenuationControlMode
+                        || DortaTor.EvalClient.Adrv9001.adrv9001_TxAttenuationControlMode_e.ADRV9001_TX_ATTENUATION_CONTROL_MODE_PIN == model.AttenuationControlMode;
 
                     txAttenuationTextbox.Enabled = programmable;
                     incrementStepTextbox.Enabled = programmable;
@@ -88,13 +88,13 @@ namespace Navassa.Periplous.UserControls.TxControlTab
 
         public void NotifyPropertyChanged(PortModel model, string propertyName)
         {
-            if (propertyName == nameof(PortModel.SignalType))
+            if (propertyName == PortModel.SIGNAL_TYPE)
             {
                 // Only a TxPortModel subscribes here, so the cast holds.
                 switch ((model as TxPortModel).SignalType)
                 {
-                    case DortaTor.EvalClient.Adrv9001ProfileTypes.adrv9001_TxSignalType_e.TX:
-                    case DortaTor.EvalClient.Adrv9001ProfileTypes.adrv9001_TxSignalType_e.ORX:
+                    case DortaTor.EvalClient.Adrv9001ProfileTypes.adrv9001_TxSignalType_e.ADRV9001_TX_IQ:
+                    case DortaTor.EvalClient.Adrv9001ProfileTypes.adrv9001_TxSignalType_e.ADRV9001_TX_IQ_FM_FSK:
                         this.txAttenuationTextbox.Enabled = true;
                         // Unlike the other handlers, this call is not null-guarded, so SetModel
                         // must have run first.
@@ -103,7 +103,7 @@ namespace Navassa.Periplous.UserControls.TxControlTab
                         // values.
                         txAttenuationTextbox.BoundsAndStepSize(0.0, 41.95, 0.05);
                         break;
-                    case DortaTor.EvalClient.Adrv9001ProfileTypes.adrv9001_TxSignalType_e.FB:
+                    case DortaTor.EvalClient.Adrv9001ProfileTypes.adrv9001_TxSignalType_e.ADRV9001_TX_DIRECT_FM_FSK:
                     {
                         this.txAttenuationTextbox.Enabled = true;
                         InitTxAttenuationGet.Get();
@@ -111,7 +111,7 @@ namespace Navassa.Periplous.UserControls.TxControlTab
                         this.txAttenuationTextbox.BoundsAndStepSize(valueMin: 0.0, valueMax: 12.0, valueStep: 0.5);
                         break;
                     }
-                    case DortaTor.EvalClient.Adrv9001ProfileTypes.adrv9001_TxSignalType_e.IDLE:
+                    case (DortaTor.EvalClient.Adrv9001ProfileTypes.adrv9001_TxSignalType_e)ViewModels.DeviceConfigTab.TxChannelSignalTypeViewModel.DISABLED:
                         {
                             // IDLE disables only the attenuation box; the step box keeps whatever
                             // state the control mode set.

@@ -21,10 +21,10 @@ namespace Navassa.Periplous.ViewModels.AutoTdd
     #region Public
 
     /// <summary>
-    /// The port and index passed to the base fix this row to Ports.GpInt3 at index 3, whatever
+    /// The port and index passed to the base fix this row to Ports.Rx | Ports.Tx at index 3, whatever
     /// tddSelect is.
     /// </summary>
-    public DedicatedHopPinViewModel(NavassaDeviceModel deviceModel, TddSignalTypeViewModelProvider _provider, fpga9001_TddSelect_e tddSelect) : base(deviceModel, Ports.GpInt3, 3, tddSelect)
+    public DedicatedHopPinViewModel(NavassaDeviceModel deviceModel, TddSignalTypeViewModelProvider _provider, fpga9001_TddSelect_e tddSelect) : base(deviceModel, Ports.Rx | Ports.Tx, 3, tddSelect)
     {
       provider = _provider;
     }

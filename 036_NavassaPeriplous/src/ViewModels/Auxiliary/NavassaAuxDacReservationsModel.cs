@@ -21,10 +21,10 @@ namespace Navassa.Periplous.ViewModels.Auxiliary
             return new[]
             {
                    new EnumViewModel<adrv9001_AuxDac_e>     { Enum = UNASSIGNED,                  Label = "Unassigned" },
-                   new EnumViewModel<adrv9001_AuxDac_e>     { Enum = adrv9001_AuxDac_e.AUX_DAC_0, Label = "Aux DAC 0" },
-                   new EnumViewModel<adrv9001_AuxDac_e>     { Enum = adrv9001_AuxDac_e.AUX_DAC_1, Label = "Aux DAC 1" },
-                   new EnumViewModel<adrv9001_AuxDac_e>     { Enum = adrv9001_AuxDac_e.AUX_DAC_2, Label = "Aux DAC 2" },
-                   new EnumViewModel<adrv9001_AuxDac_e>     { Enum = adrv9001_AuxDac_e.AUX_DAC_3, Label = "Aux DAC 3" },
+                   new EnumViewModel<adrv9001_AuxDac_e>     { Enum = adrv9001_AuxDac_e.ADRV9001_AUXDAC_0, Label = "Aux DAC 0" },
+                   new EnumViewModel<adrv9001_AuxDac_e>     { Enum = adrv9001_AuxDac_e.ADRV9001_AUXDAC_1, Label = "Aux DAC 1" },
+                   new EnumViewModel<adrv9001_AuxDac_e>     { Enum = adrv9001_AuxDac_e.ADRV9001_AUXDAC_2, Label = "Aux DAC 2" },
+                   new EnumViewModel<adrv9001_AuxDac_e>     { Enum = adrv9001_AuxDac_e.ADRV9001_AUXDAC_3, Label = "Aux DAC 3" },
             };
         }
 

@@ -16,7 +16,7 @@ namespace Navassa.Periplous.ViewModels.DeviceConfigTab
         {
             // In FDD the layouts depend on the setup; any setup not listed gets the dual or single
             // choice.
-            if (DeviceModel.Duplex == DortaTor.Adrv9001.Duplex.Fdd)
+            if (DeviceModel.Duplex == DortaTor.Adrv9001.Duplex.FDD)
             {
                 switch (DeviceModel.Setup)
                 {

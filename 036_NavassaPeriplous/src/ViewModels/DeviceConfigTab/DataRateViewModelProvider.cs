@@ -28,11 +28,10 @@ namespace Navassa.Periplous.ViewModels.DeviceConfigTab
         /// </summary>
         public DataRateViewModel[] GetDataRateViewModels(NavassaDeviceModel deviceModel, ChannelModel channelModel)
         {
-            if (adrv9001_SsiType_e.adrv9001_Lvds == channelModel.SsiType)
+            if (adrv9001_SsiType_e.ADRV9001_SSI_TYPE_LVDS == channelModel.SsiType)
             {
                 Setups setups = deviceModel.Setup;
                 if (Setups.Custom == setups
-                    || Setups.CustomAdvanced == setups
                     )
                 {
                     return this.both;

@@ -64,12 +64,12 @@ namespace Navassa.Periplous.ViewModels.DeviceConfigTab
                 {
                     switch (portModel.Port)
                     {
-                        case Ports.PortRx: return DmrIqDataportSampleRates;
-                        case Ports.PortTx: {
+                        case Ports.Rx: return DmrIqDataportSampleRates;
+                        case Ports.Tx: {
                             // A Tx port with IQ or an invalid signal type falls back to the IQ
                             // rates; other Tx signal types get 96 kSPS.
-                            if (  ((TxPortModel)portModel).SignalType == adrv9001_TxSignalType_e.IQ
-                               || ((TxPortModel)portModel).SignalType == adrv9001_TxSignalType_e.InvalidSignalType)
+                            if (  ((TxPortModel)portModel).SignalType == adrv9001_TxSignalType_e.ADRV9001_TX_IQ
+                               || ((TxPortModel)portModel).SignalType == (adrv9001_TxSignalType_e)1234)
                             {
                                 return DmrIqDataportSampleRates;
                             }
@@ -87,7 +87,7 @@ namespace Navassa.Periplous.ViewModels.DeviceConfigTab
                 {
                     switch (portModel.Port)
                     {
-                        case Ports.PortRx: return Config1RxDataportSampleRates;
+                        case Ports.Rx: return Config1RxDataportSampleRates;
                         default: return Config1TxDataportSampleRates;
                     }
                 }
@@ -134,7 +134,7 @@ namespace Navassa.Periplous.ViewModels.DeviceConfigTab
             UInt64 maxSampleRate = STATUTORY_MAX;
             switch (channelModel.SsiType)
             {
-                case adrv9001_SsiType_e.Cmos:
+                case adrv9001_SsiType_e.ADRV9001_SSI_TYPE_CMOS:
                 {
                     // Both enums are used as powers of two, so each step up in the enum doubles
                     // the rate. For example, with both enums at 0 the limit is 1 * 1 * 80e6 / 32 =
@@ -144,11 +144,11 @@ namespace Navassa.Periplous.ViewModels.DeviceConfigTab
                     maxSampleRate = (UInt64)(laneFactor * dataRateFactor * 80e6 / 32);
                     break;
                 }
-                case adrv9001_SsiType_e.CmosLvdsModeFourPinSsi:
+                case adrv9001_SsiType_e.ADRV9001_SSI_TYPE_LVDS:
                 {
                     // In four-pin LVDS mode only SDR is limited, to 30.72 MHz; DDR keeps the
                     // statutory maximum.
-                    if (channelModel.SsiDataRate == DortaTor.Adrv9001.SsiDataRate.Sdr)
+                    if (channelModel.SsiDataRate == DortaTor.Adrv9001.SsiDataRate.Single)
                     {
                         maxSampleRate = LTE_30p72_MHz;
                     }

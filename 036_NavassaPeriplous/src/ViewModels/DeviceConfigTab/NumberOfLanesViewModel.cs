@@ -15,7 +15,7 @@ namespace Navassa.Periplous.ViewModels.DeviceConfigTab
         /// </summary>
         public NumberOfLanesViewModel[] GetNumberOfLanesViewModels(ChannelModel channelModel)
         {
-            if (channelModel.SsiType == adrv9001_SsiType_e.CmosLvdsModeFourPinSsi)
+            if (channelModel.SsiType == adrv9001_SsiType_e.ADRV9001_SSI_TYPE_LVDS)
             {
                 return two;
             }
@@ -30,7 +30,7 @@ namespace Navassa.Periplous.ViewModels.DeviceConfigTab
         {
             new NumberOfLanesViewModel
             {
-                Enum = adrv9001_SsiNumLane_e.Two,
+                Enum = adrv9001_SsiNumLane_e.ADRV9001_SSI_2_LANE,
                 Label = "2-Lane"
             },
         };
@@ -38,12 +38,12 @@ namespace Navassa.Periplous.ViewModels.DeviceConfigTab
         protected NumberOfLanesViewModel[] oneAndFour = new NumberOfLanesViewModel[]{
             new NumberOfLanesViewModel
             {
-                Enum = adrv9001_SsiNumLane_e.One,
+                Enum = adrv9001_SsiNumLane_e.ADRV9001_SSI_1_LANE,
                 Label = "1-Lane"
             },
             new NumberOfLanesViewModel
             {
-                Enum = adrv9001_SsiNumLane_e.Four,
+                Enum = adrv9001_SsiNumLane_e.ADRV9001_SSI_4_LANE,
                 Label = "4-Lane"
             },
         };

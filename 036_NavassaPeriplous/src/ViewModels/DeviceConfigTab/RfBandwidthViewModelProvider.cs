@@ -37,7 +37,7 @@ namespace Navassa.Periplous.ViewModels.DeviceConfigTab
                     }
 
                 case Setups.Configuration1:
-                    if (portModel.Port == DortaTor.Argo.Core.Ports.PortTx)
+                    if (portModel.Port == DortaTor.Argo.Core.Ports.Tx)
                     {
                         return Custom1TxBandwidths;
                     }

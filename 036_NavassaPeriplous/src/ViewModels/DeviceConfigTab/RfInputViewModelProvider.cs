@@ -19,14 +19,14 @@ namespace Navassa.Periplous.ViewModels.DeviceConfigTab
 
             // Two fixed lists are built once per port; callers get the same array instances back.
             AB = new RfInputViewModel[] {
-                new RfInputViewModel(){ Enum = adrv9001_RxRfInputSel_e.RECEIVER_A, Label = string.Format("Rx{0}A", rxBase.ChannelIndex) },
-                new RfInputViewModel(){ Enum = adrv9001_RxRfInputSel_e.RECEIVER_B, Label = string.Format("Rx{0}B", rxBase.ChannelIndex) }
+                new RfInputViewModel(){ Enum = adrv9001_RxRfInputSel_e.ADRV9001_RX_A, Label = string.Format("Rx{0}A", rxBase.ChannelIndex) },
+                new RfInputViewModel(){ Enum = adrv9001_RxRfInputSel_e.ADRV9001_RX_B, Label = string.Format("Rx{0}B", rxBase.ChannelIndex) }
             };
 
             All = new RfInputViewModel[] {
-                new RfInputViewModel(){ Enum = adrv9001_RxRfInputSel_e.RECEIVER_A, Label = string.Format("Rx{0}A", rxBase.ChannelIndex) },
-                new RfInputViewModel(){ Enum = adrv9001_RxRfInputSel_e.RECEIVER_B, Label = string.Format("Rx{0}B", rxBase.ChannelIndex) },
-                new RfInputViewModel(){ Enum = adrv9001_RxRfInputSel_e.PORT_SWITCHING, Label = "Port Switching" }
+                new RfInputViewModel(){ Enum = adrv9001_RxRfInputSel_e.ADRV9001_RX_A, Label = string.Format("Rx{0}A", rxBase.ChannelIndex) },
+                new RfInputViewModel(){ Enum = adrv9001_RxRfInputSel_e.ADRV9001_RX_B, Label = string.Format("Rx{0}B", rxBase.ChannelIndex) },
+                new RfInputViewModel(){ Enum = (adrv9001_RxRfInputSel_e)(-1), Label = "Port Switching" }
             };
         }
 

@@ -101,22 +101,22 @@ namespace Navassa.Periplous.ViewModels.DeviceConfigTab
             bool bIsDdr12 = false;
             // For CMOS the flag can only be set under DMR, AnalogFM or Custom, and then only with
             // one lane. Every other CMOS setup keeps it false.
-            if (adrv9001_SsiType_e.adrv9001_Cmos == channelModel.SsiType)
+            if (adrv9001_SsiType_e.ADRV9001_SSI_TYPE_CMOS == channelModel.SsiType)
             {
                 Setups SetupsEnum = DeviceModel.Setup;
                 if (Setups.DMR == SetupsEnum || Setups.AnalogFM == SetupsEnum || Setups.Custom == SetupsEnum)
                 {
-                    bIsDdr12 = adrv9001_SsiNumLane_e.adrv9001_1Lane == channelModel.SsiNumLanes;
+                    bIsDdr12 = adrv9001_SsiNumLane_e.ADRV9001_SSI_1_LANE == channelModel.SsiNumLanes;
                 }
             }
             else
             {
                 // For any interface other than CMOS the flag needs two lanes. Despite its name,
                 // this flag adds 22-bit I/Q on LVDS, while on CMOS it adds only 22-bit.
-                bIsDdr12 = adrv9001_SsiNumLane_e.adrv9001_2Lane == channelModel.SsiNumLanes;
+                bIsDdr12 = adrv9001_SsiNumLane_e.ADRV9001_SSI_2_LANE == channelModel.SsiNumLanes;
             }
 
-            bool bIsLvds = adrv9001_SsiType_e.adrv9001_Lvds == channelModel.SsiType;
+            bool bIsLvds = adrv9001_SsiType_e.ADRV9001_SSI_TYPE_LVDS == channelModel.SsiType;
 
             bool bCanDisplayFreqDev = false;
             Setups Setup = DeviceModel.Setup;

@@ -8,18 +8,18 @@ namespace Navassa.Periplous.ViewModels.DeviceConfigTab
     {
         protected SsiTypeViewModel[] lvdsOnly = new SsiTypeViewModel[]
         {
-            new SsiTypeViewModel() { Enum = adrv9001_SsiType_e.adrv9001_Lvds, Label = "LVDS" },
+            new SsiTypeViewModel() { Enum = adrv9001_SsiType_e.ADRV9001_SSI_TYPE_LVDS, Label = "LVDS" },
         };
 
         protected SsiTypeViewModel[] cmosOnly = new SsiTypeViewModel[]
         {
-            new SsiTypeViewModel() { Enum = adrv9001_SsiType_e.adrv9001_Cmos, Label = "CMOS" },
+            new SsiTypeViewModel() { Enum = adrv9001_SsiType_e.ADRV9001_SSI_TYPE_CMOS, Label = "CMOS" },
         };
 
         public SsiTypeViewModel[] both = new SsiTypeViewModel[]
         {
-            new SsiTypeViewModel() { Enum = adrv9001_SsiType_e.adrv9001_Cmos, Label = "CMOS" },
-            new SsiTypeViewModel() { Enum = adrv9001_SsiType_e.adrv9001_Lvds, Label = "LVDS" },
+            new SsiTypeViewModel() { Enum = adrv9001_SsiType_e.ADRV9001_SSI_TYPE_CMOS, Label = "CMOS" },
+            new SsiTypeViewModel() { Enum = adrv9001_SsiType_e.ADRV9001_SSI_TYPE_LVDS, Label = "LVDS" },
         };
 
         /// <summary>

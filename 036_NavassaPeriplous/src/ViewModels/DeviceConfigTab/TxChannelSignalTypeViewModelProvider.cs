@@ -28,17 +28,17 @@ namespace Navassa.Periplous.ViewModels.DeviceConfigTab
             new TxChannelSignalTypeViewModel()
             {
                 Label = "I/Q",
-                Enum = adrv9001_TxSignalType_e.adrv9001_IQModulated,
+                Enum = adrv9001_TxSignalType_e.ADRV9001_TX_IQ,
             },
             new TxChannelSignalTypeViewModel()
             {
                 Label = "I/Q FM/FSK",
-                Enum = adrv9001_TxSignalType_e.adrv9001_IQModulated_FMFSK,
+                Enum = adrv9001_TxSignalType_e.ADRV9001_TX_IQ_FM_FSK,
             },
             new TxChannelSignalTypeViewModel()
             {
                 Label = "Direct FM/FSK",
-                Enum = adrv9001_TxSignalType_e.adrv9001_FMFSK,
+                Enum = adrv9001_TxSignalType_e.ADRV9001_TX_DIRECT_FM_FSK,
             },
             new TxChannelSignalTypeViewModel()
             {
@@ -52,12 +52,12 @@ namespace Navassa.Periplous.ViewModels.DeviceConfigTab
             new TxChannelSignalTypeViewModel()
             {
                 Label = "I/Q FM/FSK",
-                Enum = adrv9001_TxSignalType_e.adrv9001_IQModulated_FMFSK,
+                Enum = adrv9001_TxSignalType_e.ADRV9001_TX_IQ_FM_FSK,
             },
             new TxChannelSignalTypeViewModel()
             {
                 Label = "Direct FM/FSK",
-                Enum = adrv9001_TxSignalType_e.adrv9001_FMFSK,
+                Enum = adrv9001_TxSignalType_e.ADRV9001_TX_DIRECT_FM_FSK,
             },
             new TxChannelSignalTypeViewModel()
             {
@@ -71,7 +71,7 @@ namespace Navassa.Periplous.ViewModels.DeviceConfigTab
             new TxChannelSignalTypeViewModel()
             {
                 Label = "I/Q",
-                Enum = adrv9001_TxSignalType_e.adrv9001_IQModulated,
+                Enum = adrv9001_TxSignalType_e.ADRV9001_TX_IQ,
             },
             new TxChannelSignalTypeViewModel()
             {

@@ -36,9 +36,8 @@ namespace Navassa.Periplous.ViewModels.DeviceConfigTab
             // lists currently hold the same entries.
             switch (portModel.Port)
             {
-                case Ports.Rx1: return WidebandFilterViewModels1;
-                default:
-                case Ports.Rx2: return WidebandFilterViewModels2;
+                case Ports.Rx: return 1u == portModel.ChannelIndex ? WidebandFilterViewModels1 : WidebandFilterViewModels2;
+                default: return WidebandFilterViewModels2;
             }
         }
     }

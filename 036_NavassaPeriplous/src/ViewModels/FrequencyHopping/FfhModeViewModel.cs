@@ -3,7 +3,7 @@ using DortaTor.EvalClient.Adrv9001ProfileTypes;
 using Raldaren.Thisavros.Transactions;
 using Navassa.Periplous.Models;
 using Navassa.Periplous.Models.FrequencyHopping;
-using DortaTor.EvalClient.Adrv9001Board;
+using DortaTor.EvalClient.Adrv9001.Board;
 
 namespace Navassa.Periplous.ViewModels.FrequencyHopping
 {
@@ -60,7 +60,7 @@ namespace Navassa.Periplous.ViewModels.FrequencyHopping
             // Unlike pin stepping, this requirement applies to both TxLO and RxLO.
             var edgeTime_us = 32u
                 + deviceModel.FrequencyHopping.PllLockWait_us
-                + (deviceModel.McsMode == adrv9001_McsMode_e.System ? deviceModel.FrequencyHopping.PllPhaseSyncWait_us : 0u)
+                + (deviceModel.McsMode == adrv9001_McsMode_e.ADRV9001_MCSMODE_ENABLED_WITH_RFPLL_PHASE ? deviceModel.FrequencyHopping.PllPhaseSyncWait_us : 0u)
                 ;
             var canRealTimeLO = edgeTime_us < fhModel.TransitionTime_us;
 
@@ -71,8 +71,8 @@ namespace Navassa.Periplous.ViewModels.FrequencyHopping
                 // Retuning is only offered when the setup is neither Single nor TwoPort.
                 return deviceModel.Channels switch
                 {
-                    Channels.Single => singleChannel,
-                    Channels.TwoPort => singleChannel,
+                    Channels.Channel1 => singleChannel,
+                    Channels.Channel2 => singleChannel,
                     Channels.Custom => dualChannel,
                     _ => dualChannel,
                 };
@@ -82,8 +82,8 @@ namespace Navassa.Periplous.ViewModels.FrequencyHopping
             if (!mustPreprocessHops)
                 return deviceModel.Channels switch
                 {
-                    Channels.Single => muxOnly,
-                    Channels.TwoPort => muxOnly,
+                    Channels.Channel1 => muxOnly,
+                    Channels.Channel2 => muxOnly,
                     Channels.Custom => muxRealOnly,
                     _ => muxRealOnly,
                 };
@@ -92,8 +92,8 @@ namespace Navassa.Periplous.ViewModels.FrequencyHopping
             // so only the -1 "Unsupported" entry is returned.
             return deviceModel.Channels switch
             {
-                Channels.Single => preprocessOnly,
-                Channels.TwoPort => preprocessOnly,
+                Channels.Channel1 => preprocessOnly,
+                Channels.Channel2 => preprocessOnly,
                 Channels.Custom => disabled,
                 _ => disabled,
             };

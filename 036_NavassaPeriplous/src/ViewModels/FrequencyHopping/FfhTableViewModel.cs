@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DortaTor.Argo.Arrays;
-using DortaTor.Argo.MathFunctions;
 using DortaTor.Argo.Models;
 using DortaTor.EvalClient.Adrv9001;
 using DortaTor.EvalClient.Adrv9001.Board;

@@ -98,7 +98,7 @@ namespace Navassa.Periplous.ViewModels.FrequencyHopping
                 });
                 deviceModel.EnabledTxPorts().ToList().ForEach(txPort =>
                 {
-                    allSignalsIq &= txPort.SignalType == adrv9001_TxSignalType_e.Iq;
+                    allSignalsIq &= txPort.SignalType == adrv9001_TxSignalType_e.ADRV9001_TX_IQ;
                 });
 
                 MayEnable = allSignalsIq;
@@ -106,7 +106,7 @@ namespace Navassa.Periplous.ViewModels.FrequencyHopping
 
         public void NotifyPropertyChanged(PortModel model, string propertyName)
         {
-            if(nameof(PortModel.SignalType) == propertyName)
+            if(nameof(TxPortModel.SignalType) == propertyName)
                 syncMayEnable();
         }
 
@@ -129,9 +129,9 @@ namespace Navassa.Periplous.ViewModels.FrequencyHopping
         {
             return numHopsPerLoad switch
             {
-                adrv9001_FhPerDynamicLoad_e.TwoHops => 8,
-                adrv9001_FhPerDynamicLoad_e.OneHop => 4,
-                adrv9001_FhPerDynamicLoad_e.HalfHop => 1,
+                adrv9001_FhPerDynamicLoad_e.ADRV9001_FH_HOP_PER_DYNAMIC_LOAD_EIGHT => 8,
+                adrv9001_FhPerDynamicLoad_e.ADRV9001_FH_HOP_PER_DYNAMIC_LOAD_FOUR => 4,
+                adrv9001_FhPerDynamicLoad_e.ADRV9001_FH_HOP_PER_DYNAMIC_LOAD_ONE => 1,
                 _ => throw new Exception($"Unrecognized number of hops per table load: {numHopsPerLoad}"),
             };
         }

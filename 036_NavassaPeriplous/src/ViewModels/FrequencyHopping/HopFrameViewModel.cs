@@ -11,7 +11,7 @@ namespace Navassa.Periplous.ViewModels.FrequencyHopping
         public string Index { get; set; }
         public adrv9001_FhHopFrame_t Struct { get; } = new adrv9001_FhHopFrame_t();
 
-        private Ports _port { get; set; } = Ports.Port_Any;
+        private Ports _port { get; set; } = Ports.Rx | Ports.Tx | Ports.ORx;
         
         public HopFrameViewModel(int index)
         {

@@ -2,7 +2,7 @@ using DortaTor.Argo.Interfaces;
 using DortaTor.Argo.Models;
 using DortaTor.Argo.ViewModels;
 using DortaTor.EvalClient.Adrv9001;
-using DortaTor.EvalClient.Adrv9001Board;
+using DortaTor.EvalClient.Adrv9001.Board;
 
 namespace Navassa.Periplous.ViewModels.FrequencyHopping
 {

@@ -16,15 +16,15 @@ namespace Navassa.Periplous.ViewModels.GPIO
         {
             return new CrumbViewModel[]
             {
-                new CrumbViewModel() { Enum = adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_NONE, Label = "Unassigned"},
-                new CrumbViewModel() { Enum = adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_1_TO_0, Label = "Crumb 01-00"},
-                new CrumbViewModel() { Enum = adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_3_TO_2, Label = "Crumb 03-02"},
-                new CrumbViewModel() { Enum = adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_5_TO_4, Label = "Crumb 05-04"},
-                new CrumbViewModel() { Enum = adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_7_TO_6, Label = "Crumb 07-06"},
-                new CrumbViewModel() { Enum = adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_9_TO_8, Label = "Crumb 09-08"},
-                new CrumbViewModel() { Enum = adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_11_TO_10, Label = "Crumb 11-10"},
-                new CrumbViewModel() { Enum = adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_13_TO_12, Label = "Crumb 13-12"},
-                new CrumbViewModel() { Enum = adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_15_TO_14, Label = "Crumb 15-14"}
+                new CrumbViewModel() { Enum = adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_UNASSIGNED, Label = "Unassigned"},
+                new CrumbViewModel() { Enum = adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_01_00, Label = "Crumb 01-00"},
+                new CrumbViewModel() { Enum = adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_03_02, Label = "Crumb 03-02"},
+                new CrumbViewModel() { Enum = adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_05_04, Label = "Crumb 05-04"},
+                new CrumbViewModel() { Enum = adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_07_06, Label = "Crumb 07-06"},
+                new CrumbViewModel() { Enum = adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_09_08, Label = "Crumb 09-08"},
+                new CrumbViewModel() { Enum = adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_11_10, Label = "Crumb 11-10"},
+                new CrumbViewModel() { Enum = adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_13_12, Label = "Crumb 13-12"},
+                new CrumbViewModel() { Enum = adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_15_14, Label = "Crumb 15-14"}
             };
         }
 

@@ -22,7 +22,7 @@ namespace Navassa.Periplous.ViewModels.GPIO
 
         adrv9001_GpioPinCrumbSel_e IGpioReservationsModel<adrv9001_GpioPinCrumbSel_e>.UNASSIGNED
         {
-            get { return adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_CRUMB_UNASSIGNED; }
+            get { return adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_UNASSIGNED; }
         }
 
         adrv9001_GpioAnalogPinNibbleSel_e IGpioReservationsModel<adrv9001_GpioAnalogPinNibbleSel_e>.UNASSIGNED
@@ -67,19 +67,19 @@ namespace Navassa.Periplous.ViewModels.GPIO
         {
             switch (crumbSelection)
             {
-                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_CRUMB_00:
-                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_ANALOG_18, adrv9001_GpioPin_e.ADRV9001_GPIO_ANALOG_17);
-                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_CRUMB_01:
-                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_ANALOG_20, adrv9001_GpioPin_e.ADRV9001_GPIO_ANALOG_19);
-                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_CRUMB_02:
-                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_ANALOG_22, adrv9001_GpioPin_e.ADRV9001_GPIO_ANALOG_21);
-                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_CRUMB_03:
-                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_ANALOG_24, adrv9001_GpioPin_e.ADRV9001_GPIO_ANALOG_23);
-                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_CRUMB_04:
-                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_ANALOG_26, adrv9001_GpioPin_e.ADRV9001_GPIO_ANALOG_25);
-                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_CRUMB_05:
-                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_ANALOG_28, adrv9001_GpioPin_e.ADRV9001_GPIO_ANALOG_27);
-                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_CRUMB_UNASSIGNED:
+                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_01_00:
+                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_ANALOG_01, adrv9001_GpioPin_e.ADRV9001_GPIO_ANALOG_00);
+                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_03_02:
+                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_ANALOG_03, adrv9001_GpioPin_e.ADRV9001_GPIO_ANALOG_02);
+                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_05_04:
+                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_ANALOG_05, adrv9001_GpioPin_e.ADRV9001_GPIO_ANALOG_04);
+                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_07_06:
+                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_ANALOG_07, adrv9001_GpioPin_e.ADRV9001_GPIO_ANALOG_06);
+                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_09_08:
+                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_ANALOG_09, adrv9001_GpioPin_e.ADRV9001_GPIO_ANALOG_08);
+                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_11_10:
+                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_ANALOG_11, adrv9001_GpioPin_e.ADRV9001_GPIO_ANALOG_10);
+                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_UNASSIGNED:
                     return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_UNASSIGNED, adrv9001_GpioPin_e.ADRV9001_GPIO_UNASSIGNED);                
                 default:
                     throw new Exception("Unknown GPIO crumb: " + crumbSelection.ToString());
@@ -94,14 +94,14 @@ namespace Navassa.Periplous.ViewModels.GPIO
         {
             switch (nibbleSelection)
             {
-                case adrv9001_GpioAnalogPinNibbleSel_e.ADRV9001_GPIO_ANALOG_PIN_NIBBLE_00:
-                    return new Tuple<adrv9001_GpioPinCrumbSel_e, adrv9001_GpioPinCrumbSel_e>(adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_CRUMB_00, adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_CRUMB_01);
-                case adrv9001_GpioAnalogPinNibbleSel_e.ADRV9001_GPIO_ANALOG_PIN_NIBBLE_01:
-                    return new Tuple<adrv9001_GpioPinCrumbSel_e, adrv9001_GpioPinCrumbSel_e>(adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_CRUMB_02, adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_CRUMB_03);
-                case adrv9001_GpioAnalogPinNibbleSel_e.ADRV9001_GPIO_ANALOG_PIN_NIBBLE_02:
-                    return new Tuple<adrv9001_GpioPinCrumbSel_e, adrv9001_GpioPinCrumbSel_e>(adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_CRUMB_04, adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_CRUMB_05);
+                case adrv9001_GpioAnalogPinNibbleSel_e.ADRV9001_GPIO_ANALOG_PIN_NIBBLE_03_00:
+                    return new Tuple<adrv9001_GpioPinCrumbSel_e, adrv9001_GpioPinCrumbSel_e>(adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_01_00, adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_03_02);
+                case adrv9001_GpioAnalogPinNibbleSel_e.ADRV9001_GPIO_ANALOG_PIN_NIBBLE_07_04:
+                    return new Tuple<adrv9001_GpioPinCrumbSel_e, adrv9001_GpioPinCrumbSel_e>(adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_05_04, adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_07_06);
+                case adrv9001_GpioAnalogPinNibbleSel_e.ADRV9001_GPIO_ANALOG_PIN_NIBBLE_11_08:
+                    return new Tuple<adrv9001_GpioPinCrumbSel_e, adrv9001_GpioPinCrumbSel_e>(adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_09_08, adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_11_10);
                 case adrv9001_GpioAnalogPinNibbleSel_e.ADRV9001_GPIO_ANALOG_PIN_NIBBLE_UNASSIGNED:
-                    return new Tuple<adrv9001_GpioPinCrumbSel_e, adrv9001_GpioPinCrumbSel_e>(adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_CRUMB_UNASSIGNED, adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_CRUMB_UNASSIGNED);
+                    return new Tuple<adrv9001_GpioPinCrumbSel_e, adrv9001_GpioPinCrumbSel_e>(adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_UNASSIGNED, adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_UNASSIGNED);
                 default:
                     // The message says crumb although a nibble value is the one that failed.
                     throw new Exception("Unknown GPIO crumb: " + nibbleSelection.ToString());

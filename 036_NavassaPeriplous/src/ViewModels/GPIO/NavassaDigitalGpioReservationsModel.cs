@@ -19,7 +19,7 @@ namespace Navassa.Periplous.ViewModels.GPIO
 
         adrv9001_GpioPinCrumbSel_e IGpioReservationsModel<adrv9001_GpioPinCrumbSel_e>.UNASSIGNED
         {
-            get { return adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_CRUMB_UNASSIGNED; }
+            get { return adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_UNASSIGNED; }
         }
 
         /// <summary>
@@ -60,23 +60,23 @@ namespace Navassa.Periplous.ViewModels.GPIO
         {
             switch (crumbSelection)
             {
-                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_CRUMB_00:
-                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_SI_01, adrv9001_GpioPin_e.ADRV9001_GPIO_SI_00);
-                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_CRUMB_01:
-                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_SI_03, adrv9001_GpioPin_e.ADRV9001_GPIO_SI_02);
-                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_CRUMB_02:
-                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_SI_05, adrv9001_GpioPin_e.ADRV9001_GPIO_SI_04);
-                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_CRUMB_03:
-                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_SI_07, adrv9001_GpioPin_e.ADRV9001_GPIO_SI_06);
-                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_CRUMB_04:
-                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_SI_09, adrv9001_GpioPin_e.ADRV9001_GPIO_SI_08);
-                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_CRUMB_05:
-                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_SI_11, adrv9001_GpioPin_e.ADRV9001_GPIO_SI_10);
-                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_CRUMB_06:
-                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_SI_13, adrv9001_GpioPin_e.ADRV9001_GPIO_SI_12);
-                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_CRUMB_07:
-                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_SI_15, adrv9001_GpioPin_e.ADRV9001_GPIO_SI_14);
-                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_CRUMB_UNASSIGNED:
+                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_01_00:
+                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_01, adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_00);
+                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_03_02:
+                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_03, adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_02);
+                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_05_04:
+                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_05, adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_04);
+                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_07_06:
+                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_07, adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_06);
+                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_09_08:
+                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_09, adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_08);
+                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_11_10:
+                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_11, adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_10);
+                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_13_12:
+                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_13, adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_12);
+                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_15_14:
+                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_15, adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_14);
+                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_UNASSIGNED:
                     return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_UNASSIGNED, adrv9001_GpioPin_e.ADRV9001_GPIO_UNASSIGNED);
                 default:
                     // Any crumb value without a case here, including ones added to the enum later,

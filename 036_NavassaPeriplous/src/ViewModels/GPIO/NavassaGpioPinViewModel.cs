@@ -1,8 +1,7 @@
+using DortaTor.Argo.Interfaces;
 using Navassa.Periplous.Models.GPIO;
-using DortaTor.Adrv9001.Device;
 using DortaTor.Argo.Core;
 using DortaTor.Argo.Models.GPIO;
-using DortaTor.Argo.Navis;
 using DortaTor.Argo.ViewModels;
 using DortaTor.EvalClient;
 using DortaTor.EvalClient.Adrv9001;
@@ -24,7 +23,16 @@ namespace Navassa.Periplous.ViewModels.GPIO
         public NavassaGpioPinViewModel(NavassaPeriplous _plugin, string parentPrefix,
             IHasGpioFeaturesModel<adrv9001_GpioPin_e> _hasGpioFeatures, string _gpioFeature,
             GpioPinToggleDelegate<adrv9001_GpioPin_e> _supplement = null)
-            : base(parentPrefix, _hasGpioFeatures, _gpioFeature, (adrv9001_GpioPin_e pin, GpioPinState level) =>
+            : base(parentPrefix, _hasGpioFeatures, _gpioFeature, (adrv9001_GpioPin_e pin, GpioPinState level) => Write(_plugin, _supplement, pin, level))
+        {
+            plugin = _plugin;
+            supplement = _supplement;
+        }
+
+        private readonly NavassaPeriplous plugin;
+        private readonly GpioPinToggleDelegate<adrv9001_GpioPin_e> supplement;
+
+        private static void Write(NavassaPeriplous _plugin, GpioPinToggleDelegate<adrv9001_GpioPin_e> _supplement, adrv9001_GpioPin_e pin, GpioPinState level)
             {
                 switch (pin)
                 {
@@ -35,8 +43,8 @@ namespace Navassa.Periplous.ViewModels.GPIO
                                 pin = NavassaDigitalGpioReservationsModel.ToFpgaPin(pin),
                                 dataOut = ToFpgaSource(level),
                                 direction = fpga9001_GpioDirection_e.FPGA9001_GPIO_DIRECTION_OUTPUT,
-                                mode = fpga9001_GpioMode_e.FPGA9001_GPIO_MODE_SERIAL,
-                                hwSourceMode = fpga9001_GpioHWSourceModes_e.FPGA9001_GPIO_HW_SOURCE_MODE_NONE
+                                mode = fpga9001_GpioMode_e.FPGA9001_GPIO_MODE_SOFTWARE,
+                                hwSourceMode = (fpga9001_GpioHWSourceModes_e)0
                             });
                         }
                         break;
@@ -45,8 +53,7 @@ namespace Navassa.Periplous.ViewModels.GPIO
                 // The supplement also runs for unassigned pins. If pin_Configure throws, the
                 // supplement does not run.
                 _supplement?.Invoke(pin, level);
-            })
-        { }
+            }
 
         /// <summary>
         /// Comparison of our names:
@@ -61,10 +68,47 @@ namespace Navassa.Periplous.ViewModels.GPIO
             // level to the FPGA.
             switch (pinState)
             {
-                case GpioPinState.LOW: return fpga9001_GpioDataOut_e.FPGA9001_GPIO_DATA_OUT_LOW;
-                case GpioPinState.HIGH: return fpga9001_GpioDataOut_e.FPGA9001_GPIO_DATA_OUT_HIGH;
+                case GpioPinState.PIN_LOW: return fpga9001_GpioDataOut_e.FPGA9001_GPIO_DATAOUT_CLEAR;
+                case GpioPinState.PIN_HIGH: return fpga9001_GpioDataOut_e.FPGA9001_GPIO_DATAOUT_SET;
             }
             throw new System.Exception(string.Format("Unrecognized GPIO pin state: {0}.", pinState));
+        }
+
+        /// <summary>
+        /// Flips the level, driving the pin.
+        /// </summary>
+        public void Toggle()
+        {
+            Level = GpioPinState.PIN_HIGH == Level ? GpioPinState.PIN_LOW : GpioPinState.PIN_HIGH;
+        }
+
+        /// <summary>
+        /// Drives the pin to the level even when the level already holds it.
+        /// </summary>
+        public void ForceTo(GpioPinState level)
+        {
+            if (Level != level)
+                Level = level;
+            else
+                Write(plugin, supplement, HasGpioFeatures.GpioAssignments[GpioFeature], level);
+        }
+
+        /// <summary>
+        /// An edge that ends at the level: the pin goes to the other level first.
+        /// </summary>
+        public void EdgeTo(GpioPinState level)
+        {
+            Level = GpioPinState.PIN_HIGH == level ? GpioPinState.PIN_LOW : GpioPinState.PIN_HIGH;
+            Level = level;
+        }
+
+        /// <summary>
+        /// One pulse on the pin: driven high, then low.
+        /// </summary>
+        public void Pulse()
+        {
+            Level = GpioPinState.PIN_HIGH;
+            Level = GpioPinState.PIN_LOW;
         }
     }
 }

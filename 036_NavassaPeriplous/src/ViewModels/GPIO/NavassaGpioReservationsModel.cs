@@ -12,12 +12,12 @@ namespace Navassa.Periplous.ViewModels.GPIO
     /// </summary>
     public class NavassaGpioReservationsModel : GpioReservationsModel<NavassaGpioReservationsModel, adrv9001_GpioPin_e>, IGpioReservationsModel<adrv9001_GpioPinCrumbSel_e>
     {
-        public override adrv9001_GpioPin_e UNASSIGNED => adrv9001_GpioPin_e.NONE;
+        public override adrv9001_GpioPin_e UNASSIGNED => adrv9001_GpioPin_e.ADRV9001_GPIO_UNASSIGNED;
         /// <summary>
         /// Both unassigned values are NONE, and ToPins maps crumb NONE to the pin pair (NONE,
         /// NONE).
         /// </summary>
-        adrv9001_GpioPinCrumbSel_e IGpioReservationsModel<adrv9001_GpioPinCrumbSel_e>.UNASSIGNED => adrv9001_GpioPinCrumbSel_e.NONE;
+        adrv9001_GpioPinCrumbSel_e IGpioReservationsModel<adrv9001_GpioPinCrumbSel_e>.UNASSIGNED => adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_UNASSIGNED;
 
         public NavassaGpioReservationsModel()
             : base(PinViewModel.PinViewModels().Select((PinViewModel viewModel) => { return viewModel.Enum; } ).ToArray()) { }
@@ -47,24 +47,24 @@ namespace Navassa.Periplous.ViewModels.GPIO
         {
             switch (crumbSelection)
             {
-                case adrv9001_GpioPinCrumbSel_e.RALDAREN_PIN1:
-                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_01, adrv9001_GpioPin_e.ADRV9001_GPIO_00);
-                case adrv9001_GpioPinCrumbSel_e.RALDAREN_PIN2:
-                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_03, adrv9001_GpioPin_e.ADRV9001_GPIO_02);
-                case adrv9001_GpioPinCrumbSel_e.RALDAREN_PIN3:
-                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_05, adrv9001_GpioPin_e.ADRV9001_GPIO_04);
-                case adrv9001_GpioPinCrumbSel_e.RALDAREN_PIN4:
-                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_07, adrv9001_GpioPin_e.ADRV9001_GPIO_06);
-                case adrv9001_GpioPinCrumbSel_e.RALDAREN_PIN5:
-                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_09, adrv9001_GpioPin_e.ADRV9001_GPIO_08);
-                case adrv9001_GpioPinCrumbSel_e.RALDAREN_PIN6:
-                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_11, adrv9001_GpioPin_e.ADRV9001_GPIO_10);
-                case adrv9001_GpioPinCrumbSel_e.RALDAREN_PIN7:
-                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_13, adrv9001_GpioPin_e.ADRV9001_GPIO_12);
-                case adrv9001_GpioPinCrumbSel_e.RALDAREN_PIN8:
-                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_15, adrv9001_GpioPin_e.ADRV9001_GPIO_14);
-                case adrv9001_GpioPinCrumbSel_e.NONE:
-                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.NONE, adrv9001_GpioPin_e.NONE);
+                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_01_00:
+                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_01, adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_00);
+                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_03_02:
+                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_03, adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_02);
+                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_05_04:
+                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_05, adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_04);
+                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_07_06:
+                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_07, adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_06);
+                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_09_08:
+                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_09, adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_08);
+                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_11_10:
+                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_11, adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_10);
+                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_13_12:
+                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_13, adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_12);
+                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_15_14:
+                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_15, adrv9001_GpioPin_e.ADRV9001_GPIO_DIGITAL_14);
+                case adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_UNASSIGNED:
+                    return new Tuple<adrv9001_GpioPin_e, adrv9001_GpioPin_e>(adrv9001_GpioPin_e.ADRV9001_GPIO_UNASSIGNED, adrv9001_GpioPin_e.ADRV9001_GPIO_UNASSIGNED);
                 default:
                     // Any crumb value not listed here raises an exception instead of returning an
                     // empty pair.

@@ -16,10 +16,10 @@ namespace Navassa.Periplous.ViewModels.GPIO
         {
             return new NibbleViewModel[]
             {
-                new NibbleViewModel() { Enum = adrv9001_GpioAnalogPinNibbleSel_e.ADRV9001_GPIO_ANALOG_PIN_NIBBLE_SEL_NONE, Label = "Unassigned" },
-                new NibbleViewModel() { Enum = adrv9001_GpioAnalogPinNibbleSel_e.ADRV9001_GPIO_ANALOG_PIN_NIBBLE_SEL_3_TO_0, Label = "Nibble 03-00" },
-                new NibbleViewModel() { Enum = adrv9001_GpioAnalogPinNibbleSel_e.ADRV9001_GPIO_ANALOG_PIN_NIBBLE_SEL_7_TO_4, Label = "Nibble 07-04" },
-                new NibbleViewModel() { Enum = adrv9001_GpioAnalogPinNibbleSel_e.ADRV9001_GPIO_ANALOG_PIN_NIBBLE_SEL_11_TO_8, Label = "Nibble 11-08" }
+                new NibbleViewModel() { Enum = adrv9001_GpioAnalogPinNibbleSel_e.ADRV9001_GPIO_ANALOG_PIN_NIBBLE_UNASSIGNED, Label = "Unassigned" },
+                new NibbleViewModel() { Enum = adrv9001_GpioAnalogPinNibbleSel_e.ADRV9001_GPIO_ANALOG_PIN_NIBBLE_03_00, Label = "Nibble 03-00" },
+                new NibbleViewModel() { Enum = adrv9001_GpioAnalogPinNibbleSel_e.ADRV9001_GPIO_ANALOG_PIN_NIBBLE_07_04, Label = "Nibble 07-04" },
+                new NibbleViewModel() { Enum = adrv9001_GpioAnalogPinNibbleSel_e.ADRV9001_GPIO_ANALOG_PIN_NIBBLE_11_08, Label = "Nibble 11-08" }
             };
         }
 

@@ -1,7 +1,7 @@
 using Raldaren.Thisavros.Transactions;
 
 using DortaTor.EvalClient.Adrv9001;
-using DortaTor.EvalClient.Adrv9001Board;
+using DortaTor.EvalClient.Adrv9001.Board;
 
 namespace Navassa.Periplous.ViewModels.InitializationTab
 {

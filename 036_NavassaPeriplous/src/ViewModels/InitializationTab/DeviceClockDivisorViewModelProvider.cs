@@ -14,37 +14,37 @@ namespace Navassa.Periplous.ViewModels.InitializationTab
             return new DeviceClockDivisorViewModel[]{
                 new DeviceClockDivisorViewModel()
                 {
-                     Enum = adrv9001_DeviceClockDivisor_e.One  ,
+                     Enum = adrv9001_DeviceClockDivisor_e.ADRV9001_DEVICE_CLOCK_DIVISOR_1  ,
                      Label = "1"
                 },
                 new DeviceClockDivisorViewModel()
                 {
-                     Enum = adrv9001_DeviceClockDivisor_e.Two  ,
+                     Enum = adrv9001_DeviceClockDivisor_e.ADRV9001_DEVICE_CLOCK_DIVISOR_2  ,
                      Label = "2"
                 },
                 new DeviceClockDivisorViewModel()
                 {
-                     Enum = adrv9001_DeviceClockDivisor_e.Four  ,
+                     Enum = adrv9001_DeviceClockDivisor_e.ADRV9001_DEVICE_CLOCK_DIVISOR_4  ,
                      Label = "4"
                 },
                 new DeviceClockDivisorViewModel()
                 {
-                     Enum = adrv9001_DeviceClockDivisor_e.Eight  ,
+                     Enum = adrv9001_DeviceClockDivisor_e.ADRV9001_DEVICE_CLOCK_DIVISOR_8  ,
                      Label = "8"
                 },
                 new DeviceClockDivisorViewModel()
                 {
-                     Enum = adrv9001_DeviceClockDivisor_e.Sixteen  ,
+                     Enum = adrv9001_DeviceClockDivisor_e.ADRV9001_DEVICE_CLOCK_DIVISOR_16  ,
                      Label = "16"
                 },
                 new DeviceClockDivisorViewModel()
                 {
-                     Enum = adrv9001_DeviceClockDivisor_e.ThirtyTwo  ,
+                     Enum = adrv9001_DeviceClockDivisor_e.ADRV9001_DEVICE_CLOCK_DIVISOR_32  ,
                      Label = "32"
                 },
                 new DeviceClockDivisorViewModel()
                 {
-                     Enum = adrv9001_DeviceClockDivisor_e.SixtyFour  ,
+                     Enum = adrv9001_DeviceClockDivisor_e.ADRV9001_DEVICE_CLOCK_DIVISOR_64  ,
                      Label = "64"
                 },
             };

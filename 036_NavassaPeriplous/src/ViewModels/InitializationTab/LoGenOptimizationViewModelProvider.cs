@@ -29,12 +29,12 @@ namespace Navassa.Periplous.ViewModels.InitializationTab
         private LoGenOptimizationViewModel[] Both = new LoGenOptimizationViewModel[] {
             new LoGenOptimizationViewModel
             {
-                Enum = adrv9001_LoGenOptimization_e.PowerSavings,
+                Enum = adrv9001_LoGenOptimization_e.ADRV9001_LO_GEN_OPTIMIZATION_POWER_SAVINGS,
                 Label = "Best Power Consumption"
             },
             new LoGenOptimizationViewModel
             {
-                Enum = adrv9001_LoGenOptimization_e.PhaseNoise,
+                Enum = adrv9001_LoGenOptimization_e.ADRV9001_LO_GEN_OPTIMIZATION_PHASE_NOISE,
                 Label = "Best Phase Noise"
             }
         };
@@ -42,7 +42,7 @@ namespace Navassa.Periplous.ViewModels.InitializationTab
         private LoGenOptimizationViewModel[] PowerSavingsOnly = new LoGenOptimizationViewModel[] {
             new LoGenOptimizationViewModel
             {
-                Enum = adrv9001_LoGenOptimization_e.PowerSavings,
+                Enum = adrv9001_LoGenOptimization_e.ADRV9001_LO_GEN_OPTIMIZATION_POWER_SAVINGS,
                 Label = "Automatic"
             }
         };

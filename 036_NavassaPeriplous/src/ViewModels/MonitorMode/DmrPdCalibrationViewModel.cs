@@ -1,3 +1,4 @@
+using DortaTor.Argo.Interfaces;
 using DortaTor.Argo.Models;
 
 using Navassa.Periplous.Models;
@@ -117,7 +118,7 @@ namespace Navassa.Periplous.ViewModels.MonitorMode
             {
                 // Only these two port fields affect MayEnable. Setup changes arrive through the
                 // device model.
-                case nameof(model.SignalType):
+                case nameof(RxPortModelBase.SignalType):
                 case nameof(model.DataportSampleRate_Hz):
                     syncMayEnable();
                     break;

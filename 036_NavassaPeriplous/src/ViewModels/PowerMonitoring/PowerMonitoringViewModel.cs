@@ -1,7 +1,7 @@
 using DortaTor.Argo.ViewModels;
 
 using DortaTor.EvalClient.Adm1293;
-using DortaTor.EvalClient.Adrv9001Board;
+using DortaTor.EvalClient.Adrv9001.Board;
 using DortaTor.Argo.Models;
 using NationalInstruments.Restricted;
 

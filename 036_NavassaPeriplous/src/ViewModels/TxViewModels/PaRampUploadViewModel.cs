@@ -1,9 +1,5 @@
 using System;
-using DortaTor.Argo.Data;
-using DortaTor.Argo.Models.Primitives;
 using DortaTor.Argo.ViewModels;
-using Argo.AD.WindowsForms;
-using DortaTor.Argo.ViewModels.Primitives;
 
 namespace Navassa.Periplous.ViewModels.TxViewModels
 {

@@ -120,7 +120,7 @@ namespace Navassa.Periplous.UserControls.BoardConfigTab.ExternalLoopbackPanel
             this.AFTER_PA.AutoSize = true;
             this.AFTER_PA.Location = new System.Drawing.Point(145, 35);
             this.AFTER_PA.Margin = new System.Windows.Forms.Padding(2);
-            this.AFTER_PA.Name = "AFTER_PA";
+            this.AFTER_PA.Name = "Internal";
             this.AFTER_PA.Size = new System.Drawing.Size(64, 17);
             this.AFTER_PA.TabIndex = 1;
             this.AFTER_PA.TabStop = true;
@@ -132,7 +132,7 @@ namespace Navassa.Periplous.UserControls.BoardConfigTab.ExternalLoopbackPanel
             this.DISABLED.AutoSize = true;
             this.DISABLED.Location = new System.Drawing.Point(29, 35);
             this.DISABLED.Margin = new System.Windows.Forms.Padding(2);
-            this.DISABLED.Name = "DISABLED";
+            this.DISABLED.Name = "None";
             this.DISABLED.Size = new System.Drawing.Size(66, 17);
             this.DISABLED.TabIndex = 0;
             this.DISABLED.TabStop = true;

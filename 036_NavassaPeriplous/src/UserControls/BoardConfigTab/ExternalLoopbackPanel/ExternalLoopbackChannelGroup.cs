@@ -77,7 +77,7 @@ namespace Navassa.Periplous.UserControls.BoardConfigTab.ExternalLoopbackPanel
 				{
 					// The getter also toggles the peak power box, so it is editable only while
 					// ElbType is not DISABLED.
-					peakLoopbackPowerTextbox.Enabled = (txPort.ElbType != ElbType.DISABLED);
+					peakLoopbackPowerTextbox.Enabled = (txPort.ElbType != ElbType.None);
 					return txPort.ElbType;
 				},
                 txPort.PrefixedProperty(nameof(txPort.ElbType)));
@@ -106,10 +106,10 @@ namespace Navassa.Periplous.UserControls.BoardConfigTab.ExternalLoopbackPanel
 			RfInputGet = new GetterTransaction(()=>
 				{
 					// The suffix is the other input: with RX_A selected, Rx1 shows "Rx1B".
-					extLbPaGroupbox.Text = $"External Loopback with External PA on Rx{rxPort.ChannelIndex}" + (rxPort.RfInput == adrv9001_RxRfInputSel_e.RALDAREN_ADRV9001_RX_A ? "B" : "A");
+					extLbPaGroupbox.Text = $"External Loopback with External PA on Rx{rxPort.ChannelIndex}" + (rxPort.RfInput == adrv9001_RxRfInputSel_e.ADRV9001_RX_A ? "B" : "A");
 					return rxPort.RfInput.ToString();
 				},
-                rxPort.PrefixedProperty(nameof(rxPort.RfInputLabel)));
+                rxPort.PrefixedProperty(nameof(rxPort.RfInput)));
 
             //Respond to Channel, TxPort, and RxPort changes.
             channelModel.AddSubscriber(this);

@@ -101,7 +101,7 @@ namespace Navassa.Periplous.UserControls.CarriersTab.DefinedCarriersTab
 
                     // This exact-match case has its own message but shares the suppress key with
                     // the closeness check below, so suppressing one also suppresses the other.
-                    if (Duplex.Fdd == deviceModel.Duplex && carrierFrequencyTarget_Hz == carrierFrequencyCounterOnly_Hz)
+                    if (Duplex.FDD == deviceModel.Duplex && carrierFrequencyTarget_Hz == carrierFrequencyCounterOnly_Hz)
                     {
                         SuppressableNoticeControl.TryCreate(
                             plugin.UserSettings,
@@ -114,7 +114,7 @@ namespace Navassa.Periplous.UserControls.CarriersTab.DefinedCarriersTab
 
                     // Closer than 1 MHz counts as too close; for example 2400.0 and 2400.5 MHz
                     // differ by 500000 Hz and warn.
-                    if (Duplex.Fdd == deviceModel.Duplex
+                    if (Duplex.FDD == deviceModel.Duplex
                         && Math.Abs(carrierFrequencyTarget_Hz - carrierFrequencyCounterOnly_Hz) < 1000000)
                     {
                         SuppressableNoticeControl.TryCreate(
@@ -131,7 +131,7 @@ namespace Navassa.Periplous.UserControls.CarriersTab.DefinedCarriersTab
 
             // Port A takes its bounds from port switching when that is enabled; every other port
             // keeps the fixed bounds.
-            if (Ports.A == portModel.Port)
+            if (Ports.Rx == portModel.Port)
             {
                 deviceModel.PortSwitching.AddSubscriber(this);
             }

@@ -36,7 +36,7 @@ namespace Navassa.Periplous.UserControls.CarriersTab.DefinedCarriersTab
             this.txCarrierConfigGroup1 = new Navassa.Periplous.UserControls.CarriersTab.DefinedCarriersTab.TxCarrierConfigGroup();
             this.loControl2 = new Navassa.Periplous.UserControls.CarriersTab.DefinedCarriersTab.LoControl();
             this.loControl1 = new Navassa.Periplous.UserControls.CarriersTab.DefinedCarriersTab.LoControl();
-            this.retuningGroup1 = new Navassa.Periplous.UserControls.CarriersTab.DefinedCarriersTab.RetuningGroup();
+            this.retuningGroup1 = new Navassa.Periplous.UserControls.RetuningGroup();
             this.swapLoMappingCheckbox = new System.Windows.Forms.CheckBox();
             this.panel1.SuspendLayout();
             this.SuspendLayout();

@@ -5,7 +5,6 @@ using DortaTor.EvalClient.Adrv9001ProfileTypes;
 using Navassa.Periplous.Models;
 using Navassa.Periplous.Models.LoModels;
 using Navassa.Periplous.Models.PortModels;
-using Navassa.Periplous.Utilities;
 using Navassa.Periplous.ViewModels.InitializationTab;
 using System.ComponentModel;
 using System.Drawing;
@@ -54,7 +53,7 @@ namespace Navassa.Periplous.UserControls.CarriersTab.DefinedCarriersTab
                             .Select(port => (TxPortModel) port).Where(port =>
                                 port.SignalType ==
                                 adrv9001_TxSignalType_e
-                                    .ADRV9001_TX_SIGNAL_TYPE_NORMAL).Count() == 0;
+                                    .ADRV9001_TX_IQ).Count() == 0;
 
                         // A swapped LO mapping always locks the selector, whatever the port signal
                         // types are.
@@ -101,7 +100,7 @@ namespace Navassa.Periplous.UserControls.CarriersTab.DefinedCarriersTab
         {
             switch (propertyName)
             {
-                case nameof(PortModel.SignalType):
+                case PortModel.SIGNAL_TYPE:
                     LoSourceGet?.Get();
                     break;
             }

@@ -62,9 +62,9 @@ namespace Navassa.Periplous.UserControls.CarriersTab.FrequencyHoppingTab
             {
                 DataSource = new[]
                 {
-                    new EnumViewModel<adrv9001_TableIndexCtrl_e>{Label = "Ping Pong", Enum = adrv9001_TableIndexCtrl_e.PING_PONG},
-                    new EnumViewModel<adrv9001_TableIndexCtrl_e>{Label = "Loop", Enum = adrv9001_TableIndexCtrl_e.LOOP},
-                    new EnumViewModel<adrv9001_TableIndexCtrl_e>{Label = "GPIO", Enum = adrv9001_TableIndexCtrl_e.GPIO}
+                    new EnumViewModel<adrv9001_TableIndexCtrl_e>{Label = "Ping Pong", Enum = adrv9001_TableIndexCtrl_e.ADRV9001_TABLEINDEXCTRL_AUTO_PING_PONG},
+                    new EnumViewModel<adrv9001_TableIndexCtrl_e>{Label = "Loop", Enum = adrv9001_TableIndexCtrl_e.ADRV9001_TABLEINDEXCTRL_AUTO_LOOP},
+                    new EnumViewModel<adrv9001_TableIndexCtrl_e>{Label = "GPIO", Enum = adrv9001_TableIndexCtrl_e.ADRV9001_TABLEINDEXCTRL_GPIO}
                 };
             }
         }
@@ -76,14 +76,14 @@ namespace Navassa.Periplous.UserControls.CarriersTab.FrequencyHoppingTab
         /// </summary>
         EnumViewModel<adrv9001_FhPerDynamicLoad_e>[] allThree = new[]
         {
-            new EnumViewModel<adrv9001_FhPerDynamicLoad_e> {Label = "One", Enum = adrv9001_FhPerDynamicLoad_e.ONE_HOP},
-            new EnumViewModel<adrv9001_FhPerDynamicLoad_e> {Label = "Four", Enum = adrv9001_FhPerDynamicLoad_e.FOUR_HOPS},
-            new EnumViewModel<adrv9001_FhPerDynamicLoad_e> {Label = "Eight", Enum = adrv9001_FhPerDynamicLoad_e.EIGHT_HOPS},
+            new EnumViewModel<adrv9001_FhPerDynamicLoad_e> {Label = "One", Enum = adrv9001_FhPerDynamicLoad_e.ADRV9001_FH_HOP_PER_DYNAMIC_LOAD_ONE},
+            new EnumViewModel<adrv9001_FhPerDynamicLoad_e> {Label = "Four", Enum = adrv9001_FhPerDynamicLoad_e.ADRV9001_FH_HOP_PER_DYNAMIC_LOAD_FOUR},
+            new EnumViewModel<adrv9001_FhPerDynamicLoad_e> {Label = "Eight", Enum = adrv9001_FhPerDynamicLoad_e.ADRV9001_FH_HOP_PER_DYNAMIC_LOAD_EIGHT},
         };
         EnumViewModel<adrv9001_FhPerDynamicLoad_e>[] justTwo = new[]
         {
-            new EnumViewModel<adrv9001_FhPerDynamicLoad_e> {Label = "Four", Enum = adrv9001_FhPerDynamicLoad_e.FOUR_HOPS},
-            new EnumViewModel<adrv9001_FhPerDynamicLoad_e> {Label = "Eight", Enum = adrv9001_FhPerDynamicLoad_e.EIGHT_HOPS}
+            new EnumViewModel<adrv9001_FhPerDynamicLoad_e> {Label = "Four", Enum = adrv9001_FhPerDynamicLoad_e.ADRV9001_FH_HOP_PER_DYNAMIC_LOAD_FOUR},
+            new EnumViewModel<adrv9001_FhPerDynamicLoad_e> {Label = "Eight", Enum = adrv9001_FhPerDynamicLoad_e.ADRV9001_FH_HOP_PER_DYNAMIC_LOAD_EIGHT}
         };
         public void NotifyPropertyChanged(FrequencyHoppingModel model, string propertyName)
         {
@@ -135,8 +135,8 @@ namespace Navassa.Periplous.UserControls.CarriersTab.FrequencyHoppingTab
                 (uint) Math.Round(1 + _deviceModel.FrequencyHopping.TransitionTime_us);
             switch (_deviceModel.Channels)
             {
-                case Channels.C0:
-                case Channels.C1:
+                case Channels.Channel1:
+                case Channels.Channel2:
                     minFrameDurationTextBox.MinimumBoundOnly(
                         Math.Max(13u, lowerBoundForMinFrameDuration));
                     break;
@@ -174,7 +174,7 @@ namespace Navassa.Periplous.UserControls.CarriersTab.FrequencyHoppingTab
                 {
                     // This side effect runs on every read, so dynamic table load can only be used
                     // while hopping is not disabled.
-                    dynamicTableLoadCheckbox.Enabled = model.Mode != adrv9001_FhMode_e.MODE_DISABLE;
+                    dynamicTableLoadCheckbox.Enabled = model.Mode != (adrv9001_FhMode_e)(-1);
                     return model.Mode;
                 },
                 x => model.Mode = x,

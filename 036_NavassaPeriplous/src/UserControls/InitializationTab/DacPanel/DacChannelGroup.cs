@@ -59,7 +59,7 @@ namespace Navassa.Periplous.UserControls.InitializationTab.DacPanel
             // AGPIO05".
             frontEndBox.Text = frontEndBox.Text
                 .Replace( "Tx1",   String.Format("Tx{0}", channelModel.ChannelIndex))
-                .Replace( "Pin", String.Format("AGPIO{0}", ((int)txFrontEnd.AGPIOPin - (int)adrv9001_GpioPin_e.AGPIO_00).ToString("00")) );
+                .Replace( "Pin", String.Format("AGPIO{0}", ((int)txFrontEnd.AGPIOPin - (int)adrv9001_GpioPin_e.ADRV9001_GPIO_ANALOG_00).ToString("00")) );
 
             DacBoostGet = new CheckBoxGetterTransaction(
                 dacOutputBoostCheckbox,
@@ -108,7 +108,7 @@ namespace Navassa.Periplous.UserControls.InitializationTab.DacPanel
                 // Channel 1 also needs aux DAC AVDD2_ANA2_PIN_0 to be free, unless the front end
                 // is already on.
                 if( 1U == txPort.ChannelIndex )
-                    checkBoxEnabled &= txFrontEnd.Enabled || deviceModel.AuxDacReservationsModel.IsAvailable(adrv9001_AuxDac_e.AVDD2_ANA2_PIN_0);
+                    checkBoxEnabled &= txFrontEnd.Enabled || deviceModel.AuxDacReservationsModel.IsAvailable(adrv9001_AuxDac_e.ADRV9001_AUXDAC_0);
                 frontEndBox.Enabled = checkBoxEnabled;
             };
 

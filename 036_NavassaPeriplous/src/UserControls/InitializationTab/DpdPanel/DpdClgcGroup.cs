@@ -1,4 +1,3 @@
-using Raldaren.Thisavros.Extensions;
 using Raldaren.ucCollapsiblePanel;
 using DortaTor.Argo.Interfaces;
 using Navassa.Periplous.Models;
@@ -10,15 +9,12 @@ using System;
 using System.Windows.Forms;
 using System.Linq;
 using DortaTor.EvalClient.Adrv9001;
-using Navassa.Periplous.ViewModels.PortViewModels;
 using DortaTor.Argo.Models;
 using System.Security.Cryptography;
 using Raldaren.Thisavros.Forms;
 using Raldaren.Thisavros.Forms.Controls;
 using Raldaren.Thisavros.Transactions;
-using Navassa.Periplous.Support;
 using DortaTor.TiDiBuilder;
-using Navassa.Periplous.ViewModels.DPD;
 
 namespace Navassa.Periplous.UserControls.InitializationTab.DpdPanel
 {
@@ -59,8 +55,8 @@ namespace Navassa.Periplous.UserControls.InitializationTab.DpdPanel
 
             this.lutSizeSelector.DataSource = new[]
             {
-                new LutSizeViewModel { Enum = adrv9001_DpdLutSize_e.ADRV9001_DPD_LUT_SIZE_256, Label = "256" },
-                new LutSizeViewModel { Enum = adrv9001_DpdLutSize_e.ADRV9001_DPD_LUT_SIZE_512, Label = "512" }
+                new LutSizeViewModel { Enum = adrv9001_DpdLutSize_e.ADRV9001_DPDLUTSIZE_256, Label = "256" },
+                new LutSizeViewModel { Enum = adrv9001_DpdLutSize_e.ADRV9001_DPDLUTSIZE_512, Label = "512" }
             };
         }
 

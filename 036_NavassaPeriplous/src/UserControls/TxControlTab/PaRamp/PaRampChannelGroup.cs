@@ -99,7 +99,7 @@ namespace Navassa.Periplous.UserControls.TxControlTab.PaRamp
                 () => { return deviceModel.ClockCyclesToNanoseconds(model.TriggerDelayRise); },
                 model.PrefixedProperty(nameof(PaRampModel.TriggerDelayRise)));
             this.RiseDelaySet = new BoundedTextBoxSetterTransaction<double>(
-                x => model.TriggerDelayRise = deviceModel.NanosecondsToClockCycles(x),
+                x => model.TriggerDelayRise = deviceModel.NanosecondsToClockCycles((uint)x),
                 model.PrefixedProperty(nameof(PaRampModel.TriggerDelayRise)));
 
             risingTriggerDelayBox.Submit += this.RiseDelaySet.Set;
@@ -110,7 +110,7 @@ namespace Navassa.Periplous.UserControls.TxControlTab.PaRamp
                 () => { return deviceModel.ClockCyclesToNanoseconds(model.TriggerDelayFall); },
                 model.PrefixedProperty(nameof(PaRampModel.TriggerDelayFall)));
             this.FallDelaySet = new BoundedTextBoxSetterTransaction<double>(
-                x => model.TriggerDelayFall = deviceModel.NanosecondsToClockCycles(x),
+                x => model.TriggerDelayFall = deviceModel.NanosecondsToClockCycles((uint)x),
                 model.PrefixedProperty(nameof(PaRampModel.TriggerDelayFall)));
 
             this.fallingTriggerDelayBox.Submit += this.FallDelaySet.Set;

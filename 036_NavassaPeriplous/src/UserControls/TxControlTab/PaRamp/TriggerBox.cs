@@ -20,9 +20,9 @@ namespace Navassa.Periplous.UserControls.TxControlTab.PaRamp
 			// each call; calling this again replaces the previous choices.
 			base.DataSource = new EnumViewModel<adrv9001_TxPaRampTrigger_e>[]
 			{
-				new EnumViewModel<adrv9001_TxPaRampTrigger_e>() { Enum = adrv9001_TxPaRampTrigger_e.TX_EN_PIN_TRIGGER, Label = $"Tx{channelIndex} Enable Pin" },
-				new EnumViewModel<adrv9001_TxPaRampTrigger_e>() { Enum = adrv9001_TxPaRampTrigger_e.PIN_SELECT_TRIGGER,  Label = "GPIO Pin" },
-				new EnumViewModel<adrv9001_TxPaRampTrigger_e>() { Enum = adrv9001_TxPaRampTrigger_e.SPI_BIT_TRIGGER,     Label = "SPI"      }
+				new EnumViewModel<adrv9001_TxPaRampTrigger_e>() { Enum = adrv9001_TxPaRampTrigger_e.ADRV9001_TX_PA_RAMP_TRIGGER_ENABLE_PIN, Label = $"Tx{channelIndex} Enable Pin" },
+				new EnumViewModel<adrv9001_TxPaRampTrigger_e>() { Enum = adrv9001_TxPaRampTrigger_e.ADRV9001_TX_PA_RAMP_TRIGGER_GPIO,  Label = "GPIO Pin" },
+				new EnumViewModel<adrv9001_TxPaRampTrigger_e>() { Enum = adrv9001_TxPaRampTrigger_e.ADRV9001_TX_PA_RAMP_TRIGGER_SPI,     Label = "SPI"      }
 			};
 		}
 

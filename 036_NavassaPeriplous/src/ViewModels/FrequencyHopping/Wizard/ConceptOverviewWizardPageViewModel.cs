@@ -2,21 +2,20 @@ using System;
 using DortaTor.EvalClient.Fpga9001.Device;
 using DortaTor.EvalClient;
 using DortaTor.Argo.Models;
-using DortaTor.Argo.Models.DataTypes;
 using DortaTor.Argo.Interfaces;
 using DortaTor.EvalClient.Adrv9001.Board;
 using DortaTor.EvalClient.Adm1293.Device;
-using DortaTor.Adrv9001.ProfileTypes;
-using DortaTor.Analysis.Fft;
+using DortaTor.EvalClient.Adrv9001ProfileTypes;
+using DortaTor.Shared.FftAnalysis;
 using DortaTor.EvalClient.Zc706Sd20.Platform;
 using DortaTor.Adrv9001.TiDi;
-using DortaTor.VectorGeneration;
+using Raldaren.VectorGeneration;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using DortaTor.EvalClient.Adrv9001.Device;
+using DortaTor.EvalClient.Adrv9001;
 using Navassa.Periplous.Models.FrequencyHopping;
 using Raldaren.Thisavros.Transactions;
-using DortaTor.EvalClient.Adrv9001.Converters;
 
 namespace Navassa.Periplous.ViewModels.FrequencyHopping.Wizard
 {
@@ -153,15 +152,15 @@ namespace Navassa.Periplous.ViewModels.FrequencyHopping.Wizard
             {
                 case CarrierFrequencyStrategies.Loop:
                     model.DynamicTableLoad = false;
-                    model.TableIndexCtrl = FrequencyHoppingModel.TableSelectMode.LOOP;
+                    model.TableIndexCtrl = adrv9001_TableIndexCtrl_e.ADRV9001_TABLEINDEXCTRL_AUTO_LOOP;
                     break;
                 case CarrierFrequencyStrategies.PingPong:
                     model.DynamicTableLoad = false;
-                    model.TableIndexCtrl = FrequencyHoppingModel.TableSelectMode.PING_PONG;
+                    model.TableIndexCtrl = adrv9001_TableIndexCtrl_e.ADRV9001_TABLEINDEXCTRL_AUTO_PING_PONG;
                     break;
                 case CarrierFrequencyStrategies.ByPin:
                     model.DynamicTableLoad = false;
-                    model.TableIndexCtrl = FrequencyHoppingModel.TableSelectMode.SWITCH_BY_PIN;
+                    model.TableIndexCtrl = adrv9001_TableIndexCtrl_e.ADRV9001_TABLEINDEXCTRL_GPIO;
                     break;
                 // TableIndexCtrl is left as it was for the dynamic strategy, so an earlier static
                 // mode stays in the model.

@@ -3,20 +3,18 @@ using System.Linq;
 using DortaTor.EvalClient.Fpga9001.Device;
 using DortaTor.EvalClient;
 using DortaTor.Argo.Models;
-using DortaTor.Argo.Models.DataTypes;
 using DortaTor.Argo.Interfaces;
 using DortaTor.EvalClient.Adrv9001.Board;
 using DortaTor.EvalClient.Adm1293.Device;
-using DortaTor.Adrv9001.ProfileTypes;
-using DortaTor.Analysis.Fft;
+using DortaTor.EvalClient.Adrv9001ProfileTypes;
+using DortaTor.Shared.FftAnalysis;
 using DortaTor.EvalClient.Zc706Sd20.Platform;
 using DortaTor.Adrv9001.TiDi;
-using DortaTor.VectorGeneration;
+using Raldaren.VectorGeneration;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using DortaTor.EvalClient.Adrv9001.Device;
 using Navassa.Periplous.Models.FrequencyHopping;
-using DortaTor.EvalClient.Adrv9001.Converters;
 
 namespace Navassa.Periplous.ViewModels.FrequencyHopping.Wizard
 {

@@ -1,6 +1,5 @@
 using Navassa.Periplous.Models.FrequencyHopping;
 using System;
-using static Navassa.Periplous.ViewModels.FrequencyHopping.Wizard.FirstPageViewModel;
 
 namespace Navassa.Periplous.ViewModels.FrequencyHopping.Wizard
 {

@@ -3,24 +3,21 @@ using System.Collections.Generic;
 using DortaTor.EvalClient.Fpga9001.Device;
 using DortaTor.EvalClient;
 using DortaTor.Argo.Models;
-using DortaTor.Argo.Models.DataTypes;
 using DortaTor.Argo.Interfaces;
 using DortaTor.EvalClient.Adrv9001.Board;
 using DortaTor.EvalClient.Adm1293.Device;
-using DortaTor.Adrv9001.ProfileTypes;
-using DortaTor.Analysis.Fft;
+using DortaTor.EvalClient.Adrv9001ProfileTypes;
+using DortaTor.Shared.FftAnalysis;
 using DortaTor.EvalClient.Zc706Sd20.Platform;
 using DortaTor.Adrv9001.TiDi;
-using DortaTor.VectorGeneration;
+using Raldaren.VectorGeneration;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using DortaTor.EvalClient.Adrv9001.Device;
+using DortaTor.EvalClient.Adrv9001;
 using Navassa.Periplous.Models.FrequencyHopping;
 using Table = System.Collections.Generic.List<double>;
-using Row = DortaTor.EvalClient.Adrv9001.adrv9001_FfhHopFrequency_t;
-using Dac = DortaTor.EvalClient.Platform.ZC706SD20_DacDevice;
 using System.Runtime.InteropServices;
-using DortaTor.EvalClient.Adrv9001.Converters;
 
 namespace Navassa.Periplous.ViewModels.FrequencyHopping.Wizard
 {
@@ -53,7 +50,7 @@ namespace Navassa.Periplous.ViewModels.FrequencyHopping.Wizard
                 else
                 {
                     // switch by pin or constant modes
-                    if(model.TableIndexCtrl == FrequencyHoppingModel.TableSelectMode.SWITCH_BY_PIN)
+                    if(model.TableIndexCtrl == adrv9001_TableIndexCtrl_e.ADRV9001_TABLEINDEXCTRL_GPIO)
                     {
                         // Reads the strategy straight from the Concept Overview page, which is
                         // only written back to the model when that page advances.
@@ -74,7 +71,7 @@ namespace Navassa.Periplous.ViewModels.FrequencyHopping.Wizard
                     {
                         // With dual hop, Table A is split in half between LO1 and LO2, for example
                         // eight rows give four rows each.
-                        if(model.TableIndexCtrl == FrequencyHoppingModel.TableSelectMode.LOOP)
+                        if(model.TableIndexCtrl == adrv9001_TableIndexCtrl_e.ADRV9001_TABLEINDEXCTRL_AUTO_LOOP)
                         {
                             TableUploadExplanation = "Upload one table of Hops. With Dual Hop Enabled, Table A is implicitly subdivided into Tables A1 and A2. E.g. if you upload eight rows in Table A, the first four rows are Table A1 and the subsequent four rows are Table A2. During Hopping, LO1 will use table A1 while LO2 will use Table A2.";
                             TableBEnabled = false;
@@ -91,7 +88,7 @@ namespace Navassa.Periplous.ViewModels.FrequencyHopping.Wizard
                     {
                         // Only Loop can run on a single table, and then only when the switch pin
                         // is off; every other static mode here needs Table B.
-                        if (model.TableIndexCtrl == FrequencyHoppingModel.TableSelectMode.LOOP)
+                        if (model.TableIndexCtrl == adrv9001_TableIndexCtrl_e.ADRV9001_TABLEINDEXCTRL_AUTO_LOOP)
                         {
                             // table switch pin
                             if (model.TableSelectByPin.SwitchPin.Enabled)

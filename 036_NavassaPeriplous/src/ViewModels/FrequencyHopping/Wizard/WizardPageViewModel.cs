@@ -3,20 +3,17 @@ using System.Collections.Generic;
 using DortaTor.Argo.Models;
 using DortaTor.EvalClient.Adrv9001.Device;
 using DortaTor.Argo.Interfaces;
-using DortaTor.EvalClient.Adrv9001.Converters;
 using DortaTor.EvalClient.Adrv9001.Board;
 using DortaTor.EvalClient.Adm1293.Device;
-using DortaTor.Adrv9001.ProfileTypes;
-using DortaTor.Analysis.Fft;
+using DortaTor.EvalClient.Adrv9001ProfileTypes;
+using DortaTor.Shared.FftAnalysis;
 using DortaTor.EvalClient.Zc706Sd20.Platform;
 using DortaTor.Adrv9001.TiDi;
-using DortaTor.VectorGeneration;
+using Raldaren.VectorGeneration;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using Navassa.Periplous.Models.FrequencyHopping;
 using Table = System.Collections.Generic.List<double>;
-using Row = DortaTor.EvalClient.Adrv9001.adrv9001_FfhHopFrequency_t;
-using Dac = DortaTor.EvalClient.Platform.ZC706SD20_DacDevice;
 
 namespace Navassa.Periplous.ViewModels.FrequencyHopping.Wizard
 {

@@ -3,12 +3,8 @@ using DortaTor.EvalClient.Adrv9001.Device;
 using Navassa.Periplous.Models.FrequencyHopping;
 using System;
 using System.Collections.Generic;
-using DortaTor.Argo.Models.DataTypes;
 using NationalInstruments.UI;
 using Table = System.Collections.Generic.List<double>;
-using Row = DortaTor.EvalClient.Adrv9001.adrv9001_FfhHopFrequency_t;
-using Dac = DortaTor.EvalClient.Platform.ZC706SD20_DacDevice;
-using DortaTor.EvalClient.Adrv9001.Converters;
 
 namespace Navassa.Periplous.ViewModels.FrequencyHopping.Wizard
 {

@@ -209,11 +209,16 @@ namespace DortaTor.Adrv9001.Periplous.Tdd
                 }
             }
             // The list is replaced on each change. It is empty when no bound row is selected.
-            viewModel.SelectedRows = toBeExported;
+            // (Mono raises SelectionChanged while the grid is first bound, before SetModel.)
+            if (null != viewModel)
+                viewModel.SelectedRows = toBeExported;
 
         }
         private void RowsAdded(object sender, EventArgs e)
         {
+            // Mono raises the row events while the empty grid is first bound, before SetModel.
+            if (null == gpioAssignments)
+                return;
             // The placeholder row is skipped here and handled by AssignLastSignalCellOptions, so
             // only it can pick a signal type. Bound rows keep their type fixed.
             for (int i = 0; i < dataGridView1.Rows.Count - 1; i++)

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using Validation=Raldaren.Thisavros.Validation;
 
 using Navassa.Periplous.Models;
 using Navassa.Periplous.Models.TDD;

@@ -1,6 +1,5 @@
 using Raldaren.Thisavros.Forms.Controls;
 using DortaTor.EvalClient.Fpga9001;
-using DortaTor.EvalClient.Utilities;
 
 namespace DortaTor.Adrv9001.Periplous.Tdd
 {

@@ -28,8 +28,8 @@ namespace DortaTor.Adrv9001.Periplous.Tdd
             // HopPin1 is built with _HOP_PIN_2 and HopPin2 with _HOP_PIN_1, and the list below
             // adds HopPin2 before HopPin1. Any change to either pairing must keep the labels,
             // short names and GPIO lookups consistent with each other.
-            HopPin1 = new DedicatedHopPinViewModel(_deviceModel, this, fpga9001_TddSelect_e._HOP_PIN_2);
-            HopPin2 = new DedicatedHopPinViewModel(_deviceModel, this, fpga9001_TddSelect_e._HOP_PIN_1);
+            HopPin1 = new DedicatedHopPinViewModel(_deviceModel, this, fpga9001_TddSelect_e.FPGA9001_TDDSELECT_GENERAL_PURPOSE_6);
+            HopPin2 = new DedicatedHopPinViewModel(_deviceModel, this, fpga9001_TddSelect_e.FPGA9001_TDDSELECT_GENERAL_PURPOSE_5);
 
             // Order here is the display order. Each entry carries the port mask and channel mask
             // used by UpdateSignalTypes. ORx signals are tied to Ports.Tx, so they appear only
@@ -37,34 +37,34 @@ namespace DortaTor.Adrv9001.Periplous.Tdd
             // shows the entry.
             Models = new TddSignalTypeViewModel[]
             {
-                new TddSignalTypeViewModel(_deviceModel, Ports.Rx, 1, fpga9001_TddSelect_e.RX1_PIN),
-                new TddSignalTypeViewModel(_deviceModel, Ports.Rx, 2, fpga9001_TddSelect_e.RX2_PIN),
-                new TddSignalTypeViewModel(_deviceModel, Ports.Rx, 1, fpga9001_TddSelect_e.RX1_DMA),
-                new TddSignalTypeViewModel(_deviceModel, Ports.Rx, 2, fpga9001_TddSelect_e.RX2_DMA),
-                new TddSignalTypeViewModel(_deviceModel, Ports.Tx, 1, fpga9001_TddSelect_e.TX1_PIN),
-                new TddSignalTypeViewModel(_deviceModel, Ports.Tx, 2, fpga9001_TddSelect_e.TX2_PIN),
-                new TddSignalTypeViewModel(_deviceModel, Ports.Tx, 1, fpga9001_TddSelect_e.TX1_DMA),
-                new TddSignalTypeViewModel(_deviceModel, Ports.Tx, 2, fpga9001_TddSelect_e.TX2_DMA),
-                new TddSignalTypeViewModel(_deviceModel, Ports.Tx, 1, fpga9001_TddSelect_e.ORX1_PIN),
-                new TddSignalTypeViewModel(_deviceModel, Ports.Tx, 2, fpga9001_TddSelect_e.ORX2_PIN),
-                new TddSignalTypeViewModel(_deviceModel, Ports.Tx, 1, fpga9001_TddSelect_e.ORX1_DMA),
-                new TddSignalTypeViewModel(_deviceModel, Ports.Tx, 2, fpga9001_TddSelect_e.ORX2_DMA),
-                new TddSignalTypeViewModel(_deviceModel, Ports.Rx, 1, fpga9001_TddSelect_e.RX1_DMA_TRIG),
-                new TddSignalTypeViewModel(_deviceModel, Ports.Rx, 2, fpga9001_TddSelect_e.RX2_DMA_TRIG),
-                new TddSignalTypeViewModel(_deviceModel, Ports.Tx, 1, fpga9001_TddSelect_e.TX1_DMA_TRIG),
-                new TddSignalTypeViewModel(_deviceModel, Ports.Tx, 2, fpga9001_TddSelect_e.TX2_DMA_TRIG),
-                new TddSignalTypeViewModel(_deviceModel, Ports.Tx, 1, fpga9001_TddSelect_e.ORX1_DMA_TRIG),
-                new TddSignalTypeViewModel(_deviceModel, Ports.Tx, 2, fpga9001_TddSelect_e.ORX2_DMA_TRIG),
-                new TddSignalTypeViewModel(_deviceModel, Ports.Rx | Ports.Tx, 3, fpga9001_TddSelect_e.FPGA_SMA_0_PIN),
-                new TddSignalTypeViewModel(_deviceModel, Ports.Rx | Ports.Tx, 3, fpga9001_TddSelect_e.FPGA_SMA_1_PIN),
-                new TddSignalTypeViewModel(_deviceModel, Ports.Rx | Ports.Tx, 3, fpga9001_TddSelect_e.GPIO_0),
-                new TddSignalTypeViewModel(_deviceModel, Ports.Rx | Ports.Tx, 3, fpga9001_TddSelect_e.GPIO_1),
-                new TddSignalTypeViewModel(_deviceModel, Ports.Rx | Ports.Tx, 3, fpga9001_TddSelect_e.GPIO_2),
-                new TddSignalTypeViewModel(_deviceModel, Ports.Rx | Ports.Tx, 3, fpga9001_TddSelect_e.GPIO_3),
+                new TddSignalTypeViewModel(_deviceModel, Ports.Rx, 1, fpga9001_TddSelect_e.FPGA9001_TDDSELECT_RX1),
+                new TddSignalTypeViewModel(_deviceModel, Ports.Rx, 2, fpga9001_TddSelect_e.FPGA9001_TDDSELECT_RX2),
+                new TddSignalTypeViewModel(_deviceModel, Ports.Rx, 1, fpga9001_TddSelect_e.FPGA9001_TDDSELECT_DMA_RX1),
+                new TddSignalTypeViewModel(_deviceModel, Ports.Rx, 2, fpga9001_TddSelect_e.FPGA9001_TDDSELECT_DMA_RX2),
+                new TddSignalTypeViewModel(_deviceModel, Ports.Tx, 1, fpga9001_TddSelect_e.FPGA9001_TDDSELECT_TX1),
+                new TddSignalTypeViewModel(_deviceModel, Ports.Tx, 2, fpga9001_TddSelect_e.FPGA9001_TDDSELECT_TX2),
+                new TddSignalTypeViewModel(_deviceModel, Ports.Tx, 1, fpga9001_TddSelect_e.FPGA9001_TDDSELECT_DMA_TX1),
+                new TddSignalTypeViewModel(_deviceModel, Ports.Tx, 2, fpga9001_TddSelect_e.FPGA9001_TDDSELECT_DMA_TX2),
+                new TddSignalTypeViewModel(_deviceModel, Ports.Tx, 1, fpga9001_TddSelect_e.FPGA9001_TDDSELECT_ORX1),
+                new TddSignalTypeViewModel(_deviceModel, Ports.Tx, 2, fpga9001_TddSelect_e.FPGA9001_TDDSELECT_ORX2),
+                new TddSignalTypeViewModel(_deviceModel, Ports.Tx, 1, fpga9001_TddSelect_e.FPGA9001_TDDSELECT_DMA_ORX1),
+                new TddSignalTypeViewModel(_deviceModel, Ports.Tx, 2, fpga9001_TddSelect_e.FPGA9001_TDDSELECT_DMA_ORX2),
+                new TddSignalTypeViewModel(_deviceModel, Ports.Rx, 1, fpga9001_TddSelect_e.FPGA9001_TDDSELECT_RX1_DMA_TRIG),
+                new TddSignalTypeViewModel(_deviceModel, Ports.Rx, 2, fpga9001_TddSelect_e.FPGA9001_TDDSELECT_RX2_DMA_TRIG),
+                new TddSignalTypeViewModel(_deviceModel, Ports.Tx, 1, fpga9001_TddSelect_e.FPGA9001_TDDSELECT_TX1_DMA_TRIG),
+                new TddSignalTypeViewModel(_deviceModel, Ports.Tx, 2, fpga9001_TddSelect_e.FPGA9001_TDDSELECT_TX2_DMA_TRIG),
+                new TddSignalTypeViewModel(_deviceModel, Ports.Tx, 1, fpga9001_TddSelect_e.FPGA9001_TDDSELECT_ORX1_DMA_TRIG),
+                new TddSignalTypeViewModel(_deviceModel, Ports.Tx, 2, fpga9001_TddSelect_e.FPGA9001_TDDSELECT_ORX2_DMA_TRIG),
+                new TddSignalTypeViewModel(_deviceModel, Ports.Rx | Ports.Tx, 3, fpga9001_TddSelect_e.FPGA9001_TDDSELECT_SMA1_TRIG),
+                new TddSignalTypeViewModel(_deviceModel, Ports.Rx | Ports.Tx, 3, fpga9001_TddSelect_e.FPGA9001_TDDSELECT_SMA2_TRIG),
+                new TddSignalTypeViewModel(_deviceModel, Ports.Rx | Ports.Tx, 3, fpga9001_TddSelect_e.FPGA9001_TDDSELECT_GENERAL_PURPOSE_1),
+                new TddSignalTypeViewModel(_deviceModel, Ports.Rx | Ports.Tx, 3, fpga9001_TddSelect_e.FPGA9001_TDDSELECT_GENERAL_PURPOSE_2),
+                new TddSignalTypeViewModel(_deviceModel, Ports.Rx | Ports.Tx, 3, fpga9001_TddSelect_e.FPGA9001_TDDSELECT_GENERAL_PURPOSE_3),
+                new TddSignalTypeViewModel(_deviceModel, Ports.Rx | Ports.Tx, 3, fpga9001_TddSelect_e.FPGA9001_TDDSELECT_GENERAL_PURPOSE_4),
                 HopPin2,
                 HopPin1,
-                new TddSignalTypeViewModel(_deviceModel, Ports.Rx | Ports.Tx, 3, fpga9001_TddSelect_e.HOP_TABLE_LD),
-                new TddSignalTypeViewModel(_deviceModel, Ports.Rx | Ports.Tx, 3, fpga9001_TddSelect_e.GPIO_CHG_HOP_TBL)
+                new TddSignalTypeViewModel(_deviceModel, Ports.Rx | Ports.Tx, 3, fpga9001_TddSelect_e.FPGA9001_TDDSELECT_SPI_TRIG),
+                new TddSignalTypeViewModel(_deviceModel, Ports.Rx | Ports.Tx, 3, fpga9001_TddSelect_e.FPGA9001_TDDSELECT_GPIO_TRIG)
             };
 
             // The hop pin models receive the device model again after the list exists, which lets
@@ -89,10 +89,10 @@ namespace DortaTor.Adrv9001.Periplous.Tdd
                 // DMA signals become "N/A". UpdateSignalTypes filters the "N/A" entries out.
                 switch (tddSelect)
                 {
-                    case fpga9001_TddSelect_e.RX1_DMA: return "Rx DMA";
-                    case fpga9001_TddSelect_e.RX2_DMA: return "N/A";
-                    case fpga9001_TddSelect_e.RX1_DMA_TRIG: return "Rx DMA Trigger";
-                    case fpga9001_TddSelect_e.RX2_DMA_TRIG: return "N/A";
+                    case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_DMA_RX1: return "Rx DMA";
+                    case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_DMA_RX2: return "N/A";
+                    case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_RX1_DMA_TRIG: return "Rx DMA Trigger";
+                    case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_RX2_DMA_TRIG: return "N/A";
                 }
             }
             // DMA Master Tx devices -- swap out Tx and Tx Trigger signals
@@ -100,10 +100,10 @@ namespace DortaTor.Adrv9001.Periplous.Tdd
             {
                 switch (tddSelect)
                 {
-                    case fpga9001_TddSelect_e.TX1_DMA: return "Tx DMA";
-                    case fpga9001_TddSelect_e.TX2_DMA: return "N/A";
-                    case fpga9001_TddSelect_e.TX1_DMA_TRIG: return "Tx DMA Trigger";
-                    case fpga9001_TddSelect_e.TX2_DMA_TRIG: return "N/A";
+                    case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_DMA_TX1: return "Tx DMA";
+                    case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_DMA_TX2: return "N/A";
+                    case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_TX1_DMA_TRIG: return "Tx DMA Trigger";
+                    case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_TX2_DMA_TRIG: return "N/A";
                 }
             }
             // ORx DMA Master devices -- swap out ORx and ORx Trigger signals
@@ -111,44 +111,44 @@ namespace DortaTor.Adrv9001.Periplous.Tdd
             {
                 switch (tddSelect)
                 {
-                    case fpga9001_TddSelect_e.ORX1_DMA: return "ORx DMA";
-                    case fpga9001_TddSelect_e.ORX2_DMA: return "N/A";
-                    case fpga9001_TddSelect_e.ORX1_DMA_TRIG: return "ORx DMA Trigger";
-                    case fpga9001_TddSelect_e.ORX2_DMA_TRIG: return "N/A";
+                    case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_DMA_ORX1: return "ORx DMA";
+                    case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_DMA_ORX2: return "N/A";
+                    case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_ORX1_DMA_TRIG: return "ORx DMA Trigger";
+                    case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_ORX2_DMA_TRIG: return "N/A";
                 }
             }
 
             // Default short names
             switch (tddSelect)
             {
-                case fpga9001_TddSelect_e.GPIO_0: return "General Purpose 1";
-                case fpga9001_TddSelect_e.GPIO_1: return "General Purpose 2";
-                case fpga9001_TddSelect_e.GPIO_2: return "General Purpose 3";
-                case fpga9001_TddSelect_e.GPIO_3: return "General Purpose 4";
-                case fpga9001_TddSelect_e._HOP_PIN_1: return "General Purpose 5";
-                case fpga9001_TddSelect_e._HOP_PIN_2: return "General Purpose 6";
-                case fpga9001_TddSelect_e.ORX1_PIN: return "ORx1 Pin";
-                case fpga9001_TddSelect_e.ORX2_PIN: return "ORx2 Pin";
-                case fpga9001_TddSelect_e.RX1_PIN: return "Rx1 Pin";
-                case fpga9001_TddSelect_e.RX2_PIN: return "Rx2 Pin";
-                case fpga9001_TddSelect_e.TX1_PIN: return "Tx1 Pin";
-                case fpga9001_TddSelect_e.TX2_PIN: return "Tx2 Pin";
-                case fpga9001_TddSelect_e.ORX1_DMA: return "ORx1 DMA";
-                case fpga9001_TddSelect_e.ORX2_DMA: return "ORx2 DMA";
-                case fpga9001_TddSelect_e.RX1_DMA: return "Rx1 DMA";
-                case fpga9001_TddSelect_e.RX2_DMA: return "Rx2 DMA";
-                case fpga9001_TddSelect_e.TX1_DMA: return "Tx1 DMA";
-                case fpga9001_TddSelect_e.TX2_DMA: return "Tx2 DMA";
-                case fpga9001_TddSelect_e.ORX1_DMA_TRIG: return "ORx1 DMA Trigger";
-                case fpga9001_TddSelect_e.ORX2_DMA_TRIG: return "ORx2 DMA Trigger";
-                case fpga9001_TddSelect_e.RX1_DMA_TRIG: return "Rx1 DMA Trigger";
-                case fpga9001_TddSelect_e.RX2_DMA_TRIG: return "Rx2 DMA Trigger";
-                case fpga9001_TddSelect_e.TX1_DMA_TRIG: return "Tx1 DMA Trigger";
-                case fpga9001_TddSelect_e.TX2_DMA_TRIG: return "Tx2 DMA Trigger";
-                case fpga9001_TddSelect_e.FPGA_SMA_0_PIN: return "SMA1 Trigger";
-                case fpga9001_TddSelect_e.FPGA_SMA_1_PIN: return "SMA2 Trigger";
-                case fpga9001_TddSelect_e.HOP_TABLE_LD: return "SPI Trigger";
-                case fpga9001_TddSelect_e.GPIO_CHG_HOP_TBL: return "GPIO Trigger";
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_GENERAL_PURPOSE_1: return "General Purpose 1";
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_GENERAL_PURPOSE_2: return "General Purpose 2";
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_GENERAL_PURPOSE_3: return "General Purpose 3";
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_GENERAL_PURPOSE_4: return "General Purpose 4";
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_GENERAL_PURPOSE_5: return "General Purpose 5";
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_GENERAL_PURPOSE_6: return "General Purpose 6";
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_ORX1: return "ORx1 Pin";
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_ORX2: return "ORx2 Pin";
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_RX1: return "Rx1 Pin";
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_RX2: return "Rx2 Pin";
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_TX1: return "Tx1 Pin";
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_TX2: return "Tx2 Pin";
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_DMA_ORX1: return "ORx1 DMA";
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_DMA_ORX2: return "ORx2 DMA";
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_DMA_RX1: return "Rx1 DMA";
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_DMA_RX2: return "Rx2 DMA";
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_DMA_TX1: return "Tx1 DMA";
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_DMA_TX2: return "Tx2 DMA";
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_ORX1_DMA_TRIG: return "ORx1 DMA Trigger";
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_ORX2_DMA_TRIG: return "ORx2 DMA Trigger";
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_RX1_DMA_TRIG: return "Rx1 DMA Trigger";
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_RX2_DMA_TRIG: return "Rx2 DMA Trigger";
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_TX1_DMA_TRIG: return "Tx1 DMA Trigger";
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_TX2_DMA_TRIG: return "Tx2 DMA Trigger";
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_SMA1_TRIG: return "SMA1 Trigger";
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_SMA2_TRIG: return "SMA2 Trigger";
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_SPI_TRIG: return "SPI Trigger";
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_GPIO_TRIG: return "GPIO Trigger";
             }
 
             // Default
@@ -191,7 +191,7 @@ namespace DortaTor.Adrv9001.Periplous.Tdd
                                              $"after this signal is pulsed HIGH.";
             
             string description_SMA = $"Set timing for the FPGA {shortName} trigger signal. This signal is hardwired to a " +
-                                    $"dedicated SMA port ({((tddSelect == fpga9001_TddSelect_e.FPGA_SMA_0_PIN) ? "J67" : "J68")}) on the evaluation board. " +
+                                    $"dedicated SMA port ({((tddSelect == fpga9001_TddSelect_e.FPGA9001_TDDSELECT_SMA1_TRIG) ? "J67" : "J68")}) on the evaluation board. " +
                                     $"It can be used to trigger external equipment.";
             
             string description_Gpio = $"Set timing for the FPGA {shortName} signal. This can be assigned to an FPGA " +
@@ -205,40 +205,40 @@ namespace DortaTor.Adrv9001.Periplous.Tdd
 
             switch (tddSelect)
             {
-                case fpga9001_TddSelect_e.GPIO_0:
-                case fpga9001_TddSelect_e.GPIO_1:
-                case fpga9001_TddSelect_e.GPIO_2:
-                case fpga9001_TddSelect_e.GPIO_3:
-                case fpga9001_TddSelect_e._HOP_PIN_1:
-                case fpga9001_TddSelect_e._HOP_PIN_2:
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_GENERAL_PURPOSE_1:
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_GENERAL_PURPOSE_2:
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_GENERAL_PURPOSE_3:
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_GENERAL_PURPOSE_4:
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_GENERAL_PURPOSE_5:
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_GENERAL_PURPOSE_6:
                     return description_Gpio;
-                case fpga9001_TddSelect_e.RX1_PIN:
-                case fpga9001_TddSelect_e.RX2_PIN:
-                case fpga9001_TddSelect_e.TX1_PIN:
-                case fpga9001_TddSelect_e.TX2_PIN:
-                case fpga9001_TddSelect_e.ORX1_PIN:
-                case fpga9001_TddSelect_e.ORX2_PIN:
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_RX1:
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_RX2:
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_TX1:
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_TX2:
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_ORX1:
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_ORX2:
                     return description_Enable;
-                case fpga9001_TddSelect_e.RX1_DMA:
-                case fpga9001_TddSelect_e.RX2_DMA:
-                case fpga9001_TddSelect_e.TX1_DMA:
-                case fpga9001_TddSelect_e.TX2_DMA:
-                case fpga9001_TddSelect_e.ORX1_DMA:
-                case fpga9001_TddSelect_e.ORX2_DMA:
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_DMA_RX1:
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_DMA_RX2:
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_DMA_TX1:
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_DMA_TX2:
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_DMA_ORX1:
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_DMA_ORX2:
                     return description_DMA_Enable;
-                case fpga9001_TddSelect_e.RX1_DMA_TRIG:
-                case fpga9001_TddSelect_e.RX2_DMA_TRIG:
-                case fpga9001_TddSelect_e.TX1_DMA_TRIG:
-                case fpga9001_TddSelect_e.TX2_DMA_TRIG:
-                case fpga9001_TddSelect_e.ORX1_DMA_TRIG:
-                case fpga9001_TddSelect_e.ORX2_DMA_TRIG:
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_RX1_DMA_TRIG:
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_RX2_DMA_TRIG:
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_TX1_DMA_TRIG:
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_TX2_DMA_TRIG:
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_ORX1_DMA_TRIG:
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_ORX2_DMA_TRIG:
                     return description_DMA_Trigger;
-                case fpga9001_TddSelect_e.FPGA_SMA_0_PIN:
-                case fpga9001_TddSelect_e.FPGA_SMA_1_PIN:
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_SMA1_TRIG:
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_SMA2_TRIG:
                     return description_SMA;
-                case fpga9001_TddSelect_e.HOP_TABLE_LD:
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_SPI_TRIG:
                     return description_SPI;
-                case fpga9001_TddSelect_e.GPIO_CHG_HOP_TBL:
+                case fpga9001_TddSelect_e.FPGA9001_TDDSELECT_GPIO_TRIG:
                     return description_GPIO_HopTable;
             }
             return null;
@@ -274,7 +274,7 @@ namespace DortaTor.Adrv9001.Periplous.Tdd
             }
 
             // ORX Hardware Gain Signals
-            if (fpga9001_TddSelect_e.ORX1_PIN == rowModel.SignalType)
+            if (fpga9001_TddSelect_e.FPGA9001_TDDSELECT_ORX1 == rowModel.SignalType)
             {
                 // ORx enable pins are fixed by the ORx port model, so the row copies that pin. The
                 // cast yields null if the port is not an ORxPortModel, and the member access then
@@ -282,7 +282,7 @@ namespace DortaTor.Adrv9001.Periplous.Tdd
                 rowModel.GPIO = (deviceModel.Channel1.ORxPort as ORxPortModel).EnablePin.Pin;
                 return false;
             } 
-            else if (fpga9001_TddSelect_e.ORX2_PIN == rowModel.SignalType)
+            else if (fpga9001_TddSelect_e.FPGA9001_TDDSELECT_ORX2 == rowModel.SignalType)
             {
                 rowModel.GPIO = (deviceModel.Channel2.ORxPort as ORxPortModel).EnablePin.Pin;
                 return false;
