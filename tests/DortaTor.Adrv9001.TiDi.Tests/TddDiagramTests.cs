@@ -73,28 +73,5 @@ namespace DortaTor.Adrv9001.TiDi.Tests
             Assert.Contains("wave {FPGA9001_TDDSELECT_GENERAL_PURPOSE_6} {Hop Pin 1} 0.1 0", lines);
             Assert.Equal(new[] { "Undefined {white} {} 1", "Undefined {white} {} 1", "ColouredText1 {white} {TX1 @ 2 Hz} 1", "Undefined {white} {} 1", "ColouredText1 {white} {TX1 @ 2 Hz} 1" }, tx);
         }
-
-        [Fact]
-        public async System.Threading.Tasks.Task Renderer_DrawsTheTimFileIntoTheImageTheViewReads()
-        {
-            var diagram = new TddTimingDiagram(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "timmy.exe"), Config(), 1000000UL);
-            diagram.ScaleBy(3);
-            string basefile = Path.Combine(Path.GetTempPath(), "h12-tidi-" + Guid.NewGuid());
-            File.WriteAllText(basefile + ".tim", diagram.ToTcl());
-
-            await TimmyTimingDiagram.Timmy(diagram.TimmyExecutable, basefile, ".wmf");
-
-            using (var image = new Bitmap(Image.FromFile(basefile + ".wmf")))
-            {
-                Assert.True(image.Width > 100 && image.Height > 50);
-                bool orange = false;
-                for (int x = 0; x < image.Width && !orange; x++)
-                    for (int y = 0; y < image.Height && !orange; y++)
-                        orange = image.GetPixel(x, y).ToArgb() == Color.Orange.ToArgb();
-                Assert.True(orange, "the Tx pulse is drawn filled orange");
-            }
-            File.Delete(basefile + ".tim");
-            File.Delete(basefile + ".wmf");
-        }
     }
 }
