@@ -122,8 +122,10 @@ namespace DortaTor.Rosetta.webRPC.ProxyLogging
                     try
                     {
                         // Interfaces with no registered component throw here. The exception is
-                        // swallowed, so the property keeps its old value.
-                        var child = _container.Resolve(f.PropertyType, Arguments.FromProperties(new { ExecutionContext = ectx }));
+                        // swallowed, so the property keeps its old value. A device of which the
+                        // board holds several keeps its DeviceIndex.
+                        var index = (f.GetValue(device)?.GetTargetIfProxy() as ISupportsMultipleInstances)?.DeviceIndex ?? 0;
+                        var child = _container.Resolve(f.PropertyType, Arguments.FromProperties(new { ExecutionContext = ectx, DeviceIndex = index }));
 
                         if (child != null)
                         {

@@ -156,6 +156,7 @@ namespace Navassa.Periplous.UserControls
                 board = null;
                 
                 model.ClearHistory();
+                plugin.ConnectionModel.RemoveSubscriber(this);
                 powerMonitoringView1.NotifyClosing(deviceModel, model);
             });
 

@@ -3,7 +3,8 @@
 // answers each route through the project's own Mock* feature-set class whose method carries that
 // route as OriginalName (found by reflection in the DortaTor.EvalClient*.dll assemblies beside
 // it or in --clients DIR). A route with no mock answers fn_return_value 0 with default values
-// for the parameters the client class of that route declares. Error codes can be set per route
+// for the parameters the client class of that route declares; an array the request doesn't carry
+// has the request's length. Error codes can be set per route
 // (--error ROUTE=CODE, or SetError) to stand for a failing device call.
 using System;
 using System.Collections.Concurrent;
@@ -298,6 +299,11 @@ namespace BoardServer
             if (type.IsValueType)
             {
                 return Activator.CreateInstance(type);
+            }
+            if (type.IsArray && request["length"] != null)
+            {
+                // An array the call reads back (a capture) has the length the request asks for.
+                return Array.CreateInstance(type.GetElementType(), (int)request["length"]);
             }
             if (type.IsArray || type == typeof(string))
             {
