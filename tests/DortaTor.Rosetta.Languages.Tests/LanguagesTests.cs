@@ -84,7 +84,7 @@ namespace DortaTor.Rosetta.Languages.Tests
             string program = File.ReadAllText(Path.Combine(_dir, "Program.cs"));
             int start = program.IndexOf("var serverManager = ServerManager.CreateServerManager(\"127.0.0.1\", username, password, serverLocation, serverName);");
             int connect = program.IndexOf("var context = new RootExecutionContext(new IPEndPoint(IPAddress.Parse(\"127.0.0.1\"), 50051));");
-            int board = program.IndexOf("var Csboard = (DortaTor.EvalClient.BaseBoard)platform.Board;");
+            int board = program.IndexOf("var Csboard = platform.Resolve<DortaTor.EvalClient.BaseBoard>();");
             int create = program.IndexOf("var adrv9001Device_0 = new Adrv9001DeviceB0(context);");
             int run = program.IndexOf("configureRx(adrv9001Device_0);");
             Assert.True(start >= 0 && connect > start && board > connect && create > board && run > create, program);
@@ -169,9 +169,9 @@ namespace DortaTor.Rosetta.Languages.Tests
             // the connection starts the server, connects, gets the board and the device
             string connection = File.ReadAllText(Path.Combine(_dir, "connection.py"));
             int import = connection.IndexOf("from DortaTor.EvalClient.ServerInterface import *");
-            int start = connection.IndexOf("serverManager.Start()");
+            int start = connection.IndexOf("serverManager.Start('')");
             int context = connection.IndexOf("context = RootExecutionContext(IPEndPoint(IPAddress.Parse('127.0.0.1'), 50051))");
-            int board = connection.IndexOf("Csboard = BaseBoard(platform.Board)");
+            int board = connection.IndexOf("Csboard = platform.Resolve[BaseBoard]()");
             int create = connection.IndexOf("adrv9001_device_0 = adrv9001_types.Adrv9001DeviceB0(CsAdrv9001DeviceB0(context))");
             int handBack = connection.IndexOf("return adrv9001_device_0");
             Assert.True(import >= 0 && start > import && context > start && board > context && create > board && handBack > create, connection);

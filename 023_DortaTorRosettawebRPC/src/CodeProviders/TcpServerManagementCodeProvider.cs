@@ -28,7 +28,7 @@ namespace DortaTor.Rosetta.webRPC.CodeProviders
             builder.AppendLine(declaration + "serverName = " + del + ServerProperties._server_name + del + suffix);
 
             builder.AppendLine(declaration + "serverManager = ServerManager.CreateServerManager(" + del + ServerProperties._ip_address + del + ", username, password, serverLocation, serverName)" + SnippetProvider._suffix);
-            builder.AppendLine("serverManager.Start()" + suffix);
+            builder.AppendLine("serverManager.Start(" + del + del + ")" + suffix);
 
             builder.AppendLine(declaration + "connectionAttempts = 0" + suffix);
             // The generated script polls up to 5 times, 200 ms apart, so it waits about 1 s. It

@@ -77,7 +77,7 @@ namespace DortaTor.Rosetta.CodeProviders
     {
         public virtual void GetBoard(StringBuilder builder, Type boardType)
         {
-            builder.AppendLine($"var Csboard = ({boardType.FullName})platform.Board;");
+            builder.AppendLine($"var Csboard = platform.Resolve<{boardType.FullName}>();");
         }
     }
 
@@ -86,7 +86,7 @@ namespace DortaTor.Rosetta.CodeProviders
         public virtual void GetBoard(StringBuilder builder, Type boardType)
         {
             builder.AppendLine($"from {boardType.Namespace} import {boardType.Name}");
-            builder.AppendLine($"Csboard = {boardType.Name}(platform.Board)");
+            builder.AppendLine($"Csboard = platform.Resolve[{boardType.Name}]()");
         }
     }
 
@@ -94,7 +94,7 @@ namespace DortaTor.Rosetta.CodeProviders
     {
         public virtual void GetBoard(StringBuilder builder, Type boardType)
         {
-            builder.AppendLine($"Csboard = {boardType.FullName}(platform.Board);");
+            builder.AppendLine($"Csboard = NET.invokeGenericMethod(platform, 'Resolve', {{'{boardType.FullName}'}});");
         }
     }
 

@@ -821,7 +821,7 @@ namespace DortaTor.CodeGeneration.Documentation.DoxygenScraper.FromDoxygenXMLDoc
         /// </summary>
         public virtual XElement GetParameterXMLFromParameterInfo(ParameterInfo parameterInfo, IEnumerable<XElement> parameteritemXmlList)
         {
-            return parameteritemXmlList.Where(x => x.Descendants("parameternamelist").FirstOrDefault()?.Value == parameterInfo.Name).FirstOrDefault();
+            return parameteritemXmlList?.Where(x => x.Descendants("parameternamelist").FirstOrDefault()?.Value == parameterInfo.Name).FirstOrDefault();
         }
 
         /// <summary>
