@@ -24,10 +24,14 @@ namespace Raldaren.Thisavros.Forms
 
         /// <summary>
         /// Runs the method on the control's thread, waiting for it; on the control's own thread,
-        /// or before its handle exists, it runs directly.
+        /// or before its handle exists, it runs directly. A disposed (closed) control is passed over.
         /// </summary>
         public static void ExecuteThreadSafe(Control control, Delegate method)
         {
+            if (control.IsDisposed)
+            {
+                return;
+            }
             if (control.InvokeRequired)
             {
                 control.Invoke(method);

@@ -10,7 +10,8 @@ namespace DortaTor.Argo.Utilities
 {
     /// <summary>
     /// The session's log file: one timestamped line per message or exception, kept under the user
-    /// directory. Dialogs shown through it are skipped when SuppressDialogs is set.
+    /// directory. Dialogs shown through it are skipped when SuppressDialogs is set, and shown on the
+    /// main window's UI thread once a plugin is registered.
     /// </summary>
     public class Log
     {
@@ -56,7 +57,7 @@ namespace DortaTor.Argo.Utilities
 
             if (!SuppressDialogs)
             {
-                MessageBox.Show(message, title);
+                onUiThread(() => MessageBox.Show(message, title));
             }
         }
 
@@ -72,18 +73,29 @@ namespace DortaTor.Argo.Utilities
                 return;
             }
 
-            using (Form dialog = new Form { Text = title, Width = 520, Height = 260, StartPosition = FormStartPosition.CenterScreen, FormBorderStyle = FormBorderStyle.FixedDialog })
+            onUiThread(() =>
             {
-                Label text = new Label { Text = message, Dock = DockStyle.Fill, Padding = new Padding(8) };
-                LinkLabel link = new LinkLabel { Text = linkText, Dock = DockStyle.Bottom, Height = 24, Padding = new Padding(8, 0, 0, 0) };
-                link.LinkClicked += (sender, e) => Process.Start(new ProcessStartInfo { FileName = url, UseShellExecute = true });
-                Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
-                dialog.Controls.Add(text);
-                dialog.Controls.Add(link);
-                dialog.Controls.Add(ok);
-                dialog.AcceptButton = ok;
-                dialog.ShowDialog();
-            }
+                using (Form dialog = new Form { Text = title, Width = 520, Height = 260, StartPosition = FormStartPosition.CenterScreen, FormBorderStyle = FormBorderStyle.FixedDialog })
+                {
+                    Label text = new Label { Text = message, Dock = DockStyle.Fill, Padding = new Padding(8) };
+                    LinkLabel link = new LinkLabel { Text = linkText, Dock = DockStyle.Bottom, Height = 24, Padding = new Padding(8, 0, 0, 0) };
+                    link.LinkClicked += (sender, e) => Process.Start(new ProcessStartInfo { FileName = url, UseShellExecute = true });
+                    Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
+                    dialog.Controls.Add(text);
+                    dialog.Controls.Add(link);
+                    dialog.Controls.Add(ok);
+                    dialog.AcceptButton = ok;
+                    dialog.ShowDialog();
+                }
+            });
+        }
+
+        private void onUiThread(Action show)
+        {
+            if (plugin == null)
+                show();
+            else
+                plugin.ConnectionModel.ExecuteThreadSafe(show);
         }
 
         /// <summary>

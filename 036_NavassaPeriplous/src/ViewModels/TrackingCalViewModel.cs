@@ -81,7 +81,6 @@ namespace Navassa.Periplous.ViewModels
                 {
                     disallowedTrackingCals |=
                         adrv9001_TrackingCalibrations_e.ADRV9001_TRACKING_CAL_TX_LO_LEAKAGE |
-                        adrv9001_TrackingCalibrations_e.ADRV9001_TRACKING_CAL_TX_LO_LEAKAGE |
                         adrv9001_TrackingCalibrations_e.ADRV9001_TRACKING_CAL_TX_DPD_CLGC;
                 }
             }

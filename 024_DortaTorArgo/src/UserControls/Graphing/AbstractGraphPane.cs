@@ -424,6 +424,7 @@ namespace DortaTor.Argo.UserControls.Graphing
         {
             Link = new DortaTor.Argo.ViewModels.VectorViewModel(this);
             ucToolbar.StopButtonEnable = model => model.IsTransmitting;
+            ucToolbar.SaveButtonEnable = false;
 
             this.ucFftGraph.graphControl1.YLabel = "Amplitude (dBFS)";
             this.ucFftGraph.graphControl1.Title = "Spectrum";

@@ -24,8 +24,8 @@ namespace Navassa.Periplous.Models.Calibrations
         }
 
         /// <summary>
-        /// Flags read by casting Flags. LO ID follows the Tx list's third flag (the external LO
-        /// leakage entry, which maps to the loopback path delay tracking bit).
+        /// Flags read by casting Flags. This version's enum has no LO ID tracking bit; LO ID reads
+        /// the loopback path delay bit.
         /// </summary>
         [Flags]
         public enum TrackingCalsFlags
@@ -71,8 +71,7 @@ namespace Navassa.Periplous.Models.Calibrations
             new adrv9001_TrackingCalibrations_e[]
             {
                 adrv9001_TrackingCalibrations_e.ADRV9001_TRACKING_CAL_TX_QEC,
-                adrv9001_TrackingCalibrations_e.ADRV9001_TRACKING_CAL_TX_LO_LEAKAGE,
-                adrv9001_TrackingCalibrations_e.ADRV9001_TRACKING_CAL_TX_LB_PD
+                adrv9001_TrackingCalibrations_e.ADRV9001_TRACKING_CAL_TX_LO_LEAKAGE
             };
         public TxTrackingCalsModel(string parentPrefix) : base(parentPrefix) { }
 	}
@@ -89,8 +88,6 @@ namespace Navassa.Periplous.Models.Calibrations
                 adrv9001_TrackingCalibrations_e.ADRV9001_TRACKING_CAL_RX_RSSI,
                 adrv9001_TrackingCalibrations_e.ADRV9001_TRACKING_CAL_TX_DPD_CLGC,
                 adrv9001_TrackingCalibrations_e.ADRV9001_TRACKING_CAL_RX_QEC_FIC,
-                adrv9001_TrackingCalibrations_e.ADRV9001_TRACKING_CAL_TX_DPD_CLGC,
-                adrv9001_TrackingCalibrations_e.ADRV9001_TRACKING_CAL_RX_GAIN_CONTROL_DETECTORS,
                 adrv9001_TrackingCalibrations_e.ADRV9001_TRACKING_CAL_RX_GAIN_CONTROL_DETECTORS
             };
         public RxTrackingCalsModel(string parentPrefix) : base(parentPrefix) { }

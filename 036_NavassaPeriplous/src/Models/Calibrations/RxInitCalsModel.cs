@@ -17,8 +17,6 @@ namespace Navassa.Periplous.Models.Calibrations
         protected override adrv9001_InitCalibrations_e[] EnumValues =>
             new adrv9001_InitCalibrations_e[]
             {
-                adrv9001_InitCalibrations_e.ADRV9001_INIT_CAL_RX_GAIN_PATH_DELAY,
-                adrv9001_InitCalibrations_e.ADRV9001_INIT_CAL_RX_GAIN_PATH_DELAY,
                 adrv9001_InitCalibrations_e.ADRV9001_INIT_CAL_RX_RF_DC_OFFSET
             };
 

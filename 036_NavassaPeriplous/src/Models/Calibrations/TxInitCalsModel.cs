@@ -18,8 +18,7 @@ namespace Navassa.Periplous.Models.Calibrations
             {
                 adrv9001_InitCalibrations_e.ADRV9001_INIT_CAL_TX_LO_LEAKAGE,
                 adrv9001_InitCalibrations_e.ADRV9001_INIT_CAL_TX_LB_PD,
-                adrv9001_InitCalibrations_e.ADRV9001_INIT_CAL_TX_QEC,
-                adrv9001_InitCalibrations_e.ADRV9001_INIT_CAL_TX_PATH_DELAY
+                adrv9001_InitCalibrations_e.ADRV9001_INIT_CAL_TX_QEC
             };
 
         FlagModel<adrv9001_InitCalibrations_e> LoopbackPathDelay { get; }
