@@ -44,18 +44,7 @@ namespace Navassa.Periplous.UserControls.FrequencyHopping
 
             foreach (var model in wizard.AllPages())
             {
-                WizardPage page;
-                if (model is TimingConstraintsWizardPageViewModel timing)
-                {
-                    var timingPage = new TimingConstraintsWizardPage();
-                    timingPage.RegisterPlugin(plugin, timing);
-                    page = timingPage;
-                }
-                else
-                {
-                    page = new WizardPage();
-                    page.RegisterPlugin(plugin, model);
-                }
+                WizardPage page = newPage(plugin, model);
                 page.Dock = DockStyle.Fill;
                 page.Visible = false;
                 this.pagePanel.Controls.Add(page);
@@ -64,12 +53,37 @@ namespace Navassa.Periplous.UserControls.FrequencyHopping
             }
 
             // Navigation goes through the wizard, which checks nothing: the buttons follow the
-            // current page's flags.
-            this.nextButton.Click += (x, y) => { if (wizard.Current.AllowAdvance) wizard.Advance(); };
+            // current page's flags. Next on the last page finishes and closes the wizard.
+            this.nextButton.Click += (x, y) =>
+            {
+                if (wizard.Current is ExecutedSequenceWizardPageViewModel) this.Close();
+                else if (wizard.Current.AllowAdvance) wizard.Advance();
+            };
             this.backButton.Click += (x, y) => { if (wizard.Current.AllowRetreat) wizard.Retreat(); };
 
             wizard.AddSubscriber(this);
             this.showCurrent();
+        }
+
+        private static WizardPage newPage(NavassaPeriplous plugin, WizardPageViewModel model)
+        {
+            switch (model)
+            {
+                case IntroductionWizardPageViewModel m: { var page = new IntroductionWizardPage(); page.RegisterPlugin(plugin, m); return page; }
+                case TimingConstraintsWizardPageViewModel m: { var page = new TimingConstraintsWizardPage(); page.RegisterPlugin(plugin, m); return page; }
+                case DualHopWizardPageViewModel m: { var page = new DualHopWizardPage(); page.RegisterPlugin(plugin, m); return page; }
+                case ConceptOverviewWizardPageViewModel m: { var page = new ConceptOverviewWizardPage(); page.RegisterPlugin(plugin, m); return page; }
+                case NumberHopsDynamicWizardPageViewModel m: { var page = new NumberHopsDynamicWizardPage(); page.RegisterPlugin(plugin, m); return page; }
+                case GainAndAttenuationWizardPageViewModel m: { var page = new GainAndAttenuationWizardPage(); page.RegisterPlugin(plugin, m); return page; }
+                case GainAndAttenuationSequenceWizardPageViewModel m: { var page = new GainAndAttenuationSequenceWizardPage(); page.RegisterPlugin(plugin, m); return page; }
+                case NcoOnlyWizardPageViewModel m: { var page = new NcoOnlyWizardPage(); page.RegisterPlugin(plugin, m); return page; }
+                case NcoChangeByPinWizardPageViewModel m: { var page = new NcoChangeByPinWizardPage(); page.RegisterPlugin(plugin, m); return page; }
+                case TableUploadWizardPageViewModel m: { var page = new TableUploadWizardPage(); page.RegisterPlugin(plugin, m); return page; }
+                case TableIndexByPinSequenceWizardPageViewModel m: { var page = new TableIndexByPinSequenceWizardPage(); page.RegisterPlugin(plugin, m); return page; }
+                case TableSelectByPinSequenceWizardPageViewModel m: { var page = new TableSelectByPinSequenceWizardPage(); page.RegisterPlugin(plugin, m); return page; }
+                case ExecutedSequenceWizardPageViewModel m: { var page = new ExecutedSequenceWizardPage(); page.RegisterPlugin(plugin, m); return page; }
+                default: { var page = new WizardPage(); page.RegisterPlugin(plugin, model); return page; }
+            }
         }
 
         private void showCurrent()
@@ -84,6 +98,7 @@ namespace Navassa.Periplous.UserControls.FrequencyHopping
         private void updateButtons()
         {
             this.nextButton.Enabled = wizard.Current.AllowAdvance;
+            this.nextButton.Text = wizard.Current is ExecutedSequenceWizardPageViewModel ? "Finish" : "Next >";
             this.backButton.Enabled = wizard.Current.AllowRetreat;
         }
 

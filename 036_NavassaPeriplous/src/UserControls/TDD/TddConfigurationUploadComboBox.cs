@@ -18,8 +18,12 @@ namespace Navassa.Periplous.UserControls.TDD
         public const string CANNED_DIRECTORY = "Examples\\TDD";
 
         public TddConfigurationUploadComboBox()
-            : base("TddConfiguration", "Upload TDD configuration", FileFilters.JSON, false,
-                  new SourcesList(CannedTddConfigurations().Select(file => (ISource)new CustomSource() { ID = file, DisplayName = Path.GetFileNameWithoutExtension(file) }).ToArray())) { }
+            : base("TddConfiguration", "Upload TDD configuration", FileFilters.JSON, false, new SourcesList()) { }
+
+        /// <summary>
+        /// The canned configurations are listed as files, so choosing one reads it like an upload.
+        /// </summary>
+        protected override IEnumerable<string> filesUploaded() => CannedTddConfigurations().Union(base.filesUploaded());
 
         /// <summary>
         /// Full paths of the canned configurations, in name order; none when the folder is absent.

@@ -268,10 +268,12 @@ namespace DortaTor.Adrv9001.Periplous.Tdd
             DataGridViewComboBoxCell cell = lastRow.Cells["Signal"] as DataGridViewComboBoxCell;
             if (viewModel != null && provider != null)
             {
-                // The placeholder offers only signal types not yet used by other rows. It defaults
-                // to the first of them when it is bound. With none left, the list is empty.
+                // The placeholder offers only signal types not yet used by other rows. Bound to a
+                // type another row uses, it moves to the first of them. (While Mono fills the grid,
+                // the last row can still show a bound row, whose type is its own.) With none left,
+                // the list is empty.
                 var signalOptions = viewModel.UnusedSignalTypes(provider);
-                if (lastModel != null && signalOptions.Length > 0)
+                if (lastModel != null && signalOptions.Length > 0 && 1 < viewModel.AllRows.Count(row => row?.SignalType == lastModel.SignalType))
                 {
                     lastModel.SignalType = signalOptions[0].Enum;
                 }
