@@ -320,7 +320,7 @@ namespace DortaTor.Adrv9001
                 p.txPeakLoopBackPower = tx[i].peakLoopbackPower_dBm;
                 p.frequencyDeviation_Hz = tx[i].frequencyDeviation_Hz;
                 FillSsi(p.txSsiConfig, tx[i].ssiType, tx[i].ssiDataFormat, tx[i].ssiNumLane, tx[i].ssiStrobeType, tx[i].ssiDataRate, tx[i].ssiRefClockPin);
-                init.tx.txInitChannelMask |= 1u << i;
+                init.tx.txInitChannelMask |= 1u << (2 + i);
 
                 int[] coefficients = ChannelFilter_Design(tx[i].channelFilterType, Module1.GetCoefficients(tx[i].channelFilter, tx[i].channelFilterLength),
                     tx[i].rfChannelBandwidth_Hz, tx[i].samplingRate_Hz);
@@ -332,12 +332,12 @@ namespace DortaTor.Adrv9001
                 if (tx[i].orxEnabled)
                 {
                     FillRx(init.rx.rxChannelCfg[2 + i].profile, tx[i].samplingRate_Hz, interfaceRate_Hz, tx[i].rfChannelBandwidth_Hz, adcClk_kHz, (uint)(2 + i));
-                    init.rx.rxInitChannelMask |= 1u << (2 + i);
+                    init.rx.rxInitChannelMask |= 1u << (4 + i);
                 }
                 if (ElbType.Internal == tx[i].elbType)
                 {
                     FillRx(init.rx.rxChannelCfg[4 + i].profile, tx[i].samplingRate_Hz, interfaceRate_Hz, tx[i].rfChannelBandwidth_Hz, adcClk_kHz, (uint)(4 + i));
-                    init.rx.rxInitChannelMask |= 1u << (4 + i);
+                    init.rx.rxInitChannelMask |= 1u << (6 + i);
                 }
             }
 

@@ -322,8 +322,6 @@ namespace Navassa.Periplous
             {
 				if (ProfileValidationStatus.Validating == this.deviceModel.IsViable)
 				{
-					// A failed build ends in ErrorHandler.ThrowLastError inside createProfile, so
-					// the Invalid branch is reached only if that call returns instead of throwing.
 					if (this.createProfile(false, false) == null)
 					{
 						this.deviceModel.IsViable = ProfileValidationStatus.Invalid;
@@ -396,8 +394,7 @@ namespace Navassa.Periplous
 
 		/// <summary>
 		/// Builds a blueprint, develops a profile from it, and on success copies the derived rates,
-		/// filters and corners back into the port models. On failure it raises the last error and
-		/// returns null.
+		/// filters and corners back into the port models. On failure it returns null.
 		/// </summary>
 		protected Profile createProfile(bool doLogging, bool warmBoot)
 		{
@@ -475,7 +472,6 @@ namespace Navassa.Periplous
 			}
 			else
 			{
-				ErrorHandler.ThrowLastError();
 				return null;
 			}
 		}

@@ -111,8 +111,8 @@ namespace DortaTor.Adrv9001.Tests
             Assert.True(rx1.rxSsiConfig.ddrEn);
             Assert.Equal(15360000u, init.tx.txProfile[0].txInterfaceSampleRate_Hz);
             Assert.Equal(0u, init.tx.txProfile[1].txInterfaceSampleRate_Hz);
-            Assert.Equal(0x1u | 0x4u, init.rx.rxInitChannelMask); // Rx1 and ORx1
-            Assert.Equal(0x1u, init.tx.txInitChannelMask);
+            Assert.Equal(0x1u | 0x10u, init.rx.rxInitChannelMask); // Rx1 and ORx1
+            Assert.Equal(0x4u, init.tx.txInitChannelMask); // Tx1
             Assert.Equal(38400u, init.clocks.deviceClock_kHz);
             Assert.Equal(adrv9001_DuplexMode_e.ADRV9001_TDD_MODE, init.sysConfig.duplexMode);
             Assert.Equal(12u, profile.rxChannels[0].decimation);    // 184.32 MHz ADC clock / 15.36 MHz

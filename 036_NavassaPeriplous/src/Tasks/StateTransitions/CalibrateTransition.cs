@@ -46,7 +46,12 @@ namespace Navassa.Periplous.Tasks.StateTransitions
             if (warmBoot)
             {
                 var profile = plugin.ProfileBuilder.Profile ?? plugin.ProfileBuilder.SynchronousCreateNewProfile(true);
-                return 0 == board.SetWarmbootCoefficients(initCals, profile.ToInit(), plugin.ProfileBuilder.GetRadioControlInit(true), DeviceModel.WarmBootCoefficients);
+                if (0 != board.SetWarmbootCoefficients(initCals, profile.ToInit(), plugin.ProfileBuilder.GetRadioControlInit(true), DeviceModel.WarmBootCoefficients))
+                {
+                    return false;
+                }
+                connectionModel.ConnectionStatus = DortaTor.Argo.Models.ConnectionStatus.ProgrammedSuccessfully;
+                return true;
             }
 
             int result = platform.Adrv9001Device.cals.InitCals_Run(initCals, InitCalsTimeout_ms, out byte errorFlag);
@@ -64,6 +69,7 @@ namespace Navassa.Periplous.Tasks.StateTransitions
                     DeviceModel.WarmBootCoefficients = coefficients;
                 }
             }
+            connectionModel.ConnectionStatus = DortaTor.Argo.Models.ConnectionStatus.ProgrammedSuccessfully;
             return true;
         }
     }
