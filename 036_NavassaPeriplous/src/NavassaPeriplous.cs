@@ -211,7 +211,7 @@ namespace Navassa.Periplous
 			SaveStreamSettings = new DoTransaction((SetterDelegate)(filename =>
 			{
 				string directory = Path.GetDirectoryName(filename);
-				UserSettings.WriteSetting("StreamImageDirectory", directory);
+				UserSettings.WriteSetting("StreamSettingsDirectory", directory);
 
 				Adrv9001Init profile = ProfileBuilder.SynchronousCreateNewProfile(false);
 				profile.StreamSettings_Save(filename);

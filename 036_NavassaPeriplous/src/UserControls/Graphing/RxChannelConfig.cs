@@ -166,7 +166,7 @@ namespace Navassa.Periplous.UserControls.Graphing
                     }
                 }
                 return gainIndexModel.RuntimeRxGain;
-            }, channelModel.PrefixedProperty("RuntimeRxGain"));
+            }, gainIndexModel.PrefixedProperty("RuntimeRxGain"));
             // Writes lock on gainIndexModel, so they are serialised with any other code that locks
             // the same instance.
             GainIndexSet = new BoundedTextBoxSetterTransaction<byte>(x => { lock (gainIndexModel) gainIndexModel.RuntimeRxGain = x; }, gainIndexModel.PrefixedProperty("RuntimeRxGain"));
