@@ -71,6 +71,7 @@ namespace DortaTor.Argo.UserControls
                 form.RegisterPlugin(plugin);
                 return 0;
             });
+            this.ContributeViewMenuItem("UDP Streaming", null, (x, y) => plugin.ModularViewManager.CreateOrFocus<UdpForm>());
 
             // The editor view is registered with a null factory, and only then is its menu item
             // enabled. The designer creates that item disabled.
