@@ -76,7 +76,7 @@ namespace Navassa.Periplous.Tests
                 type("do connect");
                 Assert.True(SpinWait.SpinUntil(() => echoed("do reset") > resets, TimeSpan.FromSeconds(60)), running.ConsoleOutput);
                 type("do program");
-                Assert.True(SpinWait.SpinUntil(() => ChannelState.CALIBRATED == rx1.ViewModel.RadioState, TimeSpan.FromSeconds(60)), running.ConsoleOutput);
+                Assert.True(SpinWait.SpinUntil(() => ChannelState.CALIBRATED == rx1.ViewModel.RadioState && plugin.ConnectionModel.IsProgrammed, TimeSpan.FromSeconds(60)), running.ConsoleOutput);
 
                 type("set AuxADC0.Enabled True");
                 type("set SpiMain.TransactionBytes 3");

@@ -83,7 +83,7 @@ namespace Navassa.Periplous.Tests
                 var rx1 = plugin.DeviceModel.Channel1.RxPort;
                 var pane = running.Argo.MainWindow.RxTemplate;
                 type("do program");
-                Assert.True(SpinWait.SpinUntil(() => ChannelState.CALIBRATED == rx1.ViewModel.RadioState, TimeSpan.FromSeconds(60)), running.ConsoleOutput);
+                Assert.True(SpinWait.SpinUntil(() => ChannelState.CALIBRATED == rx1.ViewModel.RadioState && plugin.ConnectionModel.IsProgrammed, TimeSpan.FromSeconds(60)), running.ConsoleOutput);
                 type("set Rx1.Analysis SingleTone");
                 type("do Rx single capture");
                 Assert.True(SpinWait.SpinUntil(() => 1 == calls(board, capture) && !pane.GraphUpdateNeeded && !pane.GraphUpdateScheduled && !plugin.ConnectionModel.IsReceiving, TimeSpan.FromSeconds(30)), running.ConsoleOutput);

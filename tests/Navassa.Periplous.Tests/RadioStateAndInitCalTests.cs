@@ -38,7 +38,7 @@ namespace Navassa.Periplous.Tests
                 type("do connect", () => plugin.ConnectionModel.IsConnected);
         }
 
-        private Func<bool> programmed => () => ChannelState.CALIBRATED == plugin.DeviceModel.Channel1.RxPort.ViewModel.RadioState && plugin.ConnectionModel.IsConnected;
+        private Func<bool> programmed => () => ChannelState.CALIBRATED == plugin.DeviceModel.Channel1.RxPort.ViewModel.RadioState && plugin.ConnectionModel.IsProgrammed;
 
         [Fact]
         public void ClosedRadioStateWindowIsPassedOverAndReopeningShowsTheStates()

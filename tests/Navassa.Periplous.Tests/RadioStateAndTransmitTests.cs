@@ -58,7 +58,7 @@ namespace Navassa.Periplous.Tests
                 type("do connect");
                 Assert.True(SpinWait.SpinUntil(() => connection.IsConnected, TimeSpan.FromSeconds(60)), running.ConsoleOutput);
                 type("do program");
-                Assert.True(SpinWait.SpinUntil(() => calls(board, "InitCals_Run").Any() && ChannelState.CALIBRATED == plugin.DeviceModel.Channel1.TxPort.ViewModel.RadioState, TimeSpan.FromSeconds(60)), running.ConsoleOutput);
+                Assert.True(SpinWait.SpinUntil(() => calls(board, "InitCals_Run").Any() && ChannelState.CALIBRATED == plugin.DeviceModel.Channel1.TxPort.ViewModel.RadioState && plugin.ConnectionModel.IsProgrammed, TimeSpan.FromSeconds(60)), running.ConsoleOutput);
                 job(board);
             }
             finally

@@ -79,6 +79,8 @@ namespace Navassa.Periplous.Tests
                 xplatUI.GetMethod("PostMessage", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null)
                     .Invoke(null, new object[] { input.Handle, Enum.ToObject(msg, 0x0100 /* WM_KEYDOWN */), (IntPtr)(int)Keys.Return, IntPtr.Zero });
             });
+            // The console clears its input once it has taken the line; a line typed before that would replace it.
+            SpinWait.SpinUntil(() => "" == OnUiThread(() => ((TextBox)ConsoleField("scriptingInputPane")).Text), TimeSpan.FromSeconds(30));
         }
 
         public string ConsoleOutput => OnUiThread(() => ((TextBox)ConsoleField("scriptingOutputPane")).Text);
