@@ -1,11 +1,14 @@
 using System.Net;
 using System.Reflection;
+using Newtonsoft.Json;
 
 namespace DortaTor.Peitho
 {
     /// <summary>
     /// A node of the client tree (platform, board, device, feature set). The board address, the
     /// timeout, the logger and the error handling are set on a node or taken from its parent.
+    /// In JSON (a logged call's context) a node shows only its type and own values: its links in
+    /// the tree and the settings it passes on are left out.
     /// </summary>
     public abstract class ExecutionContextBase
     {
@@ -21,11 +24,14 @@ namespace DortaTor.Peitho
         }
 
         /// <summary>The context this one was created in; null for a root context.</summary>
+        [JsonIgnore]
         public ExecutionContextBase ParentContext { get; }
 
         /// <summary>The context this one was created in, or itself for a root context.</summary>
+        [JsonIgnore]
         public ExecutionContextBase ExecutionContext => ParentContext ?? this;
 
+        [JsonIgnore]
         public virtual IPEndPoint IPEndPoint
         {
             get => _ipEndPoint ?? ParentContext?.IPEndPoint;
@@ -38,18 +44,21 @@ namespace DortaTor.Peitho
             set => _timeout_ms = value;
         }
 
+        [JsonIgnore]
         public virtual IPeithoLogger Logger
         {
             get => _logger ?? ParentContext?.Logger;
             set => _logger = value;
         }
 
+        [JsonIgnore]
         public virtual IErrorHandler ErrorHandler
         {
             get => _errorHandler ?? ParentContext?.ErrorHandler;
             set => _errorHandler = value;
         }
 
+        [JsonIgnore]
         public virtual IErrorRetriever ErrorRetriever
         {
             get => _errorRetriever ?? ParentContext?.ErrorRetriever;

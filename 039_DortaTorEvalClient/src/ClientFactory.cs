@@ -162,6 +162,8 @@ namespace DortaTor.EvalClient
 
         public BasePlatform CreatePlatform(string id, RootExecutionContext executionContext)
         {
+            // The platform's device calls are kept in the root's logger, e.g. for Argo's "serialize log".
+            executionContext.Logger ??= new ListLogger();
             return platformFactory.GetById(id, executionContext);
         }
 

@@ -16,6 +16,22 @@ namespace DortaTor.EvalClient
         }
     }
 
+    /// <summary>A logger that keeps every entry, in call order; Log is a copy taken under its lock.</summary>
+    public class ListLogger : IPeithoLogger
+    {
+        private readonly List<LogEntry> log = new List<LogEntry>();
+
+        public IEnumerable<LogEntry> Log
+        {
+            get { lock (log) return log.ToArray(); }
+        }
+
+        public void RecordLogEntry(LogEntry logEntry)
+        {
+            lock (log) log.Add(logEntry);
+        }
+    }
+
     public static class Logger
     {
         private static readonly JsonSerializerSettings settings = new JsonSerializerSettings
