@@ -134,6 +134,8 @@ namespace DortaTor.Rosetta.Ophis
         public override void WriteContext(ICodeTask task, ProcedureCallCodeBuilder builder, Dictionary<object, string> namedDevices, IEnumerable<Assembly> otherNecessaryAssemblyImports = null)
         {
             HashSet<Assembly> assembliesUsedInLog = AllAssembliesUsedInLog(task);
+            // The connection code wraps the board in its wrapper class, so the wrapped assemblies it uses are imported too.
+            assembliesUsedInLog.UnionWith(ConnectionCodeProvider.GetAssemblies().Where(a => a.ExportedTypes.Any(Ophis.TypeDiscriminator.IsWrapped)));
             if (otherNecessaryAssemblyImports != null)
             {
                 foreach (var otherNecessaryAssemblyImport in otherNecessaryAssemblyImports)

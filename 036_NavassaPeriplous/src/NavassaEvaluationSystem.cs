@@ -75,6 +75,7 @@ namespace Navassa.Periplous
                             // Reads Board again after _lastBoard is set. The cache check then
                             // passes, so this does not recurse.
                             ProxyLoggingWebRPCHelper.ProxyDescendants(Board);
+                            ProxyLoggingWebRPCHelper.SetLoggerForDescendants(Board, plugin.DebuggerLogger);
                         }
                         else
                         {

@@ -830,6 +830,7 @@ namespace Navassa.Periplous
 
 		public void SetLogger(DortaTor.Rosetta.Core.ILogger logger)
 		{
+			DebuggerLogger = logger;
 			if (Platform.Board != null) {
 				ProxyLoggingWebRPCHelper.SetLoggerForDescendants(Platform.Board, logger);
 			}
@@ -865,6 +866,11 @@ namespace Navassa.Periplous
 		public uint ProgramProgressStepTime_ms { get { return 80; } }
 
 		public DriverDebuggerModel DriverDebuggerModel { get; }
+
+		/// <summary>
+		/// The logger the driver debugger handed over through SetLogger, attached again to each new board and after a code generation.
+		/// </summary>
+		public DortaTor.Rosetta.Core.ILogger DebuggerLogger { get; private set; }
 
 		/// <summary>
 		/// Save all necessary call/response files to local directory so GUI state can be cloned later.

@@ -18,6 +18,9 @@ namespace Navassa.Periplous.Tests
     {
         public DortaTor.Argo.Argo Argo { get; private set; }
 
+        /// <summary>A window that closing notices leaves open, for a test that watches it across typed lines.</summary>
+        public Form KeepOpen { get; set; }
+
         private readonly Thread uiThread;
         private Exception bootFailure;
 
@@ -31,7 +34,7 @@ namespace Navassa.Periplous.Tests
                 {
                     foreach (Form form in Application.OpenForms)
                     {
-                        if (form is MainWindow || form is SplashScreen)
+                        if (form is MainWindow || form is SplashScreen || form == KeepOpen)
                             continue;
                         form.Close();
                         break;

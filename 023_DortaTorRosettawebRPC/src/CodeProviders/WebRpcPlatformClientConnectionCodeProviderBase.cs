@@ -40,7 +40,8 @@ namespace DortaTor.Rosetta.webRPC.CodeProviders
         {
             return base.getTypes().Concat(new[]
             {
-                typeof(EvalClientManager)
+                typeof(EvalClientManager),
+                _fallbackBoardType
             });
         }
 

@@ -168,6 +168,8 @@ namespace Navassa.Periplous.Tasks
             {
                 stateManager.RequestStates(ChannelState.HARDWARE_RESET);
             }
+            // The driver debugger's logger (if it was opened) records the calls made after the script.
+            ProxyLoggingWebRPCHelper.SetLoggerForDescendants(board, plugin.DebuggerLogger);
 
             // Steps that recorded nothing are dropped. For example, the hardware reset at the
             // start is made before any logger is attached, so it never appears.
