@@ -71,10 +71,7 @@ namespace Navassa.Periplous.Tests
             running.OnUiThread(() => { connection.Offline = false; connection.PortNumber = (uint)port; });
             try
             {
-                // Connecting ends with a reset of the device; programming follows it.
-                int resets = echoed("do reset");
-                type("do connect");
-                Assert.True(SpinWait.SpinUntil(() => echoed("do reset") > resets, TimeSpan.FromSeconds(60)), running.ConsoleOutput);
+                Assert.True(running.Connect(), running.ConsoleOutput);
                 type("do program");
                 Assert.True(SpinWait.SpinUntil(() => ChannelState.CALIBRATED == rx1.ViewModel.RadioState && plugin.ConnectionModel.IsProgrammed, TimeSpan.FromSeconds(60)), running.ConsoleOutput);
 

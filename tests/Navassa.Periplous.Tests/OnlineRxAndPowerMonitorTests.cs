@@ -45,8 +45,7 @@ namespace Navassa.Periplous.Tests
             running.OnUiThread(() => { connection.Offline = false; connection.PortNumber = (uint)board.Port; });
             try
             {
-                type("do connect");
-                Assert.True(SpinWait.SpinUntil(() => ConnectionStatus.Connected == connection.ConnectionStatus, TimeSpan.FromSeconds(60)), running.ConsoleOutput);
+                Assert.True(running.Connect(), running.ConsoleOutput);
                 job();
             }
             finally

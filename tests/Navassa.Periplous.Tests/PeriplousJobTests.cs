@@ -40,16 +40,14 @@ namespace Navassa.Periplous.Tests
             var connection = running.Argo.LoadedPluginIfAny.ConnectionModel;
             running.OnUiThread(() => connection.Offline = true);
 
-            running.TypeConsoleLine("do connect");
-            Assert.True(SpinWait.SpinUntil(() => ConnectionStatus.Connected == connection.ConnectionStatus, TimeSpan.FromSeconds(30)), connection.ConnectionStatus + running.ConsoleOutput);
-            Thread.Sleep(1000); // connecting ends in a chip reset after the status turns Connected
+            Assert.True(running.Connect(), connection.ConnectionStatus + running.ConsoleOutput);
 
             // Programming builds the profile from the configuration, initializes the board with it
             // and runs the initial calibrations: the enabled ports end CALIBRATED, the connection
             // at ProgrammedSuccessfully (ProgramFailed otherwise).
             var rx1 = ((NavassaPeriplous)running.Argo.LoadedPluginIfAny).DeviceModel.Channel1.RxPort;
             running.TypeConsoleLine("do program");
-            Assert.True(SpinWait.SpinUntil(() => ChannelState.CALIBRATED == rx1.ViewModel.RadioState, TimeSpan.FromSeconds(30)), connection.ConnectionStatus + running.ConsoleOutput);
+            Assert.True(SpinWait.SpinUntil(() => ChannelState.CALIBRATED == rx1.ViewModel.RadioState && connection.IsProgrammed, TimeSpan.FromSeconds(30)), connection.ConnectionStatus + running.ConsoleOutput);
             Assert.Equal(ConnectionStatus.ProgrammedSuccessfully, connection.ConnectionStatus);
             Assert.NotNull(((NavassaPeriplous)running.Argo.LoadedPluginIfAny).ProfileBuilder.Profile);
         }

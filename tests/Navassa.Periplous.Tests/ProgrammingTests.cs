@@ -47,8 +47,7 @@ namespace Navassa.Periplous.Tests
             type("do disconnect", ConnectionStatus.Disconnected);
             type("set Offline True");
             Assert.True(connection.Offline);
-            Assert.True(type("do connect", () => ConnectionStatus.Connected == connection.ConnectionStatus && reset()), running.ConsoleOutput);
-            Thread.Sleep(1000); // connecting ends in a chip reset after the status turns Connected
+            Assert.True(running.Connect(), running.ConsoleOutput);
             try { job(); }
             finally { type("do reset", reset); type("do disconnect", ConnectionStatus.Disconnected); }
         }

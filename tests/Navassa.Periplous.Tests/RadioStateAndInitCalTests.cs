@@ -34,8 +34,7 @@ namespace Navassa.Periplous.Tests
         private void connectOffline()
         {
             type("set Offline True", () => plugin.ConnectionModel.Offline);
-            if (!plugin.ConnectionModel.IsConnected)
-                type("do connect", () => plugin.ConnectionModel.IsConnected);
+            Assert.True(running.Connect(), running.ConsoleOutput);
         }
 
         private Func<bool> programmed => () => ChannelState.CALIBRATED == plugin.DeviceModel.Channel1.RxPort.ViewModel.RadioState && plugin.ConnectionModel.IsProgrammed;

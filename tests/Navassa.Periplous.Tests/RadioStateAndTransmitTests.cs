@@ -55,8 +55,7 @@ namespace Navassa.Periplous.Tests
             running.OnUiThread(() => { connection.Offline = false; connection.PortNumber = (uint)port; });
             try
             {
-                type("do connect");
-                Assert.True(SpinWait.SpinUntil(() => connection.IsConnected, TimeSpan.FromSeconds(60)), running.ConsoleOutput);
+                Assert.True(running.Connect(), running.ConsoleOutput);
                 type("do program");
                 Assert.True(SpinWait.SpinUntil(() => calls(board, "InitCals_Run").Any() && ChannelState.CALIBRATED == plugin.DeviceModel.Channel1.TxPort.ViewModel.RadioState && plugin.ConnectionModel.IsProgrammed, TimeSpan.FromSeconds(60)), running.ConsoleOutput);
                 job(board);
@@ -96,7 +95,7 @@ namespace Navassa.Periplous.Tests
 
             // Disconnecting closed the window; connecting again resets every port without reaching it.
             running.OnUiThread(() => plugin.ConnectionModel.Offline = true);
-            type("do connect");
+            Assert.True(running.Connect(), running.ConsoleOutput);
             Assert.True(SpinWait.SpinUntil(() => plugin.DeviceModel.Channel1.PortModels.All(p => ChannelState.HARDWARE_RESET == p.ViewModel.RadioState), TimeSpan.FromSeconds(30)), File.ReadAllText(running.Argo.Log.FileName));
             type("do disconnect");
             running.OnUiThread(() => plugin.ConnectionModel.Offline = false);

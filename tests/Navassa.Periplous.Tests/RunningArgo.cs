@@ -1,10 +1,13 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 
 using DortaTor.Argo;
+using DortaTor.Argo.Core;
 using DortaTor.Argo.UserControls;
+using Navassa.Periplous.StateMachine;
 using Xunit;
 
 namespace Navassa.Periplous.Tests
@@ -85,6 +88,23 @@ namespace Navassa.Periplous.Tests
             // The console clears its input once it has taken the line; a line typed before that would replace it.
             SpinWait.SpinUntil(() => "" == OnUiThread(() => ((TextBox)ConsoleField("scriptingInputPane")).Text), TimeSpan.FromSeconds(30));
         }
+
+        /// <summary>
+        /// Types "do connect" (after "do disconnect" when connected) and waits until connecting has
+        /// ended: its closing chip reset is echoed and has left every enabled port in HARDWARE_RESET.
+        /// </summary>
+        public bool Connect(int seconds = 60)
+        {
+            if (Argo.LoadedPluginIfAny.ConnectionModel.IsConnected)
+                TypeConsoleLine("do disconnect");
+            int resets = Echoes("do reset");
+            TypeConsoleLine("do connect");
+            return SpinWait.SpinUntil(() => Echoes("do reset") > resets && ((NavassaPeriplous)Argo.LoadedPluginIfAny).DeviceModel.EnabledPortModels(Ports.Rx | Ports.Tx | Ports.ORx)
+                .All(port => ChannelState.HARDWARE_RESET == port.ViewModel.RadioState), TimeSpan.FromSeconds(seconds));
+        }
+
+        /// <summary>How many times the console has echoed the line.</summary>
+        public int Echoes(string line) => ConsoleOutput.Split('\n').Count(echo => line == echo.Trim());
 
         public string ConsoleOutput => OnUiThread(() => ((TextBox)ConsoleField("scriptingOutputPane")).Text);
 

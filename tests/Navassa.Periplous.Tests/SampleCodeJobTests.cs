@@ -30,8 +30,7 @@ namespace Navassa.Periplous.Tests
         {
             var connection = running.Argo.LoadedPluginIfAny.ConnectionModel;
             running.OnUiThread(() => connection.Offline = true);
-            running.TypeConsoleLine("do connect");
-            Assert.True(SpinWait.SpinUntil(() => ConnectionStatus.Connected == connection.ConnectionStatus, TimeSpan.FromSeconds(30)), running.ConsoleOutput);
+            Assert.True(running.Connect(), running.ConsoleOutput);
 
             string dir = Path.Combine(Path.GetTempPath(), "h16-" + Guid.NewGuid().ToString("N"));
             foreach (var line in new[] { "set Rx1.CarrierFrequency_MHz 2450", "set Rx1.Gain.InitRxGain 200", $"do generate csharp code {dir}/cs", $"do generate python code {dir}/py" })

@@ -55,6 +55,9 @@ namespace DortaTor.Argo.Models
 
         private ServerManager serverManager { get; set; }
 
+        /// <summary>The thread of the last connect; it ends with the chip reset.</summary>
+        private Thread connectThread { get; set; }
+
         /// <summary>A private lock object to guard write capability of the radio status flags.</summary>
         private Object radioStatusLock = new Object();
 
@@ -245,6 +248,7 @@ namespace DortaTor.Argo.Models
                 // over as the thread argument.
                 var thread = new Thread(new ParameterizedThreadStart(connect_DoWork));
                 thread.Start(callback);
+                connectThread = thread;
             }
         }
 
@@ -459,7 +463,8 @@ namespace DortaTor.Argo.Models
             if (isSynchronous)
                 _plugin?.ProgramDevice();
             else
-                (new Thread(_plugin.ProgramDevice)).Start();
+                // Waits for a connect still running: its chip reset would undo or break the programming.
+                (new Thread(() => { connectThread?.Join(); _plugin.ProgramDevice(); })).Start();
         }
 
         /// <summary>Resets the connection state of the GUI after a communication exception.</summary>

@@ -14,15 +14,29 @@ namespace Navassa.Periplous.StateMachine
     {
         protected RadioStateViewModel viewModel { get; }
         protected Models.NavassaDeviceModel DeviceModel { get; }
+        protected DortaTor.Argo.Models.ConnectionModel connectionModel { get; }
 
         public NavassaRadioStateManager(NavassaPeriplous plugin)
             : base(new NavassaRadioState(), new NavassaChannelStateGraph(plugin))
         {
             DeviceModel = plugin.DeviceModel;
+            connectionModel = plugin.ConnectionModel;
             viewModel = plugin.DeviceModel.RadioStateLockerViewModel;
             plugin.DeviceModel.ChannelModels.ToList().ForEach(channel => 
                 channel.PortModels.ToList().ForEach(port =>
                     port.ViewModel.AddSubscriber(this)));
+        }
+
+        /// <summary>
+        /// Every port to the destination; a device left calibrated is Programmed, said only once the
+        /// whole request has ended, so nothing acting on it meets a calibration still under way.
+        /// </summary>
+        public new bool RequestStates(ChannelState destination)
+        {
+            bool reached = base.RequestStates(destination);
+            if (reached && ChannelState.CALIBRATED == destination && connectionModel.IsConnected)
+                connectionModel.ConnectionStatus = DortaTor.Argo.Models.ConnectionStatus.ProgrammedSuccessfully;
+            return reached;
         }
 
         protected override bool requestStates(Restriction channels, ChannelState destination)

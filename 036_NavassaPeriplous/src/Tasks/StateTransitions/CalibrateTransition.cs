@@ -50,7 +50,6 @@ namespace Navassa.Periplous.Tasks.StateTransitions
                 {
                     return false;
                 }
-                connectionModel.ConnectionStatus = DortaTor.Argo.Models.ConnectionStatus.ProgrammedSuccessfully;
                 return true;
             }
 
@@ -69,7 +68,6 @@ namespace Navassa.Periplous.Tasks.StateTransitions
                     DeviceModel.WarmBootCoefficients = coefficients;
                 }
             }
-            connectionModel.ConnectionStatus = DortaTor.Argo.Models.ConnectionStatus.ProgrammedSuccessfully;
             return true;
         }
     }
