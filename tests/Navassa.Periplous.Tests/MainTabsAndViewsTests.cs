@@ -56,11 +56,8 @@ namespace Navassa.Periplous.Tests
         [Fact]
         public void AuxiliarySpiAndGainTabsReachTheBoard()
         {
-            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            var board = new BoardServer.BoardServer(port, BoardServer.BoardServer.LoadClientAssemblies(AppDomain.CurrentDomain.BaseDirectory));
+            var board = RunningArgo.StandIn();
+            int port = board.Port;
             var connection = plugin.ConnectionModel;
             var rx1 = plugin.DeviceModel.Channel1.RxPort;
             uint oldPort = connection.PortNumber;

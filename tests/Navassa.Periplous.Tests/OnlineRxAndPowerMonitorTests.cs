@@ -58,15 +58,6 @@ namespace Navassa.Periplous.Tests
             }
         }
 
-        private static BoardServer.BoardServer standIn()
-        {
-            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return new BoardServer.BoardServer(port, BoardServer.BoardServer.LoadClientAssemblies(AppDomain.CurrentDomain.BaseDirectory));
-        }
-
         private static int calls(BoardServer.BoardServer board, string route) => board.Requests.Count(r => r.Key == route);
 
         private static double[] plotData(Graph graph, int plot) =>
@@ -76,7 +67,7 @@ namespace Navassa.Periplous.Tests
         public void RxCapturesOnlineDrawAnalyseAndSaveWhatTheBoardAnswered()
         {
             const string capture = "raldaren_fpga9001_DataChain_Data_Get_16I16QSigned";
-            var board = standIn();
+            var board = RunningArgo.StandIn();
             online(board, () =>
             {
                 var rx1 = plugin.DeviceModel.Channel1.RxPort;
@@ -109,7 +100,7 @@ namespace Navassa.Periplous.Tests
         [Fact]
         public void PowerMonitorReadsEachRailFromItsOwnDevice()
         {
-            var board = standIn();
+            var board = RunningArgo.StandIn();
             online(board, () =>
             {
                 type("do start power monitoring");

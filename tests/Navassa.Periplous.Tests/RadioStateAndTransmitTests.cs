@@ -43,11 +43,8 @@ namespace Navassa.Periplous.Tests
         private void onlineAndProgrammed(Action<BoardServer.BoardServer> job)
         {
             var connection = plugin.ConnectionModel;
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            var board = new BoardServer.BoardServer(port, BoardServer.BoardServer.LoadClientAssemblies(AppDomain.CurrentDomain.BaseDirectory));
+            var board = RunningArgo.StandIn();
+            int port = board.Port;
             uint oldPort = connection.PortNumber;
             bool offline = connection.Offline;
             board.Start();

@@ -106,6 +106,16 @@ namespace Navassa.Periplous.Tests
         /// <summary>How many times the console has echoed the line.</summary>
         public int Echoes(string line) => ConsoleOutput.Split('\n').Count(echo => line == echo.Trim());
 
+        /// <summary>The board stand-in, on a free port of this machine (not started).</summary>
+        public static BoardServer.BoardServer StandIn()
+        {
+            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return new BoardServer.BoardServer(port, BoardServer.BoardServer.LoadClientAssemblies(AppDomain.CurrentDomain.BaseDirectory));
+        }
+
         public string ConsoleOutput => OnUiThread(() => ((TextBox)ConsoleField("scriptingOutputPane")).Text);
 
         public bool WaitForOutput(string text, int seconds = 30) => SpinWait.SpinUntil(() => ConsoleOutput.Contains(text), TimeSpan.FromSeconds(seconds));

@@ -32,11 +32,8 @@ namespace Navassa.Periplous.Tests
         [Fact]
         public void SerializeLogWritesTheCallsOfProgrammingAndCaptureAndAnswersFalseWhenDisconnected()
         {
-            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            var board = new BoardServer.BoardServer(port, BoardServer.BoardServer.LoadClientAssemblies(AppDomain.CurrentDomain.BaseDirectory));
+            var board = RunningArgo.StandIn();
+            int port = board.Port;
             board.Start();
             uint oldPort = connection.PortNumber;
             var rx1 = plugin.DeviceModel.Channel1.RxPort;
