@@ -933,9 +933,10 @@ namespace Raldaren.Utilities
                 Array.Copy(L_n, 0, L, 0, L_n.Length);
             }
 
-            // The taps are normalized to unit DC gain; if they sum to zero, every tap becomes NaN
-            // or infinite.
-            double sumL = L.Sum();
+            // The taps are normalized to unit DC gain unless the desired DC gain is zero; if they
+            // sum to zero, every tap becomes NaN or infinite.
+            int dcIndex = Array.IndexOf(f, 0.0);
+            double sumL = (dcIndex >= 0 && a[dcIndex] == 0.0) ? 1.0 : L.Sum();
             for (int i = 0; i < L.Length; i++)
             {
                 L[i] = L[i] / sumL;
@@ -1036,8 +1037,10 @@ namespace Raldaren.Utilities
                 Array.Copy(L_n, 0, L, 0, L_n.Length);
             }
 
-            // Unit DC gain normalization; a zero sum gives non-finite taps.
-            double sumL = L.Sum();
+            // Unit DC gain normalization, skipped when the desired DC gain is zero; a zero sum
+            // gives non-finite taps.
+            int dcIndex = Array.IndexOf(f, 0.0);
+            double sumL = (dcIndex >= 0 && a[dcIndex] == 0.0) ? 1.0 : L.Sum();
             for (int i = 0; i < L.Length; i++)
             {
                 L[i] = L[i] / sumL;
