@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.IO;
+using System.Globalization;
 using NationalInstruments.Analysis.Math;
 
 namespace Raldaren.Utilities
@@ -28,8 +29,8 @@ namespace Raldaren.Utilities
                     {
                         // A line that fails to parse or has fewer than two fields becomes the pair
                         // 0,0 instead of failing the read.
-                        iqDataOut[i] = Convert.ToDouble(curSplit[0]);
-                        iqDataOut[i + 1] = Convert.ToDouble(curSplit[1]);
+                        iqDataOut[i] = Convert.ToDouble(curSplit[0], CultureInfo.InvariantCulture);
+                        iqDataOut[i + 1] = Convert.ToDouble(curSplit[1], CultureInfo.InvariantCulture);
                     }
                     catch
                     {
@@ -59,8 +60,8 @@ namespace Raldaren.Utilities
                     {
                         // Failed or short lines fall back to zero, which keeps the I/Q pairing
                         // aligned.
-                        iqData[i] = Convert.ToDouble(curSplit[0]);
-                        iqData[i + 1] = Convert.ToDouble(curSplit[1]);
+                        iqData[i] = Convert.ToDouble(curSplit[0], CultureInfo.InvariantCulture);
+                        iqData[i + 1] = Convert.ToDouble(curSplit[1], CultureInfo.InvariantCulture);
                     }
                     catch
                     {
