@@ -223,6 +223,7 @@ namespace Raldaren.Tpg.Graph
             }
             set
             {
+                this.zoomButtonsVisible = value;
                 this.btntbZoomFull.Visible = value;
                 this.btntbZoomXY.Visible = value;
                 this.btntbZoomX.Visible = value;
