@@ -11,9 +11,19 @@ namespace DortaTor.Adrv9001
         protected RxChannelBlueprint[] rxChannels;
         protected TxChannelBlueprint[] txChannels;
 
-        public unsafe Adrv9001Blueprint(Native.Adrv9001Blueprint* adrv9001Blueprint)
+        public unsafe Adrv9001Blueprint(Native.Adrv9001Blueprint* adrv9001Blueprint) : this()
         {
-            try { using (var srlAdrv9001Blueprint = new Adrv9001Blueprint()); Module1.CopyAdrv9001Blueprint(GetInstance(), adrv9001Blueprint); }
+            try
+            {
+                Module1.CopyAdrv9001Blueprint(GetInstance(), adrv9001Blueprint);
+                // ToNative copies the children back into the blueprint, so they take its values.
+                *loExternals[0].GetInstance() = adrv9001Blueprint->loExternal1;
+                *loExternals[1].GetInstance() = adrv9001Blueprint->loExternal2;
+                *rxChannels[0].GetInstance() = adrv9001Blueprint->rxChannel1;
+                *rxChannels[1].GetInstance() = adrv9001Blueprint->rxChannel2;
+                *txChannels[0].GetInstance() = adrv9001Blueprint->txChannel1;
+                *txChannels[1].GetInstance() = adrv9001Blueprint->txChannel2;
+            }
             catch { Dispose(true); throw; }
         }
 
