@@ -220,9 +220,9 @@ namespace DortaTor.StreamGen
                 processorStream.Dispose();
                 processorStream = null;
 
-                // This block runs inside the processor loop, so the image, debug files and
-                // settings are rewritten after each processor; only the last pass holds every
-                // assembled processor.
+                // This block runs inside the processor loop, so the image, settings and, without
+                // -ot, debug files are rewritten after each processor; only the last pass holds
+                // every assembled processor.
                 bytes = GenerateFinalImage(GetFinalImageSize());
                 try
                 {
@@ -248,9 +248,12 @@ namespace DortaTor.StreamGen
                 {
                     if (ot)
                     {
-                        // With -ot, filenameDirectories must hold a directory for every processor
-                        // by the time this runs.
-                        WriteProcessorsBinaryImageToFile(filenameDirectories);
+                        // With -ot, the debug images are written once filenameDirectories holds a
+                        // directory for every processor.
+                        if (filenameDirectories.Count == Processors.Count)
+                        {
+                            WriteProcessorsBinaryImageToFile(filenameDirectories);
+                        }
                     }
                     else
                     {
@@ -616,9 +619,8 @@ namespace DortaTor.StreamGen
             if (useEmbedded)
             {
                 Assembly currentAssembly = Assembly.GetExecutingAssembly();
-                // This resource name keeps siRevision's case, while the top-level resource name
-                // lowercases it.
-                resPath = "DortaTor.adrv" + topLevelInfo.productId + "." + siRevision + ".top_level.input_txt." + filename;
+                // Like the top-level resource name, this resource name lowercases siRevision.
+                resPath = "DortaTor.adrv" + topLevelInfo.productId + "." + siRevision.ToLower() + ".top_level.input_txt." + filename;
                 // Returns null for a missing resource, and callers then fail on Dispose or in
                 // assembly.
                 return currentAssembly.GetManifestResourceStream(resPath);
@@ -642,12 +644,15 @@ namespace DortaTor.StreamGen
         {
             StringBuilder outputBuffer = new StringBuilder(inputFileString);
 
-            foreach (var kvp in SpiRegsNameToAddress)
+            List<string> names = new List<string>(SpiRegsNameToAddress.Keys);
+            names.Sort((a, b) => b.Length.CompareTo(a.Length));
+
+            foreach (string name in names)
             {
-                // Plain substring replacement in dictionary order, so a name that is part of a
-                // longer name also changes that longer name; addresses are written as hex with no
-                // prefix.
-                outputBuffer = outputBuffer.Replace(kvp.Key, kvp.Value.ToString("X"));
+                // Plain substring replacement, longest name first, so a name that is part of a
+                // longer name does not change that longer name; addresses are written as hex with
+                // no prefix.
+                outputBuffer = outputBuffer.Replace(name, SpiRegsNameToAddress[name].ToString("X"));
             }
 
             return outputBuffer.ToString();
