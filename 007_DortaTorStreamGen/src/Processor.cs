@@ -267,9 +267,8 @@ namespace DortaTor.StreamGen
         /// </summary>
         private void GenerateStreamBinary(byte [] finalImageHeader)
         {
-            // Cast to short: a SizeInBytes above 32767 becomes negative and breaks the size check
-            // and padding below.
-            short imageByteSize = (short)ProcessorImage.Length;
+            // Kept as UInt16, matching SizeInBytes and the 2-byte size field in the header.
+            UInt16 imageByteSize = (UInt16)ProcessorImage.Length;
             List<Byte> processorOutFileList = new List<Byte>(imageByteSize);
             byte imageCallBackNum = 0;
             byte imageNumStreams = NumOfStreams;
