@@ -108,9 +108,9 @@ namespace DortaTor.StreamGen
                         throw new FormatException("Syntax error: " + lineIndex + "\n");
                     }
 
-                    // Split() with no arguments splits on any whitespace and keeps empty entries,
-                    // so repeated spaces give empty parts, which the "" case skips.
-                    string[] spParts = readLine.Split();    //Split at the whitespace characters
+                    // Split on any whitespace, dropping empty entries, so leading or repeated
+                    // spaces do not shift the name, filename or options.
+                    string[] spParts = readLine.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);    //Split at the whitespace characters
                     if (spParts.Length < 2)
                     {
                         throw new FormatException("Must specify at least processor name at filepath.");
@@ -142,9 +142,8 @@ namespace DortaTor.StreamGen
                              * Binary Base (Addr)
                              **********************************************/
                             case "binarybase":
-                                // TryParse as hex with no prefix; on failure binaryBase is
-                                // silently set to 0.
-                                uint.TryParse(paramParts[1].Trim(), System.Globalization.NumberStyles.HexNumber, null, out processorInfo.binaryBase);
+                                // Parsed as hex with no prefix; an unparsable value throws.
+                                processorInfo.binaryBase = uint.Parse(paramParts[1].Trim(), System.Globalization.NumberStyles.HexNumber, null);
                                 break;
 
                             /**********************************************
@@ -158,7 +157,7 @@ namespace DortaTor.StreamGen
                              * Image Offset
                              **********************************************/
                             case "imageoffset":
-                                // Same as binarybase: hex without a prefix, and an unparsable
+                                // Hex without a prefix, and an unparsable
                                 // value silently becomes 0.
                                 ushort.TryParse(paramParts[1].Trim(), System.Globalization.NumberStyles.HexNumber, null, out processorInfo.imageOffset);
                                 break;
