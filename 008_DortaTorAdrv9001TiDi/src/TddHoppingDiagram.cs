@@ -145,20 +145,20 @@ namespace DortaTor.Adrv9001.TiDi
 
             /// Marks all the events for this frame
             int nn = 0;										// index of frame number being marked
-            // isMarked is keyed only by transition time and not by wave. Once any wave is marked
-            // at a time in this frame, later mark calls at that time add no event for other waves.
-            Dictionary<uint, bool> isMarked = new Dictionary<uint, bool>();
+            // isMarked holds, for each transition time, the waves already marked at that time in
+            // this frame, so each wave gets at most one event per transition time.
+            Dictionary<uint, HashSet<TddWave>> isMarked = new Dictionary<uint, HashSet<TddWave>>();
             var dmaWaves = waves.Where(w => isDma(w));
-            Action<uint> unmarkAll = (a) => { isMarked[a] = false; };
+            Action<uint> unmarkAll = (a) => { isMarked[a] = new HashSet<TddWave>(); };
             Action<TddWave, uint> mark = (wave, assert) =>
             {
-                if (!isMarked[assert])
+                if (!isMarked[assert].Contains(wave))
                 {
                     nTransitions[wave]++;
                     // nn shifts the time label by whole frame periods, so the same in-frame
                     // transition gets increasing absolute times in later frames.
                     events[wave].Add(new TimmyEvent(wave, nTransitions[wave], time(assert + nn * tddConfig.frameTiming.framePeriod), Color.Black));
-                    isMarked[assert] = true;
+                    isMarked[assert].Add(wave);
                 }
             };
 
