@@ -207,7 +207,7 @@ namespace DortaTor.Adrv9001.TiDi
         
             // The wave starts high when its earliest edge is a deassert, i.e. it was asserted
             // across the frame wrap.
-            StartsHigh = !((minSeconds == timing.primaryAssert) || (minSeconds == timing.secondaryAssert));
+            StartsHigh = !((minSeconds == timing.primaryAssert) || (HasSecondaryAssert() && minSeconds == timing.secondaryAssert));
         }
 
         public bool HasSecondaryAssert()
