@@ -136,10 +136,9 @@ namespace DortaTor.CodeGeneration.DllHarmonizer.Core
             Console.WriteLine($"---------- Processing assembly {assembly.Name.Name}");
 
             // Loop through all types and methods in this assembly
-            foreach (TypeDefinition type in assembly.MainModule.Types)
+            foreach (TypeDefinition type in assembly.MainModule.GetTypes())
             {
-                // Only top-level types and their direct nested types are visited. Deeper nesting
-                // is not walked here.
+                // Every type in the module is visited, including nested types at any depth.
                 TypeNamespaceAdjuster.AdjustNamespace(type);
 
                 // Process nested types
@@ -157,6 +156,11 @@ namespace DortaTor.CodeGeneration.DllHarmonizer.Core
                 foreach (var interfaceType in type.Interfaces.Select(i => i.InterfaceType))
                 {
                     TypeNamespaceAdjuster.AdjustNamespace(interfaceType);
+                }
+
+                foreach (var field in type.Fields)
+                {
+                    TypeNamespaceAdjuster.AdjustNamespace(field.FieldType);
                 }
 
                 foreach (var method in type.Methods)
@@ -268,6 +272,11 @@ namespace DortaTor.CodeGeneration.DllHarmonizer.Core
                                         }
                                     }
                                 }
+                            }
+                            else if (instruction.Operand is FieldReference opField)
+                            {
+                                TypeNamespaceAdjuster.AdjustNamespace(opField.DeclaringType);
+                                TypeNamespaceAdjuster.AdjustNamespace(opField.FieldType);
                             }
                         }
 
