@@ -123,7 +123,7 @@ namespace DortaTor.CodeGeneration.Documentation.DoxygenScraper
                 //grab all the inline refs from the dictionary into a
                 //dict that maps from refName -> refDocstring
                 inlineRefsByName = this.ScraperContentByTypeName.Where(x => x.Key.StartsWith(refTagIdentifier)).
-                    ToDictionary(x => x.Key.Split(':')[1], x => x.Value);
+                    ToDictionary(x => x.Key.Substring(refTagIdentifier.Length), x => x.Value);
             }
 
 
