@@ -131,9 +131,10 @@ namespace DortaTor.CodeGeneration.Strings
                 {
                     input = input.Substring(0, charLocation);
                     // After a unit is removed, words are picked out by case: a leading lowercase
-                    // run, an uppercase run not followed by lowercase, or a capitalised word;
-                    // underscores are dropped because they match none of these.
-                    var list = Regex.Matches(input, @"(^[a-z]+|[A-Z]+(?![a-z])|[A-Z][a-z]+)")
+                    // run, an uppercase run not followed by lowercase, a capitalised word, any
+                    // other lowercase run, or a digit run; underscores are dropped because they
+                    // match none of these.
+                    var list = Regex.Matches(input, @"(^[a-z]+|[A-Z]+(?![a-z])|[A-Z][a-z]+|[a-z]+|[0-9]+)")
                         .OfType<Match>()
                         .Select(m => m.Value)
                         .ToArray();
