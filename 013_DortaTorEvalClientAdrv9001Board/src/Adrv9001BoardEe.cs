@@ -876,6 +876,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
             }
 
             dmaCfg.continuous = true;
+            dmaCfg.trigger = fpga9001_DmaTrigger_e.FPGA9001_DMA_TRIGGER_TDD_ENABLE;
             dmaCfg.length = spiTableSize;
             // The MSPI transfer length stays one table per trigger, while the DMA length covers
             // the whole rotated buffer.
@@ -1885,7 +1886,7 @@ namespace DortaTor.EvalClient.Adrv9001.Board
             timePer128bits = timePer128bits / 2;
 
             // total time frame period in power-on-time units
-            int totalTime = (int)(framePeriod_us * sampleRate_Hz) / 1000000;
+            int totalTime = (int)((ulong)framePeriod_us * sampleRate_Hz / 1000000);
 
             // total time in 128 bit chunks
             totalTime = totalTime / frameWidth;
