@@ -131,17 +131,23 @@ namespace DortaTor.EvalClient.Adrv9001.Board
                 (this.slewRateLimiterCfg == other.slewRateLimiterCfg) &&
                 (this.rxCarriers.SequenceEqual(other.rxCarriers)) &&
                 (this.txCarriers.SequenceEqual(other.txCarriers)) &&
+                (this.pllConfig.SequenceEqual(other.pllConfig)) &&
                 (this.txOutputPowerBoostEnable.SequenceEqual(other.txOutputPowerBoostEnable)) &&
                 (this.txDpdInit.SequenceEqual(other.txDpdInit)) &&
                 (this.rxEnableDelays.SequenceEqual(other.rxEnableDelays)) &&
                 (this.txEnableDelays.SequenceEqual(other.txEnableDelays)) &&
                 (this.adrv9001SsiConfig == other.adrv9001SsiConfig) &&
+                (this.fpga9001SsiConfig == other.fpga9001SsiConfig) &&
                 (externalPathDelay_ps.SequenceEqual(other.externalPathDelay_ps)) &&
                 (adcDynamicSwitchEnable.SequenceEqual(other.adcDynamicSwitchEnable)) &&
                 (this.powerManagementSettings == other.powerManagementSettings) &&
                 (this.monitorModeInitCfg == other.monitorModeInitCfg) &&
                 (this.rxSsiPowerDown.SequenceEqual(other.rxSsiPowerDown)) &&
-                (this.txSsiPowerDown.SequenceEqual(other.txSsiPowerDown));
+                (this.txSsiPowerDown.SequenceEqual(other.txSsiPowerDown)) &&
+                (this.rxMcsDelay.SequenceEqual(other.rxMcsDelay)) &&
+                (this.txMcsDelay.SequenceEqual(other.txMcsDelay)) &&
+                (this.rfPllLoopFilterCfg.SequenceEqual(other.rfPllLoopFilterCfg)) &&
+                (this.rxPortswitchConfig == other.rxPortswitchConfig);
         }
 
         public static bool operator ==(adrv9001_RadioCtrlInit_t lhs, adrv9001_RadioCtrlInit_t rhs)
