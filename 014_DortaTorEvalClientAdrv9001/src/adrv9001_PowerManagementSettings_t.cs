@@ -55,7 +55,7 @@ namespace DortaTor.EvalClient.Adrv9001
       
       // Two null arrays are equal. Otherwise the arrays must have the same length and the same
       // mode at every index.
-      return ( object.Equals(this.ldoPowerSavingModes, other.ldoPowerSavingModes) || this.ldoPowerSavingModes?.SequenceEqual(other.ldoPowerSavingModes)==true );
+      return ( object.Equals(this.ldoPowerSavingModes, other.ldoPowerSavingModes) || (other.ldoPowerSavingModes != null && this.ldoPowerSavingModes?.SequenceEqual(other.ldoPowerSavingModes)==true) );
     }
     
     public static bool operator ==(adrv9001_PowerManagementSettings_t lhs, adrv9001_PowerManagementSettings_t rhs)
