@@ -527,9 +527,9 @@ namespace DortaTor.EvalClient.Adrv9001 {
             [ParameterDirection(Direction.InputOutput)] uint[] returnData, 
             [ParameterDirection(Direction.Input)] byte autoIncrement
         ) {
-            // The element count of the uint array is passed as byteCount. A 4-element array
-            // therefore sends byteCount 4, not 16.
-            return Memory_Read32(address, returnData, (uint)returnData.Length, autoIncrement);
+            // byteCount is the buffer size in bytes, four per 32-bit word. A 4-element array
+            // therefore sends byteCount 16.
+            return Memory_Read32(address, returnData, (uint)returnData.Length * 4, autoIncrement);
         }
 
         /// <summary>
