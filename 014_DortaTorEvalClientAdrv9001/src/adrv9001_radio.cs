@@ -260,7 +260,7 @@ namespace DortaTor.EvalClient.Adrv9001
         [OriginalName("raldaren_adrv9001_Radio_Pll_Inspect")]
         public virtual Int32 Pll_Inspect(
             [ParameterDirection(ParameterDirectionAttribute.Direction.@in)] adrv9001_Pll_e pllId,
-            [ParameterDirection(ParameterDirectionAttribute.Direction.@in)] adrv9001_PllConfig_t pllConfig
+            [ParameterDirection(ParameterDirectionAttribute.Direction.@out)] adrv9001_PllConfig_t pllConfig
         ) 
         {
             // Return Value Variable
@@ -295,6 +295,10 @@ namespace DortaTor.EvalClient.Adrv9001
                     
                     // Fetch the return value of the post request.
                     retVal = responseJSON["fn_return_value"].ToObject<Int32>();
+                    
+                    // The configuration read back is written in place into the caller's pllConfig
+                    // object.
+                    JsonConvert.PopulateObject(responseJSON["pllConfig"].ToString(), pllConfig);
                     
                 };
             
