@@ -53,7 +53,7 @@ namespace DortaTor.EvalClient.Adrv9001
             if (GetType() != other.GetType()) return false;
             // Two instances whose spiData are both null are equal. Distinct arrays holding the
             // same bytes in the same order are equal too.
-            return this.numBytes == other.numBytes && this.baudRateDiv == other.baudRateDiv && this.transactionBytes == other.transactionBytes && this.transferMode == other.transferMode && this.spiSlaveDevicesConnected == other.spiSlaveDevicesConnected && this.csSource == other.csSource && this.pin == other.pin && this.triggerSource == other.triggerSource && this.wakeupTimer_us == other.wakeupTimer_us && (this.spiData?.SequenceEqual(other.spiData) == true || (this.spiData == null && other.spiData == null));
+            return this.numBytes == other.numBytes && this.baudRateDiv == other.baudRateDiv && this.transactionBytes == other.transactionBytes && this.transferMode == other.transferMode && this.spiSlaveDevicesConnected == other.spiSlaveDevicesConnected && this.csSource == other.csSource && this.pin == other.pin && this.triggerSource == other.triggerSource && this.wakeupTimer_us == other.wakeupTimer_us && ((other.spiData != null && this.spiData?.SequenceEqual(other.spiData) == true) || (this.spiData == null && other.spiData == null));
         }
 
         public static bool operator ==(adrv9001_spiMasterConfig_t lhs, adrv9001_spiMasterConfig_t rhs)
