@@ -25,11 +25,11 @@ namespace DortaTor.EvalClient.Adrv9001
         [OriginalName("raldaren_adrv9001_Radio_Pll_Configure")]
         int Pll_Configure([ParameterDirection(ParameterDirectionAttribute.Direction.Input)] adrv9001_Pll_e pllId, [ParameterDirection(ParameterDirectionAttribute.Direction.Input)] adrv9001_PllConfig_t pllConfig);
         /// <summary>
-        /// Unlike the other Inspect and Get calls, pllConfig here is marked Input, so no filled-in
-        /// result is declared to flow back through it.
+        /// Like the other Inspect and Get calls, pllConfig here is marked Output, so the call fills
+        /// in the instance the caller passes.
         /// </summary>
         [OriginalName("raldaren_adrv9001_Radio_Pll_Inspect")]
-        int Pll_Inspect([ParameterDirection(ParameterDirectionAttribute.Direction.Input)] adrv9001_Pll_e pllId, [ParameterDirection(ParameterDirectionAttribute.Direction.Input)] adrv9001_PllConfig_t pllConfig);
+        int Pll_Inspect([ParameterDirection(ParameterDirectionAttribute.Direction.Input)] adrv9001_Pll_e pllId, [ParameterDirection(ParameterDirectionAttribute.Direction.Output)] adrv9001_PllConfig_t pllConfig);
         /// <summary>
         /// Lock state comes back through the out parameter; the int return is only the call status,
         /// so check it before trusting locked.
