@@ -52,9 +52,9 @@ namespace DortaTor.EvalClient.Zc706Sd20.Platform
         {
             get
             {
-                // Only the first board is considered. ElementAt(0) throws when Boards is empty. A
+                // Only the first board is considered. An empty Boards gives null. A
                 // null result is not cached, so each access checks again.
-                if (customerBoard == null && !IPEndPoint.Address.Equals(IPAddress.None) && Boards.ElementAt(index: 0) is Adrv9001BoardCe)
+                if (customerBoard == null && !IPEndPoint.Address.Equals(IPAddress.None) && Boards.FirstOrDefault() is Adrv9001BoardCe)
                 {
                     customerBoard = Boards.ElementAt(index: 0) as Adrv9001BoardCe;
                 }
