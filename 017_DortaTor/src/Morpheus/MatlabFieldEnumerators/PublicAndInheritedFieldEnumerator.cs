@@ -8,7 +8,7 @@ namespace DortaTor.Morpheus.MatlabFieldEnumerators
     {
         public IEnumerable<FieldInfo> GetFields(Type type)
         {
-            return type.GetFields(BindingFlags.Public);
+            return type.GetFields(BindingFlags.Public | BindingFlags.Instance);
         }
     }
 }
