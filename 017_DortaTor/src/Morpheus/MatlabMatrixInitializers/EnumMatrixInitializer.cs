@@ -53,8 +53,8 @@ namespace DortaTor.Morpheus.MatlabMatrixInitializers
             // below then replaces each element with a new object.
             functionString.AppendLine(_Morpheus.Indenter.Indent(3) + "% repmat copies the handle address and so is only sufficient for initializing the matrix shape");
             functionString.AppendLine(_Morpheus.Indenter.Indent(3) + "matrix = repmat(" + functionCall + ", dimVec);");
-            // Linear indexing over prod(dimVec) covers all elements; [2 3] gives 6.
-            functionString.AppendLine(_Morpheus.Indenter.Indent(3) + "totalElements = prod(dimVec);");
+            // Linear indexing over numel(matrix) covers all elements; [2 3] gives 6.
+            functionString.AppendLine(_Morpheus.Indenter.Indent(3) + "totalElements = numel(matrix);");
             functionString.AppendLine(_Morpheus.Indenter.Indent(3) + "for i = 1:totalElements");
             // Each element gets its own default-constructed object.
             functionString.AppendLine(_Morpheus.Indenter.Indent(4) + "matrix(i) = " + packageName + "." + className + "();");
