@@ -53,7 +53,7 @@ namespace DortaTor.Morpheus.MatlabMatrixInitializers
             functionString.AppendLine(_Morpheus.Indenter.Indent(3));
             functionString.AppendLine(_Morpheus.Indenter.Indent(3) +"% repmat copies the handle address and so is only sufficient for initializing the matrix shape");
             functionString.AppendLine(_Morpheus.Indenter.Indent(3) +"matrix = repmat(" + functionCall+ ", dimVec);");
-            functionString.AppendLine(_Morpheus.Indenter.Indent(3) +"totalElements = prod(dimVec);");
+            functionString.AppendLine(_Morpheus.Indenter.Indent(3) +"totalElements = numel(matrix);");
             functionString.AppendLine(_Morpheus.Indenter.Indent(3) +"for i = 1:totalElements");
             functionString.AppendLine(_Morpheus.Indenter.Indent(4) +"matrix(i) = " + constructorCall + ";");
             functionString.AppendLine(_Morpheus.Indenter.Indent(3) +"end");
