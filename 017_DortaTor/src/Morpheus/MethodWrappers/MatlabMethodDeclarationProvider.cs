@@ -27,7 +27,7 @@ namespace DortaTor.Morpheus.MethodWrappers
         public string GetMethodDeclaration(MethodInfo methodInfo, Type type, bool overrideStatic = false)
         {
             string self = "";
-            if (!methodInfo.IsStatic)
+            if (!methodInfo.IsStatic || overrideStatic)
             {
                 self = "obj";
             }
