@@ -29,7 +29,7 @@ public static class ClassArrayInitializerCode
     result = repmat(nullValue, dimVec);
     
     % Use linear indexing to fill the matrix
-    totalElements = prod(dimVec);
+    totalElements = numel(result);
     for i = 1:totalElements
         result(i) = func();
     end
