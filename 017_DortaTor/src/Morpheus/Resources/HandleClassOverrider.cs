@@ -19,8 +19,8 @@ namespace DortaTor.Morpheus.Resources
             % Constructor
         end
 
-        function addlistener(obj, varargin)
-            addlistener@handle(obj, varargin{:});
+        function lh = addlistener(obj, varargin)
+            lh = addlistener@handle(obj, varargin{:});
         end
 
         function listener(obj, varargin)
@@ -35,12 +35,12 @@ namespace DortaTor.Morpheus.Resources
             delete@handle(obj);
         end
 
-        function findobj(obj, varargin)
-            findobj@handle(obj, varargin{:});
+        function h = findobj(obj, varargin)
+            h = findobj@handle(obj, varargin{:});
         end
 
-        function findprop(obj, varargin)
-            findprop@handle(obj, varargin{:});
+        function p = findprop(obj, varargin)
+            p = findprop@handle(obj, varargin{:});
         end
 
         function relationaloperators(obj, varargin)
