@@ -132,8 +132,8 @@ namespace DortaTor.Morpheus
 
         /// <summary>
         /// Breadth-first search over wrapped base classes and interfaces. The results set prevents
-        /// any parent from being queued twice. The starting type's direct parents are queued but
-        /// are only added to results if some other parent lists them again.
+        /// any parent from being queued twice. The starting type's direct parents are queued and
+        /// added to results.
         /// </summary>
         public static IEnumerable<Type> DeprecatedGetAllParentsUntilNotWrapped(this Type type, Morpheus _morpheus)
         {
@@ -144,6 +144,7 @@ namespace DortaTor.Morpheus
             visited.Add(type);
             foreach (Type parentOfType in GetWrappedParents(type, _morpheus))
             {
+                results.Add(parentOfType);
                 frontier.Enqueue(parentOfType);
             }
 
