@@ -48,9 +48,9 @@ namespace DortaTor.Morpheus.ValueWrappers
                         var t = typeToWrap.GetElementType();
 
                         string matlabKnownArrayElementType = _morpheus.ClassNamingConvention.GetName(t);
-                        // The check is on the array type, not on its element. When it fails, the
+                        // The check is on the element type of the array. When it fails, the
                         // zeros initializer is kept.
-                        if (_morpheus.TypeDiscriminator.IsWrapped(typeToWrap))
+                        if (_morpheus.TypeDiscriminator.IsWrapped(t))
                         {
                             if (t.IsEnum)
                             {
