@@ -33,11 +33,12 @@ namespace DortaTor.Plophis.ImportProviders
         /// </summary>
         public virtual void ProvideImports(StringBuilder builder, Type context)
         {
-            // The outer type of a nested .NET type is imported as well, because nested aliases are
+            // The outer types of a nested .NET type are imported as well, because nested aliases are
             // assigned from the outer alias further below. ToArray takes a snapshot so the set can
             // change during the loop.
             foreach (var import in _imports.ToArray().Where(im => !im.IsPythonic && im.Type.IsNested))
-                _imports.Add(new Import(import.Type.ReflectedType, false));;
+                for (var outer = import.Type.ReflectedType; outer != null; outer = outer.ReflectedType)
+                    _imports.Add(new Import(outer, false));
 
             var built = new StringBuilder();
 
@@ -117,7 +118,7 @@ namespace DortaTor.Plophis.ImportProviders
                 built.AppendLine($"from {csImport.Type.Namespace} import {name} as {_ophis.ImportAliasingConvention.AliasCsType(csImport.Type)}");
             }
                 
-            foreach (var csImport in csImports.Where(im => im.Type.IsNested))
+            foreach (var csImport in csImports.Where(im => im.Type.IsNested).OrderBy(im => NestingDepth(im.Type)))
             {
                 var name = csImport.Type.GetNameWithoutGenericArity();
         
@@ -132,6 +133,13 @@ namespace DortaTor.Plophis.ImportProviders
             
             builder.Insert(0, built);
             builder.AppendLine();
+        }
+
+        private static int NestingDepth(Type type)
+        {
+            var depth = 0;
+            for (var t = type.ReflectedType; t != null; t = t.ReflectedType) depth++;
+            return depth;
         }
     }
 }
