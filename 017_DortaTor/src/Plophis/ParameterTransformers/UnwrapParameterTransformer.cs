@@ -147,7 +147,7 @@ namespace DortaTor.Plophis.ParameterTransformers
                 }
                 else
                 {
-                    return new TransformedParameter(code, parameterName, type);
+                    return new TransformedParameter(code, parameterName, "");
                 }
                 return new TransformedParameter(code, variableName, type);
             }
