@@ -251,9 +251,8 @@ namespace DortaTor.Plophis
                     // Keyword names are renamed, and the docstring lookup uses the renamed name.
                     var nameOrKeyword = PythonKeyWordAvoider.RenameIfKeyword(enumName);
                     builder.Append(EnumDocProvider.GetEnumValueDocstring(type, nameOrKeyword, 1) ?? String.Empty);
-                    // The value is cast to int, so an underlying type outside the int range fails
-                    // here instead of being written.
-                    builder.AppendLine($"{Indenter.Indent(1)}{nameOrKeyword} = {(int) Enum.Parse(type, enumName)}");
+                    // The value is converted to the enum's underlying type before being written.
+                    builder.AppendLine($"{Indenter.Indent(1)}{nameOrKeyword} = {Convert.ChangeType(Enum.Parse(type, enumName), Enum.GetUnderlyingType(type))}");
                 }
             }
 
