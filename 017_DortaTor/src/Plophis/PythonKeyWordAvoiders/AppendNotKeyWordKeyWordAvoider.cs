@@ -11,7 +11,9 @@ namespace DortaTor.Plophis.PythonKeyWordAvoiders
         public string RenameIfKeyword(string word)
         {
             var keyWords = new string[] {
-                "False",      "True",       "None",       "and",        "as", "assert", "break", "class", "continue" };
+                "False",      "True",       "None",       "and",        "as", "assert", "break", "class", "continue",
+                "async", "await", "def", "del", "elif", "else", "except", "finally", "for", "from", "global", "if", "import",
+                "in", "is", "lambda", "nonlocal", "not", "or", "pass", "raise", "return", "try", "while", "with", "yield" };
             return (keyWords.Contains(word) ? word + "_not_keyword" : word);
         }
     }
