@@ -104,7 +104,7 @@ namespace DortaTor.Morpheus.EvalClient.DocstringProvider
 
                 // Plain string replacement, so the old name is also renamed wherever it appears as
                 // a substring in the description.
-                newDocToken = newDocToken.Replace(foundParameterName, newToken);
+                if (foundParameterName != string.Empty) newDocToken = newDocToken.Replace(foundParameterName, newToken);
                 // Continuation lines are indented one level so they sit under the parameter
                 // heading.
                 newDocToken = newDocToken.Replace("\n", "\n" + _morpheus.Indenter.Indent(1));
