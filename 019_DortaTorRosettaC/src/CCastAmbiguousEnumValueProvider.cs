@@ -29,7 +29,7 @@ namespace DortaTor.Rosetta.C
             }
             // Each enum name is parsed back to its integer value, so aliases with the same number
             // show up as repeats. For names A=1, B=1, C=2 the list is [1,1,2].
-            var values = System.Enum.GetNames(type).Select(n => (int)System.Enum.Parse(type, n)).ToList();
+            var values = System.Enum.GetNames(type).Select(n => System.Enum.Parse(type, n)).ToList();
             // Three values but two distinct ones means a shared number exists, so this provider
             // handles the value.
             return values.Distinct().Count() != values.Count;
@@ -63,7 +63,7 @@ namespace DortaTor.Rosetta.C
             }
             // Emitting a cast of the raw integer avoids naming one of several aliases for the same
             // value. For a value of 1 this yields "(TypeName) 1".
-            return $"({typeNameGetter(type, obj)}) {(int)obj}";
+            return $"({typeNameGetter(type, obj)}) {Convert.ChangeType(obj, System.Enum.GetUnderlyingType(type))}";
 		}
 	}
 }
