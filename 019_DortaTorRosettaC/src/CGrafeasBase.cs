@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Text;
@@ -499,9 +500,8 @@ namespace DortaTor.Rosetta.C
         /// <returns></returns>
         protected override string Print(string printText)
         {
-            // The text is placed inside a C string literal unescaped, so quotes or backslashes in
-            // it change the generated literal.
-            return "printf(\"%s\", \"" + printText + "\");";
+            // The text is placed inside a C string literal, with quotes and backslashes escaped.
+            return "printf(\"%s\", \"" + printText.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\");";
         }
 
         /// <summary>
@@ -511,9 +511,14 @@ namespace DortaTor.Rosetta.C
         /// <returns></returns>
         protected override string Sleep(double sleepTime_s)
         {
-            // Formatted with the current culture. For example, 1.5 renders as sleep(1.5);, and C's
-            // sleep takes whole seconds.
-            return string.Format("sleep({0});", sleepTime_s);
+            // C's sleep takes whole seconds, so any fractional part is emitted as a usleep in
+            // microseconds. For example, 1.5 renders as sleep(1); usleep(500000);.
+            long sleepTime_us = (long)Math.Round(sleepTime_s * 1000000);
+            if (sleepTime_us % 1000000 == 0)
+            {
+                return string.Format(CultureInfo.InvariantCulture, "sleep({0});", sleepTime_us / 1000000);
+            }
+            return string.Format(CultureInfo.InvariantCulture, "sleep({0}); usleep({1});", sleepTime_us / 1000000, sleepTime_us % 1000000);
         }
 
         /// <summary>
@@ -774,7 +779,7 @@ namespace DortaTor.Rosetta.C
         /// <returns></returns>
         protected override string FieldDereferencer(Type type, FieldInfo fieldInfo, object obj, string variableName)
         {
-            return "\"" + Dereference(fieldInfo.FieldType, fieldInfo.GetValue(obj), FieldDereferencer(fieldInfo, variableName));
+            return Dereference(fieldInfo.FieldType, fieldInfo.GetValue(obj), FieldDereferencer(fieldInfo, variableName));
         }
 
         /// <summary>
