@@ -19,9 +19,8 @@ namespace DortaTor.Rosetta.C
         /// <returns></returns>
         public virtual string GetSignatureElementForDevice(GrafeasBase grafeas, object contextObject, string deviceVariableName)
         {
-            // This uses the type's full name (Type.ToString), while InitializeDevice uses only the
-            // short Name.
-            return string.Format("{0} * {1}", contextObject.GetType(), deviceVariableName);
+            // This uses the type's short Name, matching InitializeDevice.
+            return string.Format("{0} * {1}", contextObject.GetType().Name, deviceVariableName);
         }
 
         /// <summary>
