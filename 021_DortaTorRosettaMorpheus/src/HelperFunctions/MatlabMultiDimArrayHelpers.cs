@@ -16,7 +16,7 @@ namespace DortaTor.Rosetta.Morpheus.HelperFunctions
         /// one whole row. Since size() returns at least two dimensions, a 2x3 matrix prints two
         /// rows of three values. The '+' joins rely on resultStr starting as a string, which makes
         /// the char literals concatenate rather than add numerically. unwrapToString defaults to
-        /// identity, and any custom one must return text that cellstr accepts.
+        /// identity, and each value it returns is converted with string() before joining.
         /// </summary>
         public static string _function =
 @"function resultStr = prettyPrintPrimitiveMatrix(array, unwrapToString)
@@ -55,7 +55,7 @@ function resultStr = primitiveMatrixPrettyPrintHelper(array, indices, dim, unwra
 
             % Apply unwrapToString to each element
             valuesStr = arrayfun(unwrapToString, subArray1D, 'UniformOutput', false);
-            resultStr = resultStr + sprintf('[%s ]', strjoin(cellstr(valuesStr), ', '));
+            resultStr = resultStr + sprintf('[%s ]', strjoin(cellstr(string(valuesStr)), ', '));
 
             if i < size(array,dim)
                 resultStr = resultStr + ',';
