@@ -12,8 +12,8 @@ namespace DortaTor.Rosetta.Morpheus.HelperFunctions
         public static string _functionName = "populate_default";
 
         /// <summary>
-        /// The ndgrid range is built only from varargin{1}, so index combinations cover the first
-        /// dimension's length in every dimension; SetValue takes a System.Int32 array of zero-based
+        /// The ndgrid ranges are built from each entry of varargin, so index combinations cover each
+        /// dimension's own length; SetValue takes a System.Int32 array of zero-based
         /// indices.
         /// </summary>
         public static string _function =
@@ -23,7 +23,8 @@ function arr = populate_default(className, varargin)
     arr = NET.createArray(className, varargin{:});
     
     % Generate all possible index combinations
-    [indexSets{1:numel(varargin)}] = ndgrid(0:(varargin{1}-1));
+    ranges = cellfun(@(n) 0:(n-1), varargin, 'UniformOutput', false);
+    [indexSets{1:numel(varargin)}] = ndgrid(ranges{:});
     for i = 2:numel(varargin)
         indexSets{i} = indexSets{i}(:)';
     end
