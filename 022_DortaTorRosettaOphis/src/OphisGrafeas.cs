@@ -186,12 +186,12 @@ namespace DortaTor.Rosetta.Ophis
             ProcedureCallCodeBuilder builder;
             using (CreateNewScopedProcedureCallCodeBuilder(out builder))
             {
-                // Client DLLs built for .NET Framework get the clr import and the coreclr load
-                // line written ahead of everything else in the script.
+                // Client DLLs built for .NET Framework get the pythonnet load import and the coreclr
+                // load line written ahead of everything else in the script.
                 if (DotNetVersion.DotNetFramework == ClientDLLsDotNetVersion)
                 {
                     builder.AddCodeSnippet(new CodeSnippet[] {
-                        new CodeSnippet("import clr", CodeSnippetType.Include, 0),
+                        new CodeSnippet("from pythonnet import load", CodeSnippetType.Include, 0),
                         new CodeSnippet("load(\"coreclr\")", CodeSnippetType.Include, 0)
                     });
                 }
@@ -462,7 +462,7 @@ namespace DortaTor.Rosetta.Ophis
 
         protected override string Sleep(double sleepTime_s)
         {
-            return $"sleep({sleepTime_s})";
+            return $"time.sleep({sleepTime_s})";
         }
 
         protected override void WriteReadBinaryFile(ProcedureCallCodeBuilder builder, string variableName, string fileName, int length, int indents)
@@ -841,7 +841,7 @@ namespace DortaTor.Rosetta.Ophis
                 string primitiveString = obj.ToString();
                 // Whole-number floats such as "3" become "3.0", so Python reads them as floats and
                 // not ints.
-                if (!primitiveString.Contains("."))
+                if (!primitiveString.Contains(".") && !primitiveString.Contains("E"))
                 {
                     return primitiveString + ".0";
                 }
