@@ -105,9 +105,10 @@ namespace DortaTor.Rosetta.Ophis.PackageNameGetters
 
                             if (substringIdx >= 0)
                             {
-                                // Removes only the first occurrence; lowerName is not updated, so
-                                // later substrings are located against the unstripped text.
+                                // Removes only the first occurrence; lowerName is updated too, so
+                                // later substrings are located against the stripped text.
                                 name = name.Remove(substringIdx, prefixSubstring.Length);
+                                lowerName = lowerName.Remove(substringIdx, prefixSubstring.Length);
                             }
                         }
                     }
