@@ -34,8 +34,14 @@ namespace DortaTor.Rosetta.webRPC.ProxyLogging
 				var parameters = ((object[])invocation.Arguments).Select(DortaTor.EvalClient.Logger.DeepClone).ToArray();
 				// Nested calls log into a separate logger; the outer one is restored afterwards.
 				ProxyLoggingWebRPCHelper.SetLoggerForDescendants(invocation.InvocationTarget, higherLogger);
-				invocation.Proceed();
-				ProxyLoggingWebRPCHelper.SetLoggerForDescendants(invocation.InvocationTarget, outerLogger);
+				try
+				{
+					invocation.Proceed();
+				}
+				finally
+				{
+					ProxyLoggingWebRPCHelper.SetLoggerForDescendants(invocation.InvocationTarget, outerLogger);
+				}
 				Logger.RecordLogEntry(new HigherLayerLogEntry(
 					invocation.InvocationTarget,
 					invocation.Method,
