@@ -264,7 +264,7 @@ namespace DortaTor.Rosetta.webRPC.ProxyLogging
                 var fsets = _tDevice.GetProperties()
                     .Select(f => f.PropertyType)
                     .Where(t => t.IsInterface && t.Name.StartsWith("I"))
-                    .Select(i => (face: i, impl: i.Assembly.GetType($"{i.Namespace}.{i.Name.TrimStart('I').Replace("_labview", "")}")))
+                    .Select(i => (face: i, impl: i.Assembly.GetType($"{i.Namespace}.{i.Name.Substring(1).Replace("_labview", "")}")))
                     .Where(t => t.impl != null);
 
                 foreach (var featureset in fsets)
