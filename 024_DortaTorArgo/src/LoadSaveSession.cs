@@ -38,7 +38,7 @@ namespace DortaTor.Argo
 					// The parsed dictionary replaces the empty one made above. If reading or
 					// parsing throws, the empty dictionary stays and the session starts with no
 					// settings.
-					settings = JsonConvert.DeserializeObject<Dictionary<string, string>>(jsonInput);
+					settings = JsonConvert.DeserializeObject<Dictionary<string, string>>(jsonInput) ?? new Dictionary<string, string>();
 
 					if (settings.ContainsKey("Version"))
 					{
