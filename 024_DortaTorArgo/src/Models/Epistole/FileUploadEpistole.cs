@@ -10,10 +10,10 @@ namespace DortaTor.Argo.Models.Epistole
     public class FileUploadEpistole : AbstractEpistoleModel<FileUploadEpistole>
     {
         /// <summary>
-        /// Transmission requires at least one sample; this throws if InterleavedData was never
+        /// Transmission requires at least one sample; this is false if InterleavedData was never
         /// assigned.
         /// </summary>
-        public override bool IsStateValidToTransmit => 0 < InterleavedData.Count;
+        public override bool IsStateValidToTransmit => 0 < InterleavedData?.Count;
 
         /// <summary>
         /// Public write-only path into the protected InterleavedData setter, so the upload editor
