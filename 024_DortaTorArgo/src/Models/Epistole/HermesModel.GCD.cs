@@ -33,9 +33,9 @@ namespace DortaTor.Argo.Models.Epistole
 
             uint bufferLengthMultiple = 1;
             // Grows the number of whole periods until the minimum is reached or the next step
-            // would approach the maximum.
+            // would exceed the maximum.
             while (bufferLengthMultiple * periodBufferLength < minimumBufferLength
-                && bufferLengthMultiple * (periodBufferLength + 1) < maximumBufferLength)
+                && (bufferLengthMultiple + 1) * periodBufferLength <= maximumBufferLength)
             {
                 ++bufferLengthMultiple;
             }
