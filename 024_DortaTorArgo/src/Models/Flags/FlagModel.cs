@@ -65,19 +65,22 @@ namespace DortaTor.Argo.Models.Flags
             get { return _allowed; }
             set
             {
-                // Enabled follows Allowed in both directions, so re-allowing a flag also turns it
-                // on, not just disallowing turning it off.
+                // Disallowing a flag turns it off; allowing it restores the state it had when
+                // disallowed, which is on before it was ever disallowed.
                 if (_allowed != value)
                 {
                     _allowed = value;
 
                     // When disallowing a flag, it won't be enabled anymore.
-                    Enabled = value;
+                    if (!value)
+                        _enabledWhenAllowed = Enabled;
+                    Enabled = value && _enabledWhenAllowed;
 
                     PropertyChanged(nameof(Allowed));
                 }
             }
         }
         private bool _allowed;
+        private bool _enabledWhenAllowed = true;
     }
 }
