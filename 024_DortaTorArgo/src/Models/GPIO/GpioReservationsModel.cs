@@ -93,7 +93,7 @@ namespace DortaTor.Argo.Models.GPIO
                 int j;
                 for (j = 0; j < pins.Length; ++j)
                 {
-                    if (IsAvailable(Pins[i + j]))
+                    if (IsAvailable(Pins[i + j]) && !UNASSIGNED.Equals(Pins[i + j]))
                     {
                         pins[j] = Pins[i + j];
                         continue;
