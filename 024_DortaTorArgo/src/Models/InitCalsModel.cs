@@ -39,7 +39,7 @@ namespace DortaTor.Argo.Models
                 if (this._flagsInverse != value)
                 {
                     this._flagsInverse = value;
-                    PropertyChanged(FLAGS);
+                    PropertyChanged(FLAGS_INVERSE);
                 }
             }
         }
