@@ -36,11 +36,15 @@ namespace DortaTor.Argo.Models
           {
             // The socket is reopened for every datagram. It is kept in server so that stopping can
             // dispose it and end a blocking Receive.
+            try
+            {
             using (UdpClient udpServer = server = new UdpClient(UDP.Port))
             {
               var groupEP = new IPEndPoint(IPAddress.Any, UDP.Port);
               try
               {
+                if (!isLooping)
+                  break;
                 byte[] data = server.Receive(ref groupEP);
                 // Reads little groups of 4 bytes as ints. Any trailing bytes short of 4 are
                 // dropped.
@@ -49,6 +53,11 @@ namespace DortaTor.Argo.Models
               catch
               {
               }
+            }
+            }
+            catch (SocketException)
+            {
+              Thread.Sleep(100);
             }
           }
           else
@@ -77,9 +86,9 @@ namespace DortaTor.Argo.Models
           }
           else
           {
-            // Disposing first unblocks a pending Receive. The cleared flag then ends the loop.
-            server?.Dispose();
+            // Clearing the flag first ends the loop. Disposing then unblocks a pending Receive.
             isLooping = false;
+            server?.Dispose();
           }
         }
       }
