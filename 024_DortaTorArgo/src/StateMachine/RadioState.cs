@@ -97,8 +97,17 @@ namespace DortaTor.Argo.StateMachine
                 allPaths.Add(resultPath);
             });
 
+            if (allPaths.Any(path => path == null))
+            {
+                return false;
+            }
+
             // Sort the paths, perform the first edge in the path with the longest length
             allPaths.Sort();
+            if (!allPaths.Last().Any())
+            {
+                return false;
+            }
             // A channel already at the destination may give an empty path. The chosen path is
             // non-empty only while some channel still has to move.
             var firstEdgeInPath = allPaths.Last().First();
