@@ -241,7 +241,7 @@ namespace DortaTor.Argo.UserControls.DriverDebugger
 			loadSetting(suffixTextBox, SUFFIX);
 
 			// An unrecognised value leaves C99, the constructor default, selected.
-			switch (plugin.UserSettings.ReadDirectorySetting(LANGUAGE_PREFERENCE))
+			switch (plugin.UserSettings.ReadSetting(LANGUAGE_PREFERENCE))
 			{
 				case "C99":
 					cButton.Checked = true;
