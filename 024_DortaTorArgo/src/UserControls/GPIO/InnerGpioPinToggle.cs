@@ -58,9 +58,9 @@ namespace DortaTor.Argo.UserControls.GPIO
         {
             if (propertyName == nameof(model.Enabled))
             {
-                // Only the inner panel is disabled, so the panel's own reservation-based Enabled
-                // and this flag both act on the same control.
-                panel1.Enabled = model.Enabled;
+                // The whole toggle is disabled, so the panel's own reservation-based Enabled
+                // cannot re-enable it while the feature is off.
+                Enabled = model.Enabled;
             }
         }
 
