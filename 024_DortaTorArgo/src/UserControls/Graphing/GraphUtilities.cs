@@ -127,7 +127,7 @@ namespace DortaTor.Argo.UserControls.Graphing
       string line = string.Empty;
       // Center is in Hz, e.g. 100 MHz gives 100000000.
       string center = (rfloMHz * 1000000).ToString() + "\n";
-      string sample = (1 / sampleRateMHz).ToString() + "\n";
+      string sample = (1 / (sampleRateMHz * 1000000)).ToString() + "\n";
       // The valid band is center ± half the sample rate, e.g. 100 MHz at 10 MHz gives 95e6 to
       // 105e6.
       double freqMax = Convert.ToDouble((rfloMHz * 1000000)) + ((sampleRateMHz * 1000000) / 2);
