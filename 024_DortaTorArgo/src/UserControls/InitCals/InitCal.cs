@@ -110,7 +110,7 @@ namespace DortaTor.Argo.UserControls.InitCals
             this.changeListener = changeListener;
 
             // This may seem weird, but ensures flags get set correctly for the default check state case.
-            CheckedSet.Set(true);
+            CheckedSet.Set(Checked);
 
             // The getter reads this box's bit back from the model, so model changes drive Checked.
             CheckedGet =
@@ -142,7 +142,7 @@ namespace DortaTor.Argo.UserControls.InitCals
             {
                 // Already checked stays checked; otherwise the state saved before disabling is
                 // restored.
-                CheckedSet?.Set(Checked || recoverPreviousCheckedState);
+                CheckedSet?.Set(Checked || (!Enabled && recoverPreviousCheckedState));
                 Enabled = true;
             }
             else if (Enabled)
