@@ -490,9 +490,9 @@ namespace DortaTor.Argo.UserControls.IronPython
                     // it.
                     namespaceElements = newNameSpaceElements.Select(x => x.NextElement).Where(x=>x != null).ToArray();
                     types = newNameSpaceElements.Select(x => x.Types).Where(x => x != null).SelectMany<IReadOnlyCollection<Type>, Type>(x=> x).ToArray();
-                    methods = resultType?.GetMethods();
-                    properties = resultType?.GetProperties();
-                    fields = resultType?.GetFields();
+                    methods = resultType?.GetMethods() ?? new MethodInfo[0];
+                    properties = resultType?.GetProperties() ?? new PropertyInfo[0];
+                    fields = resultType?.GetFields() ?? new FieldInfo[0];
                 }
             }
 
