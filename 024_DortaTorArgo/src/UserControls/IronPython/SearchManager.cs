@@ -99,16 +99,16 @@ namespace DortaTor.Argo.UserControls.IronPython
                 else
                 {
                     // Search previous
-                    TextArea.TargetStart = 0;
+                    TextArea.TargetStart = TextArea.CurrentPosition;
                     // Looks in the text before the caret first, then falls back to the text after
                     // it.
-                    TextArea.TargetEnd = TextArea.CurrentPosition;
+                    TextArea.TargetEnd = 0;
                     TextArea.SearchFlags = SearchFlags.None; // Probably more intuitive without regex
 
                     if (TextArea.SearchInTarget(lastSearch) == -1)
                     {
-                        TextArea.TargetStart = TextArea.CurrentPosition;
-                        TextArea.TargetEnd = TextArea.TextLength;
+                        TextArea.TargetStart = TextArea.TextLength;
+                        TextArea.TargetEnd = TextArea.CurrentPosition;
 
                         if (TextArea.SearchInTarget(lastSearch) == -1)
                         {
