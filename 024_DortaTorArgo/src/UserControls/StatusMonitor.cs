@@ -25,6 +25,11 @@ namespace DortaTor.Argo.UserControls
         private IPeriplous _plugin { get; set; }
 
         /// <summary>
+        /// Set to 1 while the radio status polling thread is running.
+        /// </summary>
+        private int _pollingThreadRunning;
+
+        /// <summary>
         /// Initiate progressbar
         /// </summary>
         protected void InitiateProgressBar(int stepTime)
@@ -74,6 +79,7 @@ namespace DortaTor.Argo.UserControls
                 // At 20 ms per step, one full sweep of 100 steps takes about 2 s.
                 Thread.Sleep(20);
             }
+            Interlocked.Exchange(ref _pollingThreadRunning, 0);
         }
 
         /// <summary>
@@ -165,9 +171,11 @@ namespace DortaTor.Argo.UserControls
                         this.tsConnected.ForeColor = Color.Red;
                         this.pbProgressbar.Value = 1;
                         this.pbProgressbar.ForeColor = Color.Green;
-                        // Each notification received while the radio is busy starts another
-                        // polling thread.
-                        new Thread(this.TransmitReceiveProgressBar).Start();
+                        // A polling thread is started only when none is already running.
+                        if (Interlocked.CompareExchange(ref _pollingThreadRunning, 1, 0) == 0)
+                        {
+                            new Thread(this.TransmitReceiveProgressBar).Start();
+                        }
                     }
                 }));
             }
