@@ -92,7 +92,7 @@ namespace DortaTor.Ophis.ClassToStringProviders
         {
             string PythonListCount = "LIST_PRINT_COUNT";
             string PythonListShortenThreshold = "LIST_PRINT_SHORTEN_THRESHOLD";
-            return $"if {PythonListCount} >= 0 and {PythonListShortenThreshold} < " +
+            return $"if {PythonListCount} >= 0 and {arrayVariableName} is not None and {PythonListShortenThreshold} < " +
             $"len({arrayVariableName}) and 2 * {PythonListCount} < len({arrayVariableName})";
         }
 
