@@ -28,9 +28,14 @@ public class ImportOptions
 
         return new ImportOptions
         {
-            positiveConditional = $"({a.positiveConditional}) and ({b.positiveConditional})",
-            isPositive = a.isPositive || b.isPositive
+            positiveConditional = $"({Term(a)}) and ({Term(b)})",
+            isPositive = true
         };
+    }
+
+    private static string Term(ImportOptions o)
+    {
+        return o.isPositive ? o.positiveConditional : "not (" + o.positiveConditional + ")";
     }
 
     /// <summary>
