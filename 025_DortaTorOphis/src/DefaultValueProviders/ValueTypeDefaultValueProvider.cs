@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Numerics;
 using DortaTor.CodeGeneration.Strings;
 using DortaTor.Ophis.Resources;
@@ -15,6 +16,15 @@ namespace DortaTor.Ophis.DefaultValueProviders
         public ValueTypeDefaultValueProvider(Ophis ophis)
         {
             _ophis = ophis;
+        }
+
+        private static string FormatFloat(object value)
+        {
+            double d = Convert.ToDouble(value, CultureInfo.InvariantCulture);
+            if (double.IsNaN(d)) return "float(\"nan\")";
+            if (double.IsPositiveInfinity(d)) return "float(\"inf\")";
+            if (double.IsNegativeInfinity(d)) return "float(\"-inf\")";
+            return Convert.ToString(value, CultureInfo.InvariantCulture);
         }
 
         private void AddNoneImport()
@@ -54,7 +64,7 @@ namespace DortaTor.Ophis.DefaultValueProviders
                 {
                     if (defaultValue != null)
                     {
-                        return $"{defaultValue}";
+                        return FormatFloat(defaultValue);
                     }
                     else
                     {
@@ -77,7 +87,7 @@ namespace DortaTor.Ophis.DefaultValueProviders
                     {
                         // Decimal must be importable in the generated module for this expression
                         // to work.
-                        return $"Decimal({defaultValue})";
+                        return $"Decimal(\"{Convert.ToString(defaultValue, CultureInfo.InvariantCulture)}\")";
                     }
                     else
                     {
@@ -97,8 +107,8 @@ namespace DortaTor.Ophis.DefaultValueProviders
                 {
                     if (defaultValue != null)
                     {
-                        // The value is wrapped in double quotes without escaping.
-                        return $"\"{defaultValue}\"";
+                        // The value is wrapped in double quotes, with backslashes and quotes escaped.
+                        return $"\"{defaultValue.ToString().Replace("\\", "\\\\").Replace("\"", "\\\"")}\"";
                     }
                     else
                     {
