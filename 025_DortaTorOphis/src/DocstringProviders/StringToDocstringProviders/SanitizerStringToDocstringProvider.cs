@@ -20,6 +20,8 @@ namespace DortaTor.Ophis.DocstringProviders.StringToDocstringProviders
             // Embedded triple double quotes would end the Python string literal early, so they
             // become single-quote triples.
             inputString = inputString.Replace("\"\"\"", "'''");
+            // A trailing double quote is escaped so it does not merge with the closing quotes.
+            if (inputString.EndsWith("\"")) inputString = inputString.Substring(0, inputString.Length - 1) + "\\\"";
             return $"\"\"\"{inputString}\"\"\"\n";
         }
 
