@@ -70,9 +70,9 @@ namespace DortaTor.Ophis.DocstringProviders
                         continue;
                     }
                 }
-                // When descendentName is set, recursion only follows children with that name, so
-                // deeper matches under other names are not reached.
-                if ((descendentName == null) || (child.Name == (XName)descendentName))
+                // When descendentName is set, children with that name are skipped along with
+                // their subtrees.
+                if ((descendentName == null) || (child.Name != (XName)descendentName))
                 {
                     descendents.AddRange(child.GetDescendentsWithoutAttributeAndWithoutName(attributeType, attributeName, descendentName).ToList());
                 }
