@@ -30,7 +30,8 @@ public class GenericTypeConstraintCheckerEnumerator(Ophis ophis) : IGenericTypeC
     public Dictionary<string, string> GetConstraintChecksAndDescription(Type genericType, string valueCheckName)
     {
         // Each key is a Python boolean expression and each value is its message, so a duplicate
-        // expression would make Add throw; every branch below adds a distinct expression.
+        // expression would make Add throw; every branch below adds a distinct expression, except
+        // the unchecked "True", which is kept only once.
         var genericConstraints = genericType.GetGenericParameterConstraints();
         var constraintChecksEnforced = new Dictionary<string, string>();
         var genericAttributes = genericType.GenericParameterAttributes;
@@ -77,7 +78,7 @@ public class GenericTypeConstraintCheckerEnumerator(Ophis ophis) : IGenericTypeC
                 {
                     message =
                         $"Type parameter {valueCheckName} must be a {constraint.OphisGetNameWithoutGenericArity()}.";
-                    constraintChecksEnforced.Add("True", message);
+                    if (!constraintChecksEnforced.ContainsKey("True")) constraintChecksEnforced.Add("True", message);
                 }
             }
 
