@@ -93,7 +93,7 @@ namespace DortaTor.Ophis
             if (ophis.PropertyEnumerator.GetProperties(context).Any(property =>
             {
                 var t = property.PropertyType.UnwrapRefType();
-                return t == type && t.IsStatic();
+                return t == type && property.GetAccessors(true).Any(accessor => accessor.IsStatic);
             }))
             {
                 return true;
@@ -102,7 +102,7 @@ namespace DortaTor.Ophis
             if (ophis.FieldEnumerator.GetFields(context).Any(field =>
             {
                 var t = field.FieldType.UnwrapRefType();
-                return t == type && t.IsStatic();
+                return t == type && field.IsStatic;
             }))
             {
                 return true;
