@@ -123,17 +123,17 @@ namespace DortaTor.Ophis.MetaclassProvider
                     parentTypes.Remove(parent.Key);
             }
 
-            // Drops a parent that implements or derives directly from another kept parent, so
+            // Drops a parent that another kept parent implements or derives directly from, so
             // Python gets no redundant bases that could break method resolution order.
-            foreach(var parent in parentTypes)
+            foreach(var parent in parentTypes.ToList())
             {
-                foreach(var otherParentTypes in parentTypes)
+                foreach(var otherParentTypes in parentTypes.ToList())
                 {
                     if (parent.Key.GetInterfaces().Contains(otherParentTypes.Key))
-                        parentTypes.Remove(parent.Key);
+                        parentTypes.Remove(otherParentTypes.Key);
 
                     if (parent.Key.BaseType == otherParentTypes.Key)
-                        parentTypes.Remove(parent.Key);
+                        parentTypes.Remove(otherParentTypes.Key);
                 }
             }
 
