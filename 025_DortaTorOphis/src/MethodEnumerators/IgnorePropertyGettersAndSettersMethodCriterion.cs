@@ -18,7 +18,12 @@ namespace DortaTor.Ophis.MethodEnumerators
                 return true;
 
             var properties = declaringType.GetProperties();
-            return !properties.Any(p => p.SetMethod == method || p.GetMethod == method);
+            return !properties.Any(p => IsSameMethod(p.SetMethod, method) || IsSameMethod(p.GetMethod, method));
+        }
+
+        private static bool IsSameMethod(MethodInfo accessor, MethodInfo method)
+        {
+            return accessor != null && accessor.MetadataToken == method.MetadataToken && accessor.Module == method.Module;
         }
     }
 }
