@@ -14,10 +14,10 @@ namespace DortaTor.Ophis.MethodEnumerators
     {
         public bool EnumerateMethod(MethodInfo method, Type type)
         {
-            // A generic argument is rejected as soon as it appears as the root element type of any
-            // parameter or of the return type.
+            // A method is rejected as soon as one generic argument appears as the root element type of
+            // neither a parameter nor the return type.
             return
-                !method.GetGenericArguments().Any(
+                method.GetGenericArguments().All(
                     t => 
                         method.GetParameters().Select(p => (p.ParameterType).RootElementType()).Contains(t) || 
                         method.ReturnType.RootElementType().Equals(t)
