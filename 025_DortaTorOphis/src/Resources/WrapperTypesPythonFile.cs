@@ -170,6 +170,9 @@ def _isinstance(obj: object, type_hint: Union[type, PromisedType ]) -> bool:
         if not isinstance(obj, list):
             return False
         
+        if len(obj) == 0:
+            return True
+
         sample = random.choice(obj)
         return _isinstance(sample, get_args(type_hint)[0])
         
@@ -178,6 +181,9 @@ def _isinstance(obj: object, type_hint: Union[type, PromisedType ]) -> bool:
             return False
         
         key_type, value_type = get_args(type_hint)
+        if len(obj) == 0:
+            return True
+
         sample_key, sample_value = random.choice(list(obj.items()))
         return _isinstance(sample_key, key_type) and _isinstance(sample_value, value_type)
 
@@ -263,7 +269,7 @@ class NoneFactory:
             if module_path is None:
                 raise ValueError(f'{{typeHint}} is not a known wrapped type.')
 
-            return NoneFactory._wrapped_as_none(getattr(importlib.import_module(module_path), package_name), typeHint)
+            return NoneFactory._wrapped_as_none(getattr(importlib.import_module('.'+module_path, package_name), typeHint), typeHint)
 
         if inspect.isclass(typeHint):
             if hasattr(typeHint, '__wrapped_cs_type__'):
@@ -427,7 +433,7 @@ class metaNullableDict(type):
             elif isinstance(value_type, str): # plum uses strings for forward references
                 value_is_instance = value_type == type(sample_value).__name__
 
-            return _isinstance(sample_key, key_type) and _isinstance(sample_value, value_type)
+            return (key_is_instance if isinstance(key_type, str) else _isinstance(sample_key, key_type)) and (value_is_instance if isinstance(value_type, str) else _isinstance(sample_value, value_type))
 
         return super().__instancecheck__(__instance)
 
