@@ -59,9 +59,9 @@ namespace DortaTor.Ophis.ReturnValueStrategies
             foreach (var parameter in parameters)
             {
                 // Every out parameter has to have been converted above, or this throws. A null
-                // InLine is left out of the return line.
+                // or blank InLine is left out of the return line.
                 var inverted = inversionParameters.FirstOrDefault(inv => inv.Item1 == parameter).Item2 ?? throw new System.Exception("Could not find wrapped parameter for out parameter");
-                if (inverted.InLine != null)
+                if (!string.IsNullOrWhiteSpace(inverted.InLine))
                 {
                     returnLine.Add(inverted.InLine);
                 }
