@@ -29,7 +29,7 @@ namespace DortaTor.Ophis.StrategyOverriderBlueprints
                 revert = GetInterfacesFromSource();
                 revertLocked = true;
             }
-            SetInterfacesToSource(OverrideParentsAndUnion(Overrides, GetInterfacesFromSource()).ToList());
+            SetInterfacesToSource(OverrideParentsAndUnion(Overrides, revert).ToList());
         }
         public void Revert()
         {
