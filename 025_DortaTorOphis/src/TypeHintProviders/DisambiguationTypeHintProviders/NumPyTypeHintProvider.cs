@@ -72,13 +72,13 @@ namespace DortaTor.Ophis.TypeHintProviders.DisambiguationTypeHintProviders
                 _ophis.ImprovedImportProvider.AddPackageDependency(_ophis.ExternalPackages.NumpyExtraImportOption);
                 return "int64";
             }
-            // System.Numerics.Complex is mapped to complex64, even though Complex holds two 64-bit
+            // System.Numerics.Complex is mapped to complex128, since Complex holds two 64-bit
             // doubles and matches complex128 in width.
             if (typeof(Complex).Equals(type))
             {
-                _ophis.ImprovedImportProvider.AddImport("numpy", "complex64");
+                _ophis.ImprovedImportProvider.AddImport("numpy", "complex128");
                 _ophis.ImprovedImportProvider.AddPackageDependency(_ophis.ExternalPackages.NumpyExtraImportOption);
-                return "complex64";
+                return "complex128";
             }
             if (typeof(float).Equals(type))
             {
