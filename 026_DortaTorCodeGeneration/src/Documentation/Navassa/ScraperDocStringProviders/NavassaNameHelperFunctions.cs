@@ -52,7 +52,7 @@ namespace DortaTor.CodeGeneration.Documentation.Navassa.ScraperDocStringProvider
             if (memberName.StartsWith("raldaren_") || memberName.StartsWith("RALDAREN_"))
             {
                 //remove the "raldaren_" or "RALDAREN_"
-                memberName = memberName.Substring(4);
+                memberName = memberName.Substring(9);
             }
             return memberName;
         }
