@@ -520,6 +520,7 @@ namespace DortaTor.Shared.FftAnalysis
                     hasPostMix = hasPostMix,
                     inconstantErrorCalc = inconstantErrorCalc,
                     isComplexToReal = isComplexToReal,
+                    isPhaseInfoProvided = isPhaseInfoProvided,
                     isSampleDataComplex = isSampleDataComplex,
                     largestSpurCalc = largestSpurCalc,
                     leftBoundFraction = leftBoundFraction,
