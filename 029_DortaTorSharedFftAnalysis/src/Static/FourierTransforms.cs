@@ -336,13 +336,14 @@ namespace DortaTor.Shared.FftAnalysis.Static
                 // The forward scale of 2/total gives unit amplitude for a full-scale sine away
                 // from DC and Nyquist.
                 var scale = isInverseFft ? 0.5 : 2.0 / total;
-                for (int i = 0; i < total; i++)
+                int copyCount = isInverseFft ? Math.Min(normalizedSignal.Length, 2 * (total / 2 + 1)) : total;
+                for (int i = 0; i < copyCount; i++)
                 {
                     inputOutput[i] = normalizedSignal[i] * scale;
                 }
                 // Clears the slot just past the copied samples, which is left over from the
                 // previous transform that used the same buffer.
-                inputOutput[total] = 0;
+                inputOutput[copyCount] = 0;
 
                 if (FourierTransforms.Is64Bit())
                 {
@@ -371,12 +372,13 @@ namespace DortaTor.Shared.FftAnalysis.Static
                 }
 
                 double[] amplitudeSpectrum = candidateReturn;
-                // The loop reads 2*total doubles, beyond the n/2+1 bins FFTW writes, so the upper
-                // half comes from leftover buffer contents and not from the transform.
+                // FFTW writes only the n/2+1 lower bins; in forward mode the upper half is taken
+                // from their mirror images, as a real input has a conjugate-symmetric spectrum.
                 for (int i = 0; i < total; i++)
                 {
-                    double r = inputOutput[2 * i];
-                    double c = inputOutput[2 * i + 1];
+                    int k = (!isInverseFft && i > total / 2) ? total - i : i;
+                    double r = inputOutput[2 * k];
+                    double c = k != i ? -inputOutput[2 * k + 1] : inputOutput[2 * k + 1];
                     amplitudeSpectrum[i] = r * r + c * c;
                     if (phaseSpectrum != null)
                     {
