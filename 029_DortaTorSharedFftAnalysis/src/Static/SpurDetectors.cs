@@ -49,14 +49,17 @@ namespace DortaTor.Shared.FftAnalysis.Static
                 throw new ArgumentOutOfRangeException("percentile", "Percentile must be between 0 and 100.");
             }
 
-            // The threshold is computed lazily on the first call and then reused, so one detector
-            // instance is tied to the first spectrum it sees. Zero doubles as "not yet computed",
+            // The threshold is computed lazily and then reused until the detector is applied to a
+            // different spectrum. Zero doubles as "not yet computed",
             // so a spectrum whose chosen bin is exactly zero is sorted again on every call.
             double threshold = 0;
+            object thresholdSpectrum = null;
             return (IHasSpurs hasSpurs, Spur spur) =>
             {
-                if (threshold == 0)
+                object spectrum = hasSpurs.OriginalAmplitudeSpectrumDoNotMutate;
+                if (threshold == 0 || !ReferenceEquals(spectrum, thresholdSpectrum))
                 {
+                    thresholdSpectrum = spectrum;
                     // Copies the read-only spectrum before sorting so that the original bin order
                     // is left untouched.
                     List<double> binList = hasSpurs.OriginalAmplitudeSpectrumDoNotMutate.ToList();
