@@ -16,7 +16,7 @@ namespace DortaTor.Shared.FftAnalysis.Strategies.Windows
         /// </summary>
         private readonly Dictionary<Tuple<string, bool>, Tuple<double[], long>> cachedWindows = new Dictionary<Tuple<string, bool>, Tuple<double[], long>>();
         private readonly object lockObj = new object();
-        private readonly System.Threading.ManualResetEventSlim isCacheIdle = new System.Threading.ManualResetEventSlim();
+        private readonly System.Threading.ManualResetEventSlim isCacheIdle = new System.Threading.ManualResetEventSlim(true);
 
 		/// <summary>
 		/// That is 2^23 points.
@@ -40,7 +40,7 @@ namespace DortaTor.Shared.FftAnalysis.Strategies.Windows
         /// </summary>
         public virtual void Clear()
         {
-            lock(cachedWindows)
+            lock(lockObj)
             {
                 cachedWindows.Clear();
             }
@@ -50,7 +50,7 @@ namespace DortaTor.Shared.FftAnalysis.Strategies.Windows
         {
             if (windowName == null) throw new ArgumentNullException(nameof(windowName));
 			if (string.IsNullOrWhiteSpace(windowName)) throw new ArgumentException(nameof(windowName));
-            lock (cachedWindows) {
+            lock (lockObj) {
                 // The scaled and unscaled variants share a name, so both keys are removed.
                 var keys = new Tuple<string, bool>[] {
                     new Tuple<string, bool>(windowName, false),
@@ -72,7 +72,7 @@ namespace DortaTor.Shared.FftAnalysis.Strategies.Windows
             // The length is stored with the window so a lookup for a different length counts as a
             // miss.
             var cachedWindow = new Tuple<double[], long>(window, length);
-            lock(cachedWindows) {
+            lock(lockObj) {
                 cachedWindows[new Tuple<string, bool>(windowName, isCgScaled)] = cachedWindow;
             }
         }
