@@ -19,13 +19,17 @@ namespace Raldaren.Thisavros.Forms
                 (GetterDelegate)(
                     () => {
                         var modelValue = modelValueGetter();
+                        string selectedValue = null;
 
                         ControlUtilities.ExecuteThreadSafe(
                             combobox,
-                            () => combobox.SelectedIndex = combobox.FindStringExact(modelValue)
+                            () => {
+                                combobox.SelectedIndex = combobox.FindStringExact(modelValue);
+                                selectedValue = combobox.SelectedValue?.ToString();
+                            }
                         );
 
-                        return combobox.SelectedValue?.ToString();
+                        return selectedValue;
                     }
                 ),
                 $"get {propertyName}"
