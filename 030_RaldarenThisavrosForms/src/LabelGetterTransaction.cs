@@ -17,17 +17,18 @@ namespace Raldaren.Thisavros.Forms
             : base(
                 (GetterDelegate)(
                     () => {
+                        string text = null;
                         ControlUtilities.ExecuteThreadSafe(
                             label,
-                            () => label.Text = modelValueGetter()
+                            () => { label.Text = modelValueGetter(); text = label.Text; }
                         );
 
-                        return label.Text;
+                        return text;
                     }
                 ),
                 $"get {propertyName}"
             ) { }
 
-        public string Get() => Invoke().ToString();
+        public string Get() => Invoke()?.ToString();
     }
 }
