@@ -100,12 +100,11 @@ namespace DortaTor.CodeGeneration.Documentation.DoxygenScraper.CHeaderParsers.An
                 string methodReturnType = null;
                 if (declSpecifiers != null)
                 {
-                    // The return type is the first specifier that is not a storage class, so
-                    // "static int" gives "int", and a qualifier such as const that comes first
-                    // would be taken instead.
+                    // The return type is the first specifier that is neither a storage class nor
+                    // a qualifier, so "static const int" gives "int".
                     methodReturnType = declSpecifiers
                         .declarationSpecifier()
-                        .Where(specifier => specifier.storageClassSpecifier() is null)
+                        .Where(specifier => specifier.storageClassSpecifier() is null && specifier.typeQualifier() is null)
                         .First()
                         .GetText();
                 }
@@ -117,7 +116,7 @@ namespace DortaTor.CodeGeneration.Documentation.DoxygenScraper.CHeaderParsers.An
                 List<(string TypeToken, string IdentifierToken)> methodParameters = null;
                 // Only the first declarator is used, so "int a, b;" records a single entry.
                 var directDeclarator = decl.initDeclaratorList()?.initDeclarator()?.FirstOrDefault()?.declarator().directDeclarator();
-                if (directDeclarator != null)
+                if (directDeclarator?.directDeclarator() != null)
                 {
                     // A nested declarator means the name is wrapped in parentheses, as in a
                     // function pointer, so the inner name is used.
@@ -129,19 +128,26 @@ namespace DortaTor.CodeGeneration.Documentation.DoxygenScraper.CHeaderParsers.An
                     {
                         methodName = directDeclarator.directDeclarator().GetText();
                     }
-                    var parameters = directDeclarator.parameterTypeList()?.parameterList().parameterDeclaration().ToList();
+                    var parameters = directDeclarator.parameterTypeList()?.parameterList().parameterDeclaration().ToList()
+                        ?? new List<CParser.ParameterDeclarationContext>();
 
                     methodParameters = new List<(string TypeToken, string IdentifierToken)>();
-                    // A declaration with no parameter list leaves parameters null and this loop
-                    // throws, so plain variable declarations reach here only if they carry one.
+                    // A declaration with no parameter list gives an empty list, so it is recorded
+                    // with no parameters.
                     foreach (var p in parameters)
                     {
+                        // A parameter without a declarator, such as void or an unnamed one, is skipped.
+                        if (p.declarator() is null)
+                        {
+                            continue;
+                        }
+
                         var declarationSpecifiers = p.declarationSpecifiers();
                         var directDeclarator2 = p.declarator().directDeclarator();
 
-                        // Only the first type specifier is kept, so "unsigned int x" records
-                        // "unsigned".
-                        string type = declarationSpecifiers.declarationSpecifier().Where(specifier => specifier.typeSpecifier() != null).FirstOrDefault().GetText();
+                        // All type specifiers are kept, joined by spaces, so "unsigned int x" records
+                        // "unsigned int".
+                        string type = string.Join(" ", declarationSpecifiers.declarationSpecifier().Where(specifier => specifier.typeSpecifier() != null).Select(specifier => specifier.GetText()));
                         string identifier = p.declarator().directDeclarator().GetText();
 
                         int arrayLength = HelperFunctions.NumberOfArrayBrackets(p.declarator().directDeclarator());
@@ -178,8 +184,12 @@ namespace DortaTor.CodeGeneration.Documentation.DoxygenScraper.CHeaderParsers.An
         {
             var text = context.GetText();
             // Assumes the enum specifier sits three levels under a declaration specifiers node, as
-            // in a typedef; any other nesting gives null here and the next line throws.
+            // in a typedef; any other nesting gives null here and is skipped.
             var enumDecl = context.Parent.Parent.Parent as CParser.DeclarationSpecifiersContext;
+            if (enumDecl is null)
+            {
+                return base.VisitEnumSpecifier(context);
+            }
             // The name is the typedef name after the closing brace, so an enum without a typedef
             // is logged and skipped.
             string enumName = enumDecl.declarationSpecifier().LastOrDefault()?.typeSpecifier()?.typedefName()?.GetText();
@@ -274,6 +284,10 @@ namespace DortaTor.CodeGeneration.Documentation.DoxygenScraper.CHeaderParsers.An
             // Like enums, only typedef'd structs reached through a declaration specifiers node
             // three levels up are named.
             var structDecl = context.Parent.Parent.Parent as CParser.DeclarationSpecifiersContext;
+            if (structDecl is null)
+            {
+                return base.VisitStructOrUnionSpecifier(context);
+            }
             string structName = structDecl.declarationSpecifier().LastOrDefault()?.typeSpecifier()?.typedefName()?.GetText();
 
             if (String.IsNullOrWhiteSpace(structName))
