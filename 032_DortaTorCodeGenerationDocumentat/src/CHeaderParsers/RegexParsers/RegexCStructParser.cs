@@ -88,7 +88,8 @@ namespace DortaTor.CodeGeneration.Documentation.DoxygenScraper.CHeaderParsers.Re
 
                 foreach (var declaration in matchingDeclarations)
                 {
-                    var declarationArgs = declaration.Key.Split(' ').Where(x => x != "const");
+                    var declarationArgs = Regex.Replace(declaration.Key, @"\s+(\*+)\s*", "$1 ")
+                        .Split(' ').Where(x => x != "const");
                     // A key with fewer than two space-separated words, such as a type and name
                     // joined by a pointer star, yields a null entry, so callers must skip nulls.
                     if (declarationArgs.Count() < 2)
