@@ -46,8 +46,8 @@ namespace DortaTor.CodeGeneration.Documentation.DoxygenScraper.FileCompressors
                     // can read the content back exactly even when it has multi-byte characters.
                     var contentBytes = Encoding.UTF8.GetBytes(contents);
 
-                    // This count is in UTF-16 characters. The reader uses it with ReadChars, not
-                    // as a byte count.
+                    // This count is in UTF-16 characters. The reader reads it, but the name is
+                    // read through its own length prefix.
                     writer.Write(name.Length);
                     writer.Write(name);
                     writer.Write(contentBytes.Length);
@@ -64,7 +64,7 @@ namespace DortaTor.CodeGeneration.Documentation.DoxygenScraper.FileCompressors
         public IEnumerable<(MemoryStream, string)> ReadMultipleFilesFromBinaryAsStreams(
             string binaryFilePath)
         {
-            using (var strm = new FileStream(binaryFilePath, FileMode.Open))
+            using (var strm = new FileStream(binaryFilePath, FileMode.Open, FileAccess.Read))
             using (var compStrm = new GZipStream(strm, CompressionMode.Decompress))
             using (var memStrm = new MemoryStream())
             {
@@ -83,11 +83,9 @@ namespace DortaTor.CodeGeneration.Documentation.DoxygenScraper.FileCompressors
                     {
                         // Read name
                         var nameSize = reader.ReadInt32();
-                        // This skips the length prefix that BinaryWriter.Write(string) adds. The
-                        // prefix is one byte only while the name's UTF-8 form is under 128 bytes,
-                        // so names must stay within that size.
-                        reader.ReadBytes(1);
-                        var name = new string(reader.ReadChars(nameSize));
+                        // ReadString reads the length prefix that BinaryWriter.Write(string) adds,
+                        // whatever its size, and then the name itself.
+                        var name = reader.ReadString();
 
                         // Read contents
                         var contentsSize = reader.ReadInt32();
