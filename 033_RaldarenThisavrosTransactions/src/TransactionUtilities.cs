@@ -45,15 +45,15 @@ namespace Raldaren.Thisavros.Transactions {
 		private static List<TransactionInvocation> invocationHistory = new List<TransactionInvocation>();
 
 		/// <summary>
-		/// The list stays null until the first registration, so clearing or listing before that
-		/// throws.
+		/// The list starts empty, so clearing or listing before the first registration finds
+		/// nothing.
 		/// </summary>
 		public static void ClearTransactions () { _registeredTransactions.Clear(); }
 
 		public static string[] NamedTransactions () { return _registeredTransactions.Select(transaction => transaction._name).ToArray();
 		}
 
-		private static List<Transaction> _registeredTransactions { get; set; }
+		private static List<Transaction> _registeredTransactions { get; set; } = new List<Transaction>();
 
 		public static bool ExecuteSynchronously () { return false; }
 
