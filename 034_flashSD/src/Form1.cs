@@ -93,6 +93,11 @@ namespace flashSD
 
 		private void getLatestBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
+			if (e.Error != null)
+			{
+				MessageBox.Show(e.Error.Message);
+				return;
+			}
 			platformComboBox.Items.AddRange(platforms.Keys.ToArray());
 			driveComboBox.Items.AddRange(drives);
 		}
@@ -132,6 +137,15 @@ namespace flashSD
 
 		private void imageDownloadBackgroundWorker_RunWorkerCompleted(object sender, AsyncCompletedEventArgs e)
 		{
+			if (e != null && e.Error != null)
+			{
+				File.Delete(imageTmpLocation);
+				this.Invoke(new MethodInvoker(() => {
+					formatProgressLabel.Text = "Download failed: " + e.Error.Message;
+					formatButton.Enabled = true;
+				}));
+				return;
+			}
 			this.Invoke(new MethodInvoker(() => {
 				formatProgressLabel.Text = "Running formatter...";
 				formatProgressBar.Style = ProgressBarStyle.Marquee;
@@ -157,6 +171,15 @@ namespace flashSD
 
 		private void formatBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
+			if (e.Error != null)
+			{
+				this.Invoke(new MethodInvoker(() => {
+					formatProgressLabel.Text = "Format failed: " + e.Error.Message;
+					formatProgressBar.Style = ProgressBarStyle.Continuous;
+					formatButton.Enabled = true;
+				}));
+				return;
+			}
 			this.Invoke(new MethodInvoker(() => {
 				formatProgressLabel.Text = "Finished!";
 				formatProgressBar.Style = ProgressBarStyle.Continuous;
@@ -223,6 +246,15 @@ namespace flashSD
 
 		private void platformDownloadBackgroundWorker_RunWorkerCompleted(object sender, AsyncCompletedEventArgs e)
 		{
+			if (e != null && e.Error != null)
+			{
+				File.Delete(platformZipLocation);
+				this.Invoke(new MethodInvoker(() => {
+					downloadProgressLabel.Text = "Download failed: " + e.Error.Message;
+					downloadButton.Enabled = true;
+				}));
+				return;
+			}
 			this.Invoke(new MethodInvoker(() => {
 				downloadProgressLabel.Text = "Extracting Files...";
 				downloadProgressBar.Style = ProgressBarStyle.Marquee;
@@ -263,6 +295,15 @@ namespace flashSD
 
 		private void writeFilesBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
+			if (e.Error != null)
+			{
+				this.Invoke(new MethodInvoker(() => {
+					downloadProgressLabel.Text = "Writing failed: " + e.Error.Message;
+					downloadProgressBar.Style = ProgressBarStyle.Continuous;
+					downloadButton.Enabled = true;
+				}));
+				return;
+			}
 			this.Invoke(new MethodInvoker(() => {
 				downloadProgressLabel.Text = "Finished!";
 				downloadProgressBar.Style = ProgressBarStyle.Continuous;
