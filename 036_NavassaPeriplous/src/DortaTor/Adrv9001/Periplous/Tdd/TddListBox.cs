@@ -438,6 +438,14 @@ namespace DortaTor.Adrv9001.Periplous.Tdd
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                provider?.RemoveSubscriber(this);
+                gpioAssignments?.RemoveSubscriber(this);
+                deviceModel?.DigitalGpioAssignmentsViewModel?.RemoveSubscriber(this);
+                viewModel?.RemoveSubscriber(this);
+                framingModel?.RemoveSubscriber(this);
+            }
             base.Dispose(disposing);
         }
 
