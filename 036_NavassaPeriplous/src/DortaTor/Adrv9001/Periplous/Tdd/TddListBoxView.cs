@@ -193,7 +193,7 @@ namespace DortaTor.Adrv9001.Periplous.Tdd
                     }
                     break;
                 case nameof(TddListViewModel.AllRows):
-                    updateDataSource();
+                    this.ExecuteThreadSafe(new Action(() => updateDataSource()));
                     break;
             }
         }
