@@ -24,9 +24,9 @@ namespace Navassa.Periplous.Listeners
                     SuppressableNoticeControl.TryCreate(userSettings, "Inaccurate Gain", "InaccurateGainSuppress", Strings.INACCURATE_GAIN_F(195));
                 }
             };
-            // Only the min/max model is subscribed here, so the LNA handler runs only if something
-            // else registers this listener with the LNA model.
+            // Both models are subscribed here, so the notice is re-evaluated when either changes.
             minMaxModel.AddSubscriber(this);
+            lnaModel.AddSubscriber(this);
         }
 
         public void NotifyPropertyChanged(MinMaxGainIndexModel model, string propertyName)
