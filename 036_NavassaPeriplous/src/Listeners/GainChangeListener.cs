@@ -35,8 +35,10 @@ namespace Navassa.Periplous.Listeners
 
             gainBitsModel1.AddSubscriber(this);
             gainBitsModel2.AddSubscriber(this);
-            // The port models are never subscribed here, so the PortModel handler fires only if
-            // registered elsewhere.
+            // The port models are subscribed so that signal type changes refresh the gain index
+            // axis visibility.
+            rx1.AddSubscriber(this);
+            rx2.AddSubscriber(this);
             rx1.GainIndex.MinMaxGainIndex.AddSubscriber(this);
             rx2.GainIndex.MinMaxGainIndex.AddSubscriber(this);
         }
