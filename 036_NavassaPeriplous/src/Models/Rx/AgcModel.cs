@@ -32,7 +32,7 @@ namespace Navassa.Periplous.Models.Rx
                          ((0.85 * Math.Pow(10.0, decibelValue / 20.0)) / .015) * 0.91);
     }
     /// <summary>
-    /// Fixed power detector settings used when the mode is Power; none of them come from the model.
+    /// Fixed power detector settings used when the mode is not Power; none of them come from the model.
     /// </summary>
     private static adrv9001_PowerDetector_t BuildDefaultPowerCfg()
     {
@@ -118,9 +118,9 @@ namespace Navassa.Periplous.Models.Rx
         }
       };
 
-      // In Power mode the defaults are used, and the model's power thresholds, delay and duration
-      // are ignored; otherwise they come from the model.
-      result.power = bPower
+      // In Power mode the model's power thresholds, delay and duration are used; otherwise the
+      // defaults are used.
+      result.power = !bPower
                           ? BuildDefaultPowerCfg()
                           : new adrv9001_PowerDetector_t {
                               powerEnableMeasurement = true,
@@ -139,6 +139,12 @@ namespace Navassa.Periplous.Models.Rx
                               feedback_apd_high_apd_low = bPower ? adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_UNASSIGNED : agcModel.DetectionPinConfiguration.OverrangeCrumb,
                               feedback_inner_high_inner_low = bPower ? adrv9001_GpioPinCrumbSel_e.ADRV9001_GPIO_PIN_CRUMB_UNASSIGNED : agcModel.DetectionPinConfiguration.UnderrangeCrumb
                         };
+      // Outside Power mode the detection pins are carried by the power detector setup.
+      if (!bPower)
+      {
+        result.power.feedback_apd_high_apd_low = agcModel.DetectionPinConfiguration.OverrangeCrumb;
+        result.power.feedback_inner_high_inner_low = agcModel.DetectionPinConfiguration.UnderrangeCrumb;
+      }
       return result;
     }
   }
