@@ -99,7 +99,7 @@ namespace Navassa.Periplous.Models.TDD
                     {
                         // The subtraction is unsigned, so a deassert smaller than the minimum gap
                         // wraps around; Math.Min then keeps the current assert.
-                        PrimaryAssert = (uint)(Math.Min(PrimaryAssert, value - shortestAllowableAssertDuration()));
+                        PrimaryAssert = (uint)(Math.Min(PrimaryAssert, unchecked((uint)(value - shortestAllowableAssertDuration()))));
                     }
 
                     ShortestAssertDuration = computeShortestAssertDuration();
@@ -151,7 +151,7 @@ namespace Navassa.Periplous.Models.TDD
                     {
                         if (!ControlUtilities.SuppressValidation)
                         {
-                            SecondaryAssert = (uint)(Math.Min(SecondaryAssert, value - shortestAllowableAssertDuration()));
+                            SecondaryAssert = (uint)(Math.Min(SecondaryAssert, unchecked((uint)(value - shortestAllowableAssertDuration()))));
                         }
                     }
                     else
