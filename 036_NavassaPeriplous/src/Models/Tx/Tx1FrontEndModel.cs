@@ -22,9 +22,14 @@ namespace Navassa.Periplous.Models.Tx
             get => base.Enabled; 
             set
             {
-                // Reserves or frees the DAC on every set, even when the value is unchanged, unlike
+                // Reserves or frees the DAC only when the value changes, like
                 // the base pin reservation.
+                bool wasEnabled = base.Enabled;
                 base.Enabled = value;
+                if (wasEnabled == value)
+                {
+                    return;
+                }
                 if (value)
                 {
                     this.dacReservations.Reserve(adrv9001_AuxDac_e.ADRV9001_AUXDAC_0);
