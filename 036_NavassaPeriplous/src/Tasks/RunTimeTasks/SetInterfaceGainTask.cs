@@ -20,8 +20,8 @@ namespace Navassa.Periplous.Tasks.RunTimeTasks
         /// <param name="model">Port model</param>
         /// <param name="force">Whether argument should be supplied regardless of whether it has changed</param>
         public override void Do(InterfaceGainModel model, bool force) {
-            // The gain is written only in automatic interface gain control mode.
-            if ((connectionModel.IsReceiving || force) && adrv9001_RxInterfaceGainCtrlMode_e.ADRV9001_RX_INTERFACE_GAIN_CONTROL_AUTOMATIC == model.ControlMode) {
+            // The gain is not written in automatic interface gain control mode, where the device controls it.
+            if ((connectionModel.IsReceiving || force) && adrv9001_RxInterfaceGainCtrlMode_e.ADRV9001_RX_INTERFACE_GAIN_CONTROL_AUTOMATIC != model.ControlMode) {
                 // There is no need to suppress timeouts on this as GetCurrentState is a fast function on local data.
                 adrv9001_ChannelState_e ChannelState = adrv9001_ChannelState_e.ADRV9001_CHANNEL_STANDBY;
                 // The device state is checked even when the call is forced, so the gain is never
