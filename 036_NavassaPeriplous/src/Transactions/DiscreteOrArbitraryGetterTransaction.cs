@@ -103,7 +103,7 @@ namespace Navassa.Periplous.Transactions
 
                         // if we can make a new selection, do that here
                         else if (0 < dataSource.Length)
-                            modelValueSetter(dataSource[0].Value);
+                            modelValueSetter(newValue = dataSource[0].Value);
                     }
 
                     // The text match below depends on this string being formatted like the combo
@@ -115,9 +115,9 @@ namespace Navassa.Periplous.Transactions
                     {
                         int matchedIndex = combobox.FindStringExact(displayValue);
 
-                        // An unmatched value falls back to the first entry rather than leaving
-                        // nothing selected.
-                        combobox.SelectedIndex = (-1 == matchedIndex) ? 0 : matchedIndex;
+                        // An unmatched value leaves nothing selected, so the shown entry never
+                        // differs from the model value.
+                        combobox.SelectedIndex = matchedIndex;
                     }));
 
                     if (combobox.SelectedItem is ReduceAndPrefixViewModel selected)
