@@ -97,7 +97,7 @@ namespace Navassa.Periplous.UserControls.Auxiliary
             double ForwardConv(ushort x) => Math.Round((((x - center) * span) / center) + start, 6);
             // Rounds to the nearest code, so an entered voltage is snapped: 1.0 V gives code 2289,
             // which reads back as 1.000024 V.
-            ushort ReverseConv(double x) => (ushort)Math.Round(((x - start) * center ) / span + center);
+            ushort ReverseConv(double x) => (ushort)Math.Min(Math.Round(((x - start) * center ) / span + center), 0xFFF);
 
             this.VoltageGet = new BoundedTextBoxGetterTransaction<double>(this.voltageTextBox, () =>
             {
