@@ -206,9 +206,9 @@ namespace Navassa.Periplous.UserControls.Auxiliary
             // The button is enabled only when the pin for the current chip-select source has an
             // assignment.
             var analogSource = spiModel.CsSource == adrv9001_spiMasterSource_e.ADRV9001_SPI_MASTER_CS_SOURCE_GPIO_ANALOG;
-            button1.Enabled = analogSource 
+            button1.Enabled = spiModel.TriggerSource != adrv9001_spiMasterTriggerSource_e.ADRV9001_SPI_MASTER_TRIGGER_SOURCE_MONITOR && (analogSource
                 ? spiModel.AnalogPin.IsAssigned()
-                : spiModel.DigitalPin.IsAssigned();
+                : spiModel.DigitalPin.IsAssigned());
         }
 
         public void NotifyPropertyChanged(NavassaDeviceModel model, string propertyName)
