@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using DortaTor.Argo.UserControls;
 using DortaTor.Argo.UserControls.SuppressableForms;
@@ -51,9 +52,9 @@ namespace Navassa.Periplous.UserControls.CarriersTab.FrequencyHoppingTab
             var uploadedArray = new double[8];
             while (fileData.Length > fileIndex && 8 > index)
             {
-                // double.TryParse uses the current culture, so a decimal comma locale reads "1.5"
-                // differently and the CSV split on commas cannot carry decimal commas.
-                if (double.TryParse(fileData[fileIndex++], out testDouble))
+                // double.TryParse uses the invariant culture, so "1.5" reads the same in every locale
+                // and the CSV split on commas cannot carry decimal commas.
+                if (double.TryParse(fileData[fileIndex++], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out testDouble))
                 {
                     uploadedArray[index++] = testDouble;
                 }
