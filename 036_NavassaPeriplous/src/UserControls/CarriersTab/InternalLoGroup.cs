@@ -103,6 +103,7 @@ namespace Navassa.Periplous.UserControls.CarriersTab
                                         this.pllCalibrationSelector,
                                         () => model.PllCalibration,
                                         model.PrefixedProperty(nameof(model.PllCalibration)));
+            PllCalibrationGet.Get();
 
             PllCalibrationSet = new ComboBoxEnumSetterTransaction<adrv9001_PllCalibration_e>(
                                         (x) => model.PllCalibration = x,
@@ -113,6 +114,7 @@ namespace Navassa.Periplous.UserControls.CarriersTab
                                         this.powerConsumptionSelector,
                                         () => model.PowerConsumption,
                                         model.PrefixedProperty(nameof(model.PowerConsumption)));
+            PowerConsumptionGet.Get();
 
             PowerConsumptionSet = new ComboBoxEnumSetterTransaction<adrv9001_PllPower_e>(
                                         (x) => model.PowerConsumption = x,
@@ -123,6 +125,7 @@ namespace Navassa.Periplous.UserControls.CarriersTab
                                         this.loopBandwidthTextbox,
                                         () => model.LoopBandwidth_kHz,
                                         model.PrefixedProperty(nameof(model.LoopBandwidth_kHz)));
+            LoopBandwidthGet.Get();
             LoopBandwidthSet = new BoundedTextBoxSetterTransaction<ushort>(
                                         (x) => model.LoopBandwidth_kHz = x,
                                         model.PrefixedProperty(nameof(model.LoopBandwidth_kHz)));
