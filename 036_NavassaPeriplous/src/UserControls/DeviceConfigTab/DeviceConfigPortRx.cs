@@ -84,6 +84,8 @@ namespace Navassa.Periplous.UserControls.DeviceConfigTab
                 portModel.RfInput = x; 
             }, portModel.PrefixedProperty(nameof(portModel.RfInput)));
 
+            RfInputGet.Get();
+
             // Attached only after DataSource is set, so filling the list does not overwrite the
             // model's RfInput.
             deviceConfigPortCommon1.rfInputSelector.SelectedIndexChanged += RfInputSet.Set;
