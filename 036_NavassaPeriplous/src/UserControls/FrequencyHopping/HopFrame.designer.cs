@@ -59,7 +59,7 @@ namespace Navassa.Periplous.UserControls.FrequencyHopping
             // rx2GainReadout
             // 
             this.rx2GainReadout.AutoSize = true;
-            this.rx2GainReadout.Location = new System.Drawing.Point(22, 61);
+            this.rx2GainReadout.Location = new System.Drawing.Point(22, 83);
             this.rx2GainReadout.Name = "rx2GainReadout";
             this.rx2GainReadout.Size = new System.Drawing.Size(69, 13);
             this.rx2GainReadout.TabIndex = 1;
@@ -77,7 +77,7 @@ namespace Navassa.Periplous.UserControls.FrequencyHopping
             // tx1AttenReadout
             // 
             this.tx1AttenReadout.AutoSize = true;
-            this.tx1AttenReadout.Location = new System.Drawing.Point(22, 127);
+            this.tx1AttenReadout.Location = new System.Drawing.Point(22, 149);
             this.tx1AttenReadout.Name = "tx1AttenReadout";
             this.tx1AttenReadout.Size = new System.Drawing.Size(110, 13);
             this.tx1AttenReadout.TabIndex = 3;
@@ -86,7 +86,7 @@ namespace Navassa.Periplous.UserControls.FrequencyHopping
             // tx2AttenReadout
             // 
             this.tx2AttenReadout.AutoSize = true;
-            this.tx2AttenReadout.Location = new System.Drawing.Point(22, 127);
+            this.tx2AttenReadout.Location = new System.Drawing.Point(22, 171);
             this.tx2AttenReadout.Name = "tx2AttenReadout";
             this.tx2AttenReadout.Size = new System.Drawing.Size(110, 13);
             this.tx2AttenReadout.TabIndex = 3;
@@ -95,7 +95,7 @@ namespace Navassa.Periplous.UserControls.FrequencyHopping
             // offsetFreq1Readout
             // 
             this.offsetFreq1Readout.AutoSize = true;
-            this.offsetFreq1Readout.Location = new System.Drawing.Point(22, 83);
+            this.offsetFreq1Readout.Location = new System.Drawing.Point(22, 105);
             this.offsetFreq1Readout.Name = "offsetFreq1Readout";
             this.offsetFreq1Readout.Size = new System.Drawing.Size(162, 13);
             this.offsetFreq1Readout.TabIndex = 4;
@@ -104,7 +104,7 @@ namespace Navassa.Periplous.UserControls.FrequencyHopping
             // offsetFreq2Readout
             // 
             this.offsetFreq2Readout.AutoSize = true;
-            this.offsetFreq2Readout.Location = new System.Drawing.Point(22, 105);
+            this.offsetFreq2Readout.Location = new System.Drawing.Point(22, 127);
             this.offsetFreq2Readout.Name = "offsetFreq2Readout";
             this.offsetFreq2Readout.Size = new System.Drawing.Size(162, 13);
             this.offsetFreq2Readout.TabIndex = 4;
@@ -125,7 +125,7 @@ namespace Navassa.Periplous.UserControls.FrequencyHopping
             this.Controls.Add(this.rx2GainReadout);
             this.Controls.Add(this.carrierFreqReadout);
             this.Name = "HopFrame";
-            this.Size = new System.Drawing.Size(232, 137);
+            this.Size = new System.Drawing.Size(232, 189);
             this.ResumeLayout(false);
             this.PerformLayout();
 
