@@ -289,7 +289,8 @@ namespace Navassa.Periplous.UserControls.GainControlTab
         /// </summary>
         public void NotifyPropertyChanged(AgcModel model, string propertyName)
         {
-            if (propertyName == "PeakOverloadThreshold" ||
+            if (propertyName == "Mode" ||
+                propertyName == "PeakOverloadThreshold" ||
                 propertyName == "PeakUnderloadThreshold" ||
                 propertyName == "PowerOverloadThreshold" ||
                 propertyName == "PowerUnderloadThreshold")
@@ -392,7 +393,7 @@ namespace Navassa.Periplous.UserControls.GainControlTab
                     // gives -21, so the upper bound is -21 and the lower bound is fixed at -40.
                     powerUnderloadTextbox.MinimumAndMaximumBounds(
                         (sbyte)-40,
-                        (sbyte)Math.Min(Math.Floor(PowerOverloadGet.Get() - 0.5), PeakUnderloadGet.Get() - 1));
+                        (sbyte)Math.Min(Math.Floor(PowerOverloadGet.Get() - 0.5), Math.Floor(PeakUnderloadGet.Get() - 1)));
                     break;
                 case "PeakOverloadThreshold":
                 case "PowerUnderloadThreshold":
@@ -401,7 +402,7 @@ namespace Navassa.Periplous.UserControls.GainControlTab
                     // -4.
                     powerOverloadTextbox.MinimumAndMaximumBounds(
                         (sbyte)Math.Ceiling(PowerUnderloadGet.Get() + 0.5),
-                        (sbyte)(PeakOverloadGet.Get() - 1));
+                        (sbyte)Math.Floor(PeakOverloadGet.Get() - 1));
                     break;
             }
         }
