@@ -21,19 +21,12 @@ namespace Navassa.Periplous.UserControls.GainControlTab
         #endregion
 
         /// <summary>
-        /// Binds the selector to agcModel.Mode in both directions. The setter is hooked before
-        /// DataSource is assigned, so any selection change raised while the list is bound also goes
-        /// through it.
+        /// Binds the selector to agcModel.Mode in both directions. The setter is hooked after
+        /// DataSource is assigned and the selector is synced to the model, so selection changes
+        /// raised while the list is bound do not write the model.
         /// </summary>
         public void SetModel(AgcModel agcModel)
         {
-            /* Set */
-
-            modeSelector.SelectedIndexChanged +=
-                new ComboBoxEnumSetterTransaction<adrv9001_RxGainControlDetectionMode_e>(v =>
-                agcModel.Mode = v, agcModel.PrefixedProperty("Mode")
-                ).Set;
-
             /* Get */
 
             DetectionModeGet = new ComboBoxEnumGetterTransaction<adrv9001_RxGainControlDetectionMode_e>(
@@ -51,6 +44,15 @@ namespace Navassa.Periplous.UserControls.GainControlTab
                     Label = BoardMessages.AgcDetectionPeak
                 }
             };
+
+            DetectionModeGet.Get();
+
+            /* Set */
+
+            modeSelector.SelectedIndexChanged +=
+                new ComboBoxEnumSetterTransaction<adrv9001_RxGainControlDetectionMode_e>(v =>
+                agcModel.Mode = v, agcModel.PrefixedProperty("Mode")
+                ).Set;
 
             agcModel.AddSubscriber(this);
         }
