@@ -10,6 +10,8 @@ namespace Navassa.Periplous.UserControls.GpioTab
                                                  IModelSubscriber<FhTableIndexByPinModel>,
 	                                             IModelSubscriber<FhGainSetupByPinModel>
 	{
+		private FrequencyHoppingModel frequencyHoppingModel;
+
 		public HopTableByGpioControl()
 		{
 			InitializeComponent();
@@ -42,6 +44,7 @@ namespace Navassa.Periplous.UserControls.GpioTab
 
             // Enabled state changes only on a NumberOfMandatoryPins notification, so until one
             // arrives every selector keeps the designer default of enabled.
+            frequencyHoppingModel = model;
             model.TableIndexByPin.AddSubscriber<FhTableIndexByPinModel>(this);
             model.GainSetupByPinModel1.AddSubscriber<FhGainSetupByPinModel>(this);
             model.GainSetupByPinModel2.AddSubscriber<FhGainSetupByPinModel>(this);
@@ -68,9 +71,18 @@ namespace Navassa.Periplous.UserControls.GpioTab
         {
             if (propertyName == nameof(FhGainSetupByPinModel.NumberOfMandatoryPins))
             {
-                gainAttenPin1selector.Enabled = 1 <= model.NumberOfMandatoryPins;
-                gainAttenPin2selector.Enabled = 2 <= model.NumberOfMandatoryPins;
-                gainAttenPin3selector.Enabled = 3 <= model.NumberOfMandatoryPins;
+                if (ReferenceEquals(model, frequencyHoppingModel.GainSetupByPinModel2))
+                {
+                    gainAttenPin4selector.Enabled = 1 <= model.NumberOfMandatoryPins;
+                    gainAttenPin5selector.Enabled = 2 <= model.NumberOfMandatoryPins;
+                    gainAttenPin6selector.Enabled = 3 <= model.NumberOfMandatoryPins;
+                }
+                else
+                {
+                    gainAttenPin1selector.Enabled = 1 <= model.NumberOfMandatoryPins;
+                    gainAttenPin2selector.Enabled = 2 <= model.NumberOfMandatoryPins;
+                    gainAttenPin3selector.Enabled = 3 <= model.NumberOfMandatoryPins;
+                }
             }
         }
 	}
