@@ -68,9 +68,9 @@ namespace Navassa.Periplous.UserControls.Graphing
                 ulong maxCaptureLen = Math.Min(35 * serdesRate, fftMemorySize) / 2;
                 ulong defaultCaptureLength = 4096;
 
-                // Doubles from 4096 until past maxCaptureLen, so the upper bound exceeds it:
-                // 420000 gives 524288. Below 4096 it stays 4096.
-                for (; defaultCaptureLength <= maxCaptureLen; defaultCaptureLength *= 2)
+                // Doubles from 4096 while the next power of two stays within maxCaptureLen:
+                // 420000 gives 262144. Below 4096 it stays 4096.
+                for (; defaultCaptureLength * 2 <= maxCaptureLen; defaultCaptureLength *= 2)
                 {
 
                 }
