@@ -90,6 +90,7 @@ namespace Navassa.Periplous.UserControls {
             // Subscribing last means a notification always finds the getters and setters already
             // built.
             portModel.AddSubscriber(this);
+            configurationModel.AddSubscriber(this);
             configurationModel.Framing.AddSubscriber(this);
             myModel.AddSubscriber(this);
         }
