@@ -37,9 +37,10 @@ namespace Navassa.Periplous.UserControls
       tddSequenceGroup1.SetModel(configurationModel.Framing, portModel.TDD.TddTollgateControlModel.Sequence);
       tddTimingGroup1.SetModel(configurationModel, portModel.TDD.TddTollgateControlModel.Timing, portModel);
 
-      // The panel's Enabled state changes only when a LockTollgate notification arrives, so it
-      // keeps its current state until then.
+      // The panel's Enabled state is synced from the current LockTollgate value and then follows
+      // LockTollgate notifications.
       portModel.ViewModel.AddSubscriber(this);
+      Enabled = LockTollgate.ConfigureTollgate == portModel.ViewModel.LockTollgate;
     }
 
     public void NotifyPropertyChanged(PortViewModel model, string propertyName)
