@@ -3,6 +3,7 @@ using DortaTor.Argo.Interfaces;
 using DortaTor.Argo.Models;
 using DortaTor.EvalClient.Adrv9001;
 using System;
+using System.Globalization;
 
 namespace Navassa.Periplous.ViewModels.FrequencyHopping
 {
@@ -83,9 +84,12 @@ namespace Navassa.Periplous.ViewModels.FrequencyHopping
         {
             // Any of these fail means the method returns null.
             var ret = true;
-            // A line with fewer than seven fields throws IndexOutOfRangeException here instead of
-            // returning null.
+            // A line with fewer than seven fields returns null.
             var fields = fileLine.Split(',');
+            if (fields.Length < 7)
+            {
+                return null;
+            }
             // The non-short-circuit & runs every TryParse even after one fails. The result is the
             // same either way.
             if (ret
@@ -94,8 +98,8 @@ namespace Navassa.Periplous.ViewModels.FrequencyHopping
                 & int.TryParse(fields[2], out int offsetFrequency2_Hz)
                 & byte.TryParse(fields[3], out byte rx1GainIndex)
                 & byte.TryParse(fields[4], out byte rx2GainIndex)
-                & double.TryParse(fields[5], out double tx1Attenuation_dB)
-                & double.TryParse(fields[6], out double tx2Attenuation_dB))
+                & double.TryParse(fields[5], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double tx1Attenuation_dB)
+                & double.TryParse(fields[6], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double tx2Attenuation_dB))
             {
                 return new HopFrameViewModel(index)
                 {
