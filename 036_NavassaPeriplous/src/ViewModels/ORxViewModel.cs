@@ -74,6 +74,7 @@ namespace Navassa.Periplous.ViewModels
 				case nameof(RxPortModelBase.SignalType):
 				case nameof(RxPortModelBase.RfInput):
 				case nameof(RxPortModelBase.SampleRate_Hz):
+				case nameof(RxPortModelBase.DataportSampleRate_Hz):
 					MayEnable = ORxMayEnable();
 					break;
 			}
