@@ -18,7 +18,7 @@ namespace DortaTor.Plophis.ParameterNamingConventions
             }
             else
             {
-                return originalName.ToSnakeCase();
+                return new PythonKeyWordAvoiders.AppendNotKeyWordKeyWordAvoider().RenameIfKeyword(originalName.ToSnakeCase());
             }
         }
     }
