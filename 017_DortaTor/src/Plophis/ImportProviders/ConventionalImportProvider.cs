@@ -73,7 +73,7 @@ namespace DortaTor.Plophis.ImportProviders
                 built.AppendLine(redec);
             
             if (_imports.Any(x => x is NumPyImport))
-                built.AppendLine("from numpy import uint8, int8, uint16, int16, uint32, int32, uint64, int64, complex64, float32, float64");
+                built.AppendLine("from numpy import uint8, int8, uint16, int16, uint32, int32, uint64, int64, complex128, float32, float64");
 
             built.AppendLine("from typing import List");
             built.AppendLine("from typing import TypeVar, Generic");

@@ -13,7 +13,7 @@ namespace DortaTor.Plophis.TypeHintProviders
 
         /// <summary>
         /// The marker import is added for every lookup, even when the type falls through to the
-        /// base mapping. Every sized numeric type maps to a fixed width; Complex maps to complex64
+        /// base mapping. Every sized numeric type maps to a fixed width; Complex maps to complex128
         /// and float to float32. Types not listed, such as bool and string, go to the base class.
         /// </summary>
         protected override string getPythonicTypeName(Type type)
@@ -61,7 +61,7 @@ namespace DortaTor.Plophis.TypeHintProviders
 
             if (typeof(Complex).Equals(type))
             {
-                return "complex64";
+                return "complex128";
             }
 
             if (typeof(float).Equals(type))
