@@ -21,8 +21,13 @@ namespace Navassa.Periplous.Models.Rx
       get => base.Enabled;
       set
       {
-        // Reserve the DAC pin...
+        // Reserve or free the DAC pin only when the value changes, like the base pin reservation.
+        bool wasEnabled = base.Enabled;
         base.Enabled = value;
+        if (wasEnabled == value)
+        {
+          return;
+        }
         if (value)
         {
           dacReservations.Reserve(adrv9001_AuxDac_e.ADRV9001_AUXDAC_1);
