@@ -160,7 +160,7 @@ namespace DortaTor.Morpheus.EvalClient.DocstringProvider
                         if (trimmedMatch.StartsWith("raldaren_") || trimmedMatch.StartsWith("RALDAREN_"))
                         {
                             //Adding the references after cutting off the "raldaren_" part
-                            possibleReferences = possibleReferences.Append(trimmedMatch.Substring(4));
+                            possibleReferences = possibleReferences.Append(trimmedMatch.Substring(9));
                         }
                         else
                         {
@@ -171,7 +171,7 @@ namespace DortaTor.Morpheus.EvalClient.DocstringProvider
                 else if (matchValue.StartsWith("raldaren_") || matchValue.StartsWith("RALDAREN_"))
                 {
                     //Adding the references after cutting off the "raldaren_" part
-                    possibleReferences = possibleReferences.Append(matchValue.Substring(4));
+                    possibleReferences = possibleReferences.Append(matchValue.Substring(9));
                 }
                 else
                 {

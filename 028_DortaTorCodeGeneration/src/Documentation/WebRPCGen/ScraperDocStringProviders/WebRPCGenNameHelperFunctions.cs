@@ -73,7 +73,7 @@ namespace DortaTor.CodeGeneration.Documentation.WebRPCGen.ScraperDocStringProvid
             // Either case of the prefix triggers the Substring call.
             if (memberName.StartsWith("raldaren_") || memberName.StartsWith("RALDAREN_"))
             {
-                memberName = memberName.Substring(4);
+                memberName = memberName.Substring(9);
             }
 
             return memberName;
