@@ -1,0 +1,77 @@
+using System;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+public class FlashSdDownloadFailureTests
+{
+    static T Control<T>(Form form, string name) =>
+        (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+
+    static void PumpUntil(Func<bool> done, int seconds = 20)
+    {
+        var end = DateTime.Now.AddSeconds(seconds);
+        while (!done())
+        {
+            Assert.True(DateTime.Now < end, "timed out");
+            Application.DoEvents();
+            Thread.Sleep(10);
+        }
+    }
+
+    [Fact]
+    public void ImageThatCannotBeDownloadedIsReportedAndNotWritten()
+    {
+        var id = Guid.NewGuid().ToString("N").Substring(0, 8);
+        var work = Path.Combine(Path.GetTempPath(), "flashsd-fail-" + id);
+        var bucket = Directory.CreateDirectory(Path.Combine(work, "bucket")).FullName;
+        var image = Path.Combine(bucket, $"sd-{id}.img");
+        File.WriteAllBytes(image, new byte[] { 1, 2, 3 });
+
+        var probe = new TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+        probe.Stop();
+        var server = new Stubs.ResourcesServer.ResourcesServer(bucket, port);
+        server.Start();
+
+        var settings = (ApplicationSettingsBase)typeof(flashSD.Form1).Assembly.GetType("flashSD.Properties.Settings")
+            .GetProperty("Default").GetValue(null);
+        settings["ResourcesServer"] = $"http://127.0.0.1:{port}";
+        var card = Path.Combine(work, "card.img");
+        Environment.SetEnvironmentVariable("DISKIMAGER_DRIVE_D", card);
+
+        var form = new flashSD.Form1();
+        try
+        {
+            form.Show();
+            var label = Control<Label>(form, "formatProgressLabel");
+            var formatButton = Control<Button>(form, "formatButton");
+            // The list names the image; it is gone from the server by the time it is fetched.
+            PumpUntil(() => !string.IsNullOrEmpty((string)typeof(flashSD.Form1)
+                .GetField("diskImage", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)));
+            File.Delete(image);
+
+            formatButton.PerformClick();
+            PumpUntil(() => label.Text == "Finished!" || label.Text.StartsWith("Download failed") || label.Text.StartsWith("Format failed"));
+
+            Assert.StartsWith("Download failed", label.Text);
+            Assert.True(formatButton.Enabled);
+            Assert.False(File.Exists(card));
+            Assert.False(File.Exists(Path.Combine(Path.GetTempPath(), $"sd-{id}.img")));
+        }
+        finally
+        {
+            form.Close();
+            server.Stop();
+            File.Delete(Path.Combine(Path.GetTempPath(), $"sd-{id}.img"));
+            Directory.Delete(work, true);
+        }
+    }
+}
