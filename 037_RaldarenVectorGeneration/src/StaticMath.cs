@@ -129,7 +129,7 @@ namespace Raldaren.VectorGeneration
             uint numberOfFrames = 1;
             // Frames are added until the minimum is met or the max bound stops growth. A frame
             // longer than the maximum still yields one frame, which the check below caps.
-            while (numberOfFrames * binsPerLongestCoherentFrame < minimumBufferLength && numberOfFrames * (binsPerLongestCoherentFrame + 1) < maximumBufferLength)
+            while (numberOfFrames * binsPerLongestCoherentFrame < minimumBufferLength && (numberOfFrames + 1) * binsPerLongestCoherentFrame <= maximumBufferLength)
             {
                 ++numberOfFrames;
             }
@@ -162,7 +162,7 @@ namespace Raldaren.VectorGeneration
             ulong binsPerLongestCoherentFrame = (ulong)Math.Abs(sampleRateHz / gcd);
 
             uint numberOfFrames = 1;
-            while (numberOfFrames * binsPerLongestCoherentFrame < minimumBufferLength && numberOfFrames * (binsPerLongestCoherentFrame + 1) < maximumBufferLength)
+            while (numberOfFrames * binsPerLongestCoherentFrame < minimumBufferLength && (numberOfFrames + 1) * binsPerLongestCoherentFrame <= maximumBufferLength)
             {
                 ++numberOfFrames;
             }
