@@ -42,6 +42,8 @@ namespace DortaTor.Rosetta.Morpheus
 
         protected override string PrintCommand => "disp";
 
+        protected override string Print(string printText) => base.Print(printText.Replace("\"", "\"\""));
+
         protected override string IncludeFileExtension => "m";
 
         /// <summary>
@@ -318,7 +320,7 @@ namespace DortaTor.Rosetta.Morpheus
 
         protected override string AwaitInput(string text)
         {
-            return "input(\"" + text + "\", 's')" + LineSuffix();
+            return "input(\"" + text.Replace("\"", "\"\"") + "\", 's')" + LineSuffix();
         }
 
         protected override string Sleep(double sleepTime_s)

@@ -18,6 +18,7 @@ using DortaTor.CodeGeneration.Documentation.Types;
 using DortaTor.CodeGeneration.Types;
 using DortaTor.Peitho;
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -452,17 +453,17 @@ namespace DortaTor.Rosetta.Ophis
 
         protected override string AwaitInput(string text)
         {
-            return $"input(\"{text}\")";
+            return $"input(\"{text.Replace("\\", "\\\\").Replace("\"", "\\\"")}\")";
         }
 
         protected override string Print(string printText)
         {
-            return $"print(\"{printText}\")";
+            return $"print(\"{printText.Replace("\\", "\\\\").Replace("\"", "\\\"")}\")";
         }
 
         protected override string Sleep(double sleepTime_s)
         {
-            return $"time.sleep({sleepTime_s})";
+            return $"time.sleep({sleepTime_s.ToString(CultureInfo.InvariantCulture)})";
         }
 
         protected override void WriteReadBinaryFile(ProcedureCallCodeBuilder builder, string variableName, string fileName, int length, int indents)

@@ -52,6 +52,8 @@ namespace DortaTor.Rosetta.Grafoi
 
         protected override string PrintCommand => "Console.WriteLine";
 
+        protected override string Print(string printText) => base.Print(printText.Replace("\\", "\\\\").Replace("\"", "\\\""));
+
         protected override string IncludeFileExtension => "cs";
 
         /// <summary>
@@ -374,7 +376,7 @@ namespace DortaTor.Rosetta.Grafoi
 
         protected override string AwaitInput(string text)
         {
-            return PrintCommand + "(\"" + text + "\")" + LineSuffix() + Environment.NewLine + "Console.ReadLine()" + LineSuffix();
+            return Print(text) + Environment.NewLine + "Console.ReadLine()" + LineSuffix();
         }
 
         protected override string Sleep(double sleepTime_s)
