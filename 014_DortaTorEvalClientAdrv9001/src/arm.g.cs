@@ -115,7 +115,7 @@ namespace DortaTor.EvalClient.Adrv9001
             [ParameterDirection(ParameterDirectionAttribute.Direction.InOut)] uint[] returnData,
             [ParameterDirection(ParameterDirectionAttribute.Direction.In)] byte autoIncrement)
         {
-            return Memory_Read32(address, returnData, (uint)returnData.Length, autoIncrement);
+            return Memory_Read32(address, returnData, (uint)returnData.Length * 4, autoIncrement);
         }
 
         [OriginalName(@"raldaren_adrv9001_arm_Memory_Read32")]

@@ -226,14 +226,11 @@ namespace DortaTor.CodeGeneration.Documentation.DoxygenScraper.ScraperDocStringP
                 {
                     throw new Exception("ScraperContentByTypeName is null. Did you forget to call Scrape()?");
                 }
-                // Only the first ':'-separated segment after the prefix is kept, so in "ref:a:b"
-                // the ":b" part is dropped. Two keys that reduce to the same name make
-                // ToDictionary throw.
                 var refTagIdentifier = refTag + ":";
                 inlineRefsByName = ScraperContentByTypeName
                     .Where(x => x.Key.StartsWith(refTagIdentifier))    //Only pull out the keys starting with ref in order to map those reference names to their doc strings
                     .ToDictionary(
-                        x => x.Key.Split(':')[1],   // Trim the ref at the start of the key;
+                        x => x.Key.Substring(refTagIdentifier.Length),   // Trim the ref at the start of the key;
                         x => x.Value);              // The value stays the same
             }
 
