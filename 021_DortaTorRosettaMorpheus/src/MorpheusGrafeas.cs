@@ -405,8 +405,7 @@ namespace DortaTor.Rosetta.Morpheus
         protected override string StructOpener(Type type, object obj)
         {
             var constructor = type.GetConstructor(Type.EmptyTypes);
-            string construction = TypeName(type, obj) + (constructor == null ? "()" : "." + Morpheus.ConstructorNamingConvention.GetName(constructor) + "()");
-            return construction;
+            return TypeName(type, obj) + (constructor == null ? "()" : "." + Morpheus.ConstructorNamingConvention.GetName(constructor) + "()");
         }
 
         protected override string StructCloser(int indents)

@@ -371,7 +371,7 @@ namespace Navassa.Periplous
 				channelFilter = txPortModel.ChannelFilters[0].FilterCoefficients,
 				channelFilterType = txPortModel.ChannelFilters[0].Type,
 				channelFilterInterpolation = (ChannelFilterInterpolation)(int)txPortModel.Interpolation,
-				channelSignalType = txPortModel.PortEnabled ? txPortModel.SignalType : (adrv9001_TxSignalType_e)1234,
+				channelSignalType = txPortModel.PortEnabled ? txPortModel.SignalType : (adrv9001_TxSignalType_e)TxChannelSignalTypeViewModel.DISABLED,
 				enabled = channelModel.ChannelEnabled && txPortModel.PortEnabled,
 				frequencyDeviation_Hz = (uint)channelModel.FrequencyDeviation_Hz,
 				frequencyOffsetCorrectionEnable = txPortModel.FrequencyCorrection.Enable,

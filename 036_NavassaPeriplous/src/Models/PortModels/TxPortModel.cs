@@ -15,6 +15,7 @@ using Navassa.Periplous.Models.Calibrations;
 using Navassa.Periplous.Models.DPD;
 using Navassa.Periplous.Models.Tx;
 using Navassa.Periplous.ViewModels;
+using Navassa.Periplous.ViewModels.DeviceConfigTab;
 using Navassa.Periplous.ViewModels.GPIO;
 using System;
 using DortaTor.EvalClient.Adrv9001ProfileTypes;
@@ -175,15 +176,15 @@ namespace Navassa.Periplous.Models.PortModels
             get { return _signalType; }
             set
             {
-                // The port is enabled for every value except the cast value 1234, and this runs
+                // The port is enabled for every value except the cast value DISABLED, and this runs
                 // before the unknown-value check below.
-                PortEnabled = ((int)value != 1234);
+                PortEnabled = ((int)value != TxChannelSignalTypeViewModel.DISABLED);
 
                 switch (value)
                 {
                     case adrv9001_TxSignalType_e.ADRV9001_TX_IQ:
-                    // The cast value 1234 takes the same 16-bit I/Q format as TX_OFF.
-                    case (adrv9001_TxSignalType_e)1234:
+                    // The cast value DISABLED takes the same 16-bit I/Q format as TX_OFF.
+                    case (adrv9001_TxSignalType_e)TxChannelSignalTypeViewModel.DISABLED:
                         SsiDataFormat = adrv9001_SsiDataFormat_e.ADRV9001_SSI_FORMAT_16_BIT_I_Q_DATA;
                         break;
 
@@ -230,14 +231,14 @@ namespace Navassa.Periplous.Models.PortModels
                 if (base.DataportSampleRate_Hz != value)
                 {
                     // Only in the Standard and Tetra setups, and only while the signal type is
-                    // TX_OFF or 1234, is the new rate mirrored onto the port from
+                    // TX_OFF or DISABLED, is the new rate mirrored onto the port from
                     // CounterPortModel().
                     if (DeviceModel.Setup == Setups.DMR || DeviceModel.Setup == Setups.Tetra)
                     {
                         switch (SignalType)
                         {
                             case adrv9001_TxSignalType_e.ADRV9001_TX_IQ:
-                            case (adrv9001_TxSignalType_e)1234:
+                            case (adrv9001_TxSignalType_e)TxChannelSignalTypeViewModel.DISABLED:
                                 CounterPortModel().DataportSampleRate_Hz = value;
                                 break;
                         }

@@ -69,7 +69,7 @@ namespace Navassa.Periplous.ViewModels.DeviceConfigTab
                             // A Tx port with IQ or an invalid signal type falls back to the IQ
                             // rates; other Tx signal types get 96 kSPS.
                             if (  ((TxPortModel)portModel).SignalType == adrv9001_TxSignalType_e.ADRV9001_TX_IQ
-                               || ((TxPortModel)portModel).SignalType == (adrv9001_TxSignalType_e)1234)
+                               || ((TxPortModel)portModel).SignalType == (adrv9001_TxSignalType_e)TxChannelSignalTypeViewModel.DISABLED)
                             {
                                 return DmrIqDataportSampleRates;
                             }
