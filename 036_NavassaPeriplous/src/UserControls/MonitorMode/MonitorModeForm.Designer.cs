@@ -15,17 +15,17 @@ namespace Navassa.Periplous.UserControls.MonitorMode
 
     private void InitializeComponent()
     {
-      this.monitorMonePane1 = new MonitorMonePane();
+      this.monitorModePane1 = new MonitorModePane();
       this.SuspendLayout();
       // 
-      // monitorMonePane1
+      // monitorModePane1
       // 
-      this.monitorMonePane1.BackColor = System.Drawing.SystemColors.ControlLightLight;
-      this.monitorMonePane1.Dock = System.Windows.Forms.DockStyle.Fill;
-      this.monitorMonePane1.Location = new System.Drawing.Point(0, 0);
-      this.monitorMonePane1.Name = "monitorMonePane1";
-      this.monitorMonePane1.Size = new System.Drawing.Size(395, 325);
-      this.monitorMonePane1.TabIndex = 0;
+      this.monitorModePane1.BackColor = System.Drawing.SystemColors.ControlLightLight;
+      this.monitorModePane1.Dock = System.Windows.Forms.DockStyle.Fill;
+      this.monitorModePane1.Location = new System.Drawing.Point(0, 0);
+      this.monitorModePane1.Name = "monitorModePane1";
+      this.monitorModePane1.Size = new System.Drawing.Size(395, 325);
+      this.monitorModePane1.TabIndex = 0;
       // 
       // MonitorModeForm
       // 
@@ -33,12 +33,12 @@ namespace Navassa.Periplous.UserControls.MonitorMode
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
       this.BackColor = System.Drawing.SystemColors.ControlLightLight;
       this.ClientSize = new System.Drawing.Size(395, 325);
-      this.Controls.Add(this.monitorMonePane1);
+      this.Controls.Add(this.monitorModePane1);
       this.Name = "MonitorModeForm";
       this.Text = "Power Savings and Monitor Mode";
       this.ResumeLayout(false);
     }
 
-    private MonitorMonePane monitorMonePane1;
+    private MonitorModePane monitorModePane1;
   }
 }

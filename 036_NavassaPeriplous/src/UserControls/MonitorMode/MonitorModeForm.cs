@@ -24,7 +24,7 @@ namespace Navassa.Periplous.UserControls.MonitorMode
 
     public void RegisterPlugin(NavassaPeriplous plugin)
     {
-      monitorMonePane1.RegisterPlugin(plugin);
+      monitorModePane1.RegisterPlugin(plugin);
 
       model = plugin.DeviceModel.MonitorMode;
       platform = plugin.Platform;

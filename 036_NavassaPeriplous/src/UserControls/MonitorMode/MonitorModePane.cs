@@ -11,7 +11,7 @@ namespace Navassa.Periplous.UserControls.MonitorMode
     /// Settings pane for monitor mode: the arm states group plus four GPIO pin toggles (enable,
     /// wake-up and both channels' power-saving pins).
     /// </summary>
-    public class MonitorMonePane : StateRestrictedControl
+    public class MonitorModePane : StateRestrictedControl
     {
         private System.ComponentModel.IContainer components;
         private FlowLayoutPanel flowLayoutPanel1;
@@ -23,7 +23,7 @@ namespace Navassa.Periplous.UserControls.MonitorMode
         private NavassaGpioPinToggle channel1PowerSavingPin;
         private NavassaGpioPinToggle channel2PowerSavingPin;
 
-        public MonitorMonePane()
+        public MonitorModePane()
         {
             InitializeComponent();
             // The wake-up pin toggle starts disabled, and this pane never re-enables it.
@@ -128,7 +128,7 @@ namespace Navassa.Periplous.UserControls.MonitorMode
             AutoScaleMode = AutoScaleMode.Font;
             BackColor = System.Drawing.SystemColors.ControlLightLight;
             Controls.Add(flowLayoutPanel1);
-            Name = "MonitorMonePane";
+            Name = "MonitorModePane";
             Size = new System.Drawing.Size(410, 321);
             flowLayoutPanel1.ResumeLayout(false);
             flowLayoutPanel2.ResumeLayout(false);
