@@ -31,11 +31,11 @@ namespace Raldaren.Libraries.Tests
         }
 
         [Fact]
-        public void BrileNorPlotsAnFftAndSavesIt()
+        public void GraphControlPlotsAnFftAndSavesIt()
         {
             using (var form = new Form { Size = new Size(600, 400) })
             {
-                var graph = new BrileNor("Spectrum", "Frequency (MHz)", "Amplitude (dBFS)", true);
+                var graph = new GraphControl("Spectrum", "Frequency (MHz)", "Amplitude (dBFS)", true);
                 form.Controls.Add(graph);
                 form.Show();
 

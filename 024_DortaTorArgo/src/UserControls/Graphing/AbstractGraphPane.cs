@@ -152,7 +152,7 @@ namespace DortaTor.Argo.UserControls.Graphing
 
             plugin.RegisterReceivePane(this);
 
-            ucFftGraph.graphControl1.flowLayoutPanel1.Controls.Add(new BrileNorCheckBox("Show Annotations", 0, 0,
+            ucFftGraph.graphControl1.flowLayoutPanel1.Controls.Add(new GraphControlCheckBox("Show Annotations", 0, 0,
                 (x, y) =>
                 {
                     // Keeps the previous value when the sender is not a CheckBox.

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Reflection;
 using System.Drawing;
 using NationalInstruments.UI;
-using BrileNor = Raldaren.Tpg.Graph.BrileNor;
+using GraphControl = Raldaren.Tpg.Graph.GraphControl;
 
 namespace DortaTor.Argo.UserControls.Graphing
 {
@@ -90,7 +90,7 @@ namespace DortaTor.Argo.UserControls.Graphing
       owner.DataSource = items;
     }
 
-    private static void resetTrace(BrileNor graph)
+    private static void resetTrace(GraphControl graph)
     {
       // Reflection on private fields. A renamed field makes GetField return null and the call
       // throw.

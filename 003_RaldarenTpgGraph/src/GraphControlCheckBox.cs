@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace Raldaren.Tpg.Graph
 {
-    public class BrileNorCheckBox : CheckBox
+    public class GraphControlCheckBox : CheckBox
     {
         public static void AddNCheckBoxes(
             Control parent, int n, int x, int y, int xIncrement, Func<int, EventHandler> checkedChangedBuilder
@@ -18,9 +18,9 @@ namespace Raldaren.Tpg.Graph
 
         public static void AddCheckBox(
             Control parent, string text, int x, int y, EventHandler checkedChanged
-        ) => parent.Controls.Add(new BrileNorCheckBox(text, x, y, checkedChanged));
+        ) => parent.Controls.Add(new GraphControlCheckBox(text, x, y, checkedChanged));
 
-        public BrileNorCheckBox(string text, int x, int y, EventHandler checkedChanged)
+        public GraphControlCheckBox(string text, int x, int y, EventHandler checkedChanged)
         {
             // Bottom-left anchoring keeps the row along the panel's bottom edge when it resizes.
             Anchor = (AnchorStyles.Bottom | AnchorStyles.Left);

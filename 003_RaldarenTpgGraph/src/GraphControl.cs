@@ -15,7 +15,7 @@ using NationalInstruments.UI.WindowsForms;
 #endregion
 namespace Raldaren.Tpg.Graph
 {
-    public partial class BrileNor : UserControl
+    public partial class GraphControl : UserControl
     {
         /// <summary>
         /// The orientation properties cast this enum through int to DataOrientation and back, so
@@ -62,17 +62,17 @@ namespace Raldaren.Tpg.Graph
         /// <summary>
         /// Parameterless form with 4 channels and I/Q checkboxes.
         /// </summary>
-        public BrileNor()
+        public GraphControl()
         {
             commonConstructor(4, true);
         }
-        public BrileNor(
+        public GraphControl(
             int numberOfChannels = 4,
             bool showIqCheckboxes = true)
         {
             commonConstructor(numberOfChannels, showIqCheckboxes);
         }
-        public BrileNor(string title, string xLabel, string yLabel, bool zoomButtonsVisible,
+        public GraphControl(string title, string xLabel, string yLabel, bool zoomButtonsVisible,
             int numberOfChannels = 4,
             bool showIqCheckboxes = true)
         {
@@ -151,11 +151,11 @@ namespace Raldaren.Tpg.Graph
             if (showIqCheckboxes)
             {
                 //  Layout is y = 0, I channel: x = 0, Q channel: x = 50
-                BrileNorCheckBox.AddCheckBox(flowLayoutPanel1, "I", 0, 0, (x,y) => { iVisibleModel = (x as CheckBox).Checked; syncUpVisiblePlots(); });
-                BrileNorCheckBox.AddCheckBox(flowLayoutPanel1, "Q", 50, 0, (x,y) => { qVisibleModel = (x as CheckBox).Checked; syncUpVisiblePlots(); });
+                GraphControlCheckBox.AddCheckBox(flowLayoutPanel1, "I", 0, 0, (x,y) => { iVisibleModel = (x as CheckBox).Checked; syncUpVisiblePlots(); });
+                GraphControlCheckBox.AddCheckBox(flowLayoutPanel1, "Q", 50, 0, (x,y) => { qVisibleModel = (x as CheckBox).Checked; syncUpVisiblePlots(); });
             }
             //  Layout is starting at 100, y == 0, next checkbox is 50px to the right
-            BrileNorCheckBox.AddNCheckBoxes(flowLayoutPanel1, numberOfChannels,
+            GraphControlCheckBox.AddNCheckBoxes(flowLayoutPanel1, numberOfChannels,
                                             100, 0, 50,
                                             (x) => { return (y,z) => { channelVisibleModel[x] = (y as CheckBox).Checked; syncUpVisiblePlots(); }; });
 
@@ -274,7 +274,7 @@ namespace Raldaren.Tpg.Graph
         }
         /// <summary>
         /// Axis range for the X axis.
-        /// Example BrileNor.SetXAxisRange = new NationalInstruments.UI.Range(0, ((NationalInstruments.UI.WaveformPlot)this.brileNorSetup.Graph.Plots[0]).PositionXAxisRange.Maximum);
+        /// Example GraphControl.SetXAxisRange = new NationalInstruments.UI.Range(0, ((NationalInstruments.UI.WaveformPlot)this.graphControlSetup.Graph.Plots[0]).PositionXAxisRange.Maximum);
         /// </summary>
          [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public NationalInstruments.UI.Range SetXAxisRange
@@ -293,7 +293,7 @@ namespace Raldaren.Tpg.Graph
         }
         /// <summary>
         /// Axis range for the Y axis.
-        /// Example BrileNor.SetYAxisRange = new NationalInstruments.UI.Range(0, ((NationalInstruments.UI.WaveformPlot)this.brileNorSetup.Graph.Plots[0]).PositionXAxisRange.Maximum);
+        /// Example GraphControl.SetYAxisRange = new NationalInstruments.UI.Range(0, ((NationalInstruments.UI.WaveformPlot)this.graphControlSetup.Graph.Plots[0]).PositionXAxisRange.Maximum);
         /// </summary>
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public NationalInstruments.UI.Range SetYAxisRange

@@ -13,7 +13,7 @@ using NationalInstruments.UI.WindowsForms;
 
 namespace Raldaren.Tpg.Graph
 {
-    partial class BrileNor
+    partial class GraphControl
     {
         /// <summary>
         /// Required method for Designer support - do not modify
@@ -21,7 +21,7 @@ namespace Raldaren.Tpg.Graph
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(BrileNor));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(GraphControl));
             this.Graph = new NationalInstruments.UI.WindowsForms.WaveformGraph();
             this.plot1 = new NationalInstruments.UI.WaveformPlot();
             this.xAxis1 = new NationalInstruments.UI.XAxis();
@@ -211,13 +211,13 @@ namespace Raldaren.Tpg.Graph
             this.flowLayoutPanel1.Size = new System.Drawing.Size(513, 38);
             this.flowLayoutPanel1.TabIndex = 6;
             // 
-            // BrileNor
+            // GraphControl
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.BackColor = System.Drawing.SystemColors.ControlLightLight;
             this.Controls.Add(this.flowLayoutPanel1);
             this.Controls.Add(this.Graph);
-            this.Name = "BrileNor";
+            this.Name = "GraphControl";
             this.Size = new System.Drawing.Size(513, 336);
             ((System.ComponentModel.ISupportInitialize)(this.Graph)).EndInit();
             this.instrumentControlStrip1.ResumeLayout(false);
