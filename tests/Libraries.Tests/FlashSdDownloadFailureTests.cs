@@ -41,20 +41,20 @@ public class FlashSdDownloadFailureTests
         var server = new Stubs.ResourcesServer.ResourcesServer(bucket, port);
         server.Start();
 
-        var settings = (ApplicationSettingsBase)typeof(flashSD.Form1).Assembly.GetType("flashSD.Properties.Settings")
+        var settings = (ApplicationSettingsBase)typeof(flashSD.FlashSdForm).Assembly.GetType("flashSD.Properties.Settings")
             .GetProperty("Default").GetValue(null);
         settings["ResourcesServer"] = $"http://127.0.0.1:{port}";
         var card = Path.Combine(work, "card.img");
         Environment.SetEnvironmentVariable("DISKIMAGER_DRIVE_D", card);
 
-        var form = new flashSD.Form1();
+        var form = new flashSD.FlashSdForm();
         try
         {
             form.Show();
             var label = Control<Label>(form, "formatProgressLabel");
             var formatButton = Control<Button>(form, "formatButton");
             // The list names the image; it is gone from the server by the time it is fetched.
-            PumpUntil(() => !string.IsNullOrEmpty((string)typeof(flashSD.Form1)
+            PumpUntil(() => !string.IsNullOrEmpty((string)typeof(flashSD.FlashSdForm)
                 .GetField("diskImage", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)));
             File.Delete(image);
 

@@ -51,12 +51,12 @@ public class FlashSdTests
         var server = new Stubs.ResourcesServer.ResourcesServer(bucket, port);
         server.Start();
 
-        var settings = (ApplicationSettingsBase)typeof(flashSD.Form1).Assembly.GetType("flashSD.Properties.Settings")
+        var settings = (ApplicationSettingsBase)typeof(flashSD.FlashSdForm).Assembly.GetType("flashSD.Properties.Settings")
             .GetProperty("Default").GetValue(null);
         settings["ResourcesServer"] = $"http://127.0.0.1:{port}";
         Environment.SetEnvironmentVariable("DISKIMAGER_DRIVE_D", Path.Combine(work, "card.img"));
 
-        var form = new flashSD.Form1();
+        var form = new flashSD.FlashSdForm();
         try
         {
             form.Show();

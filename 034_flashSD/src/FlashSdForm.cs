@@ -12,7 +12,7 @@ using Newtonsoft.Json.Linq;
 
 namespace flashSD
 {
-	public partial class Form1 : Form
+	public partial class FlashSdForm : Form
 	{
 		private string diskImage;
 		private string selectedPlatform;
@@ -61,7 +61,7 @@ namespace flashSD
 
 		private Dictionary<string, string> platforms = new Dictionary<string, string>();
 
-		public Form1()
+		public FlashSdForm()
 		{
 			InitializeComponent();
 		}

@@ -1,6 +1,6 @@
 namespace flashSD
 {
-	partial class Form1
+	partial class FlashSdForm
 	{
 		/// <summary>
 		/// Required designer variable.
@@ -216,14 +216,14 @@ namespace flashSD
 			this.extractBackgroundWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.extractBackgroundWorker_DoWork);
 			this.extractBackgroundWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.extractBackgroundWorker_RunWorkerCompleted);
 			// 
-			// Form1
+			// FlashSdForm
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(322, 450);
 			this.Controls.Add(this.groupBox2);
 			this.Controls.Add(this.groupBox1);
-			this.Name = "Form1";
+			this.Name = "FlashSdForm";
 			this.Text = "Flash SD";
 			this.Load += new System.EventHandler(this.OnLoad);
 			this.groupBox1.ResumeLayout(false);
