@@ -40,8 +40,8 @@ namespace DortaTor.Adrv9001
 
         /// <summary>
         /// The stream image for these stream settings. The stream processor sources named by
-        /// topLevel are not in the tree, so the image is 007's stand-in built from the settings
-        /// (see StandInStreamImage); topLevel is not read.
+        /// topLevel are not in the tree, so the image is DortaTor.StreamGen's stand-in built from the
+        /// settings (see StandInStreamImage); topLevel is not read.
         /// </summary>
         public byte[] StreamImage_Get(string topLevel, string device)
         {

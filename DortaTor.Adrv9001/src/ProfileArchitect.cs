@@ -1,6 +1,6 @@
-// The profile generator: turns an Adrv9001Blueprint into a Profile (005's adrv9001_Init_t plus
-// the per-channel results and stream settings). It stands in for the native generator, which is
-// not in the tree.
+// The profile generator: turns an Adrv9001Blueprint into a Profile (the adrv9001_Init_t of
+// DortaTor.EvalClient.Adrv9001ProfileTypes plus the per-channel results and stream settings). It stands
+// in for the native generator, which is not in the tree.
 //
 // Computed for real, by plain arithmetic on the blueprint:
 //  - the clock tree: device clock from the blueprint; CLK PLL VCO 8847.36 MHz, high-speed clock

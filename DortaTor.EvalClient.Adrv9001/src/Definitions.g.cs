@@ -16,7 +16,7 @@ namespace DortaTor.EvalClient.Adrv9001
         ADRV9001_ARM_MONITORMODE_UNDEFINED = 3,
     }
 
-    // Built from the copy in 035 IAdm1293Device.cs (one copy only).
+    // Built from the copy in DortaTor.EvalClient.Adm1293 IAdm1293Device.cs (one copy only).
 #if DUPLICATE_OF_SHARED_ENUM
     public enum adrv9001Ce01_PowerMonitor_e
     {
@@ -66,7 +66,7 @@ namespace DortaTor.EvalClient.Adrv9001
         ADRV9001_DAY1_EXEC_PHASE_INIT_RADIO = 32,
     }
 
-    // Built from the copy in 005 (one copy only).
+    // Built from the copy in DortaTor.EvalClient.Adrv9001ProfileTypes (one copy only).
 #if DUPLICATE_OF_SHARED_ENUM
     public enum adrv9001_GpioAnalogPinNibbleSel_e
     {
@@ -80,7 +80,7 @@ namespace DortaTor.EvalClient.Adrv9001
     }
 #endif
 
-    // Built from the copy in 005 (one copy only).
+    // Built from the copy in DortaTor.EvalClient.Adrv9001ProfileTypes (one copy only).
 #if DUPLICATE_OF_SHARED_ENUM
     public enum adrv9001_InitCalMode_e
     {
@@ -98,7 +98,7 @@ namespace DortaTor.EvalClient.Adrv9001
     }
 #endif
 
-    // Built from the copy in 005 (one copy only).
+    // Built from the copy in DortaTor.EvalClient.Adrv9001ProfileTypes (one copy only).
 #if DUPLICATE_OF_SHARED_ENUM
     public enum adrv9001_InitCalibrations_e
     {
@@ -248,7 +248,7 @@ namespace DortaTor.EvalClient.Adrv9001
         ADRV9001_MONITOR_MODE_PATTERN_LENGTH_480 = 1,
     }
 
-    // Built from the copy in 005 (one copy only).
+    // Built from the copy in DortaTor.EvalClient.Adrv9001ProfileTypes (one copy only).
 #if DUPLICATE_OF_SHARED_ENUM
     public enum adrv9001_RxGainTableType_e
     {
@@ -272,7 +272,7 @@ namespace DortaTor.EvalClient.Adrv9001
         ADRV9001_SYSTEM_POWER_DOWN_MODE_ARM = 5,
     }
 
-    // Built from the copy in 005 (one copy only).
+    // Built from the copy in DortaTor.EvalClient.Adrv9001ProfileTypes (one copy only).
 #if DUPLICATE_OF_SHARED_ENUM
     public enum adrv9001_TrackingCalibrations_e
     {

@@ -1,9 +1,9 @@
 // Stands in for the native functions of DortaTor.Adrv9001 (the C++ profile-generator library,
-// not in the tree; 004's decompiled Module1.cs/Module1.generated.cs stay out of the build) that
+// not in the tree; DortaTor.Adrv9001's decompiled Module1.cs/Module1.generated.cs stay out of the build) that
 // the handle classes call: allocation (new/delete), copy and destruct of the blueprint, and the
 // field access of the blueprint and stream settings. Memory comes from the unmanaged heap and
 // holds the Native.* structures of Native.cs; the viability check hands on to the generator's
-// rules in 004's ProfileArchitect.
+// rules in DortaTor.Adrv9001's ProfileArchitect.
 using System;
 using System.Runtime.InteropServices;
 

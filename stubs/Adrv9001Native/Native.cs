@@ -1,5 +1,5 @@
 // Stands in for the native side of DortaTor.Adrv9001: the C++ profile-generator library whose
-// Native.* structures the handle classes of 004 point at (not in the tree). These are plain
+// Native.* structures the handle classes of DortaTor.Adrv9001 point at (not in the tree). These are plain
 // unmanaged structures that keep the blueprint's data for real; the functions that allocate,
 // free, copy and reach into them are in Module1.cs beside this file.
 using DortaTor.EvalClient.Adrv9001ProfileTypes;

@@ -18,8 +18,8 @@ namespace DortaTor.Ophis.Tests;
 
 public class OphisEvalClientTests {
     /// <summary>
-    /// The eval-client Ophis as 006 NavassaOphisGrafeas sets it up for the transceiver assembly:
-    /// trivial names, the assembly's types wrapped, every public type preprocessed.
+    /// The eval-client Ophis as DortaTor.Adrv9001.Rosetta's NavassaOphisGrafeas sets it up for the
+    /// transceiver assembly: trivial names, the assembly's types wrapped, every public type preprocessed.
     /// </summary>
     static OphisEvalClient CreateForTransceiver() {
         var assembly = typeof(adrv9001_tx).Assembly;
