@@ -501,7 +501,7 @@ namespace DortaTor.Rosetta.C
         protected override string Print(string printText)
         {
             // The text is placed inside a C string literal, with quotes and backslashes escaped.
-            return "printf(\"%s\", \"" + printText.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\");";
+            return "printf(\"%s\", " + ToExplicitValue(typeof(string), null, printText) + ");";
         }
 
         /// <summary>

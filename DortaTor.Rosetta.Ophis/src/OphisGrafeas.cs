@@ -453,12 +453,12 @@ namespace DortaTor.Rosetta.Ophis
 
         protected override string AwaitInput(string text)
         {
-            return $"input(\"{text.Replace("\\", "\\\\").Replace("\"", "\\\"")}\")";
+            return $"input({ToExplicitValue(typeof(string), null, text)})";
         }
 
         protected override string Print(string printText)
         {
-            return $"print(\"{printText.Replace("\\", "\\\\").Replace("\"", "\\\"")}\")";
+            return $"print({ToExplicitValue(typeof(string), null, printText)})";
         }
 
         protected override string Sleep(double sleepTime_s)

@@ -52,7 +52,7 @@ namespace DortaTor.Rosetta.Grafoi
 
         protected override string PrintCommand => "Console.WriteLine";
 
-        protected override string Print(string printText) => base.Print(printText.Replace("\\", "\\\\").Replace("\"", "\\\""));
+        protected override string Print(string printText) => PrintCommand + "(" + ToExplicitValue(typeof(string), null, printText) + ")" + LineSuffix();
 
         protected override string IncludeFileExtension => "cs";
 
