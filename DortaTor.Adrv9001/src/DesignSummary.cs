@@ -28,7 +28,7 @@ namespace DortaTor.Adrv9001
         /// </summary>
         public unsafe DesignSummary(ref DesignSummary copy)
         {
-            try { instance_ = copy.GetInstance(); }
+            try { instance_ = copy.GetInstance(); ownsInstance_ = false; }
             catch { Dispose(true); throw; }
         }
 

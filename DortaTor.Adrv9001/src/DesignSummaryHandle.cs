@@ -6,6 +6,10 @@ namespace DortaTor.Adrv9001
     public partial class DesignSummaryHandle : IDisposable
     {
         protected unsafe Native.DesignSummary* instance_;
+        /// <summary>
+        /// False in a copy that shares another wrapper's pointer: its Destroy leaves the memory to that wrapper.
+        /// </summary>
+        protected bool ownsInstance_ = true;
 
         public unsafe DesignSummaryHandle(Native.DesignSummary* instance)
         {
@@ -19,7 +23,7 @@ namespace DortaTor.Adrv9001
         public unsafe void Destroy()
         {
             Native.DesignSummary* hdl = instance_;
-            if (hdl != null) 
+            if (hdl != null && ownsInstance_)
             {
                 Module1.delete(hdl, 1056);
             }

@@ -13,7 +13,7 @@ namespace DortaTor.Adrv9001
 
         public unsafe LoExternalBlueprint(LoExternalBlueprint copy)
         {
-            try { instance_ = copy.GetInstance(); }
+            try { instance_ = copy.GetInstance(); ownsInstance_ = false; }
             catch { Dispose(true); throw; }
         }
     }

@@ -5,6 +5,10 @@ namespace DortaTor.Adrv9001
     public partial class LoExternalBlueprintHandle : IDisposable
     {
         protected unsafe Native.LoExternalBlueprint* instance_;
+        /// <summary>
+        /// False in a copy that shares another wrapper's pointer: its Destroy leaves the memory to that wrapper.
+        /// </summary>
+        protected bool ownsInstance_ = true;
 
         public unsafe LoExternalBlueprintHandle(Native.LoExternalBlueprint* instance)
         {
@@ -18,7 +22,7 @@ namespace DortaTor.Adrv9001
         public unsafe void Destroy()
         {
             Native.LoExternalBlueprint* hdl = instance_;
-            if (hdl != null) 
+            if (hdl != null && ownsInstance_)
             {
                 Module1.delete(hdl, 8);
             }

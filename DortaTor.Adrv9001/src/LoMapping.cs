@@ -39,7 +39,7 @@ namespace DortaTor.Adrv9001
         /// </summary>
         public unsafe LoMapping(ref LoMapping copy)
         {
-            try { instance_ = copy.GetInstance(); }
+            try { instance_ = copy.GetInstance(); ownsInstance_ = false; }
             catch { Dispose(true); throw; }
         }
 

@@ -6,6 +6,10 @@ namespace DortaTor.Adrv9001
     public partial class LoMappingHandle : IDisposable
     {
         protected unsafe Native.LoMapping* instance_;
+        /// <summary>
+        /// False in a copy that shares another wrapper's pointer: its Destroy leaves the memory to that wrapper.
+        /// </summary>
+        protected bool ownsInstance_ = true;
 
         public unsafe LoMappingHandle(Native.LoMapping* instance)
         {
@@ -19,7 +23,7 @@ namespace DortaTor.Adrv9001
         public unsafe void Destroy()
         {
             Native.LoMapping* hdl = instance_;
-            if (hdl != null) 
+            if (hdl != null && ownsInstance_)
             {
                 Module1.delete(hdl, 20);
             }

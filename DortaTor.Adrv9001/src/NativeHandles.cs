@@ -40,7 +40,7 @@ namespace DortaTor.Adrv9001
         public unsafe void Destroy()
         {
             Native.RxChannelBlueprint* hdl = instance_;
-            if (hdl != null)
+            if (hdl != null && ownsInstance_)
             {
                 Module1.delete(hdl, (ulong)sizeof(Native.RxChannelBlueprint));
             }
@@ -59,7 +59,7 @@ namespace DortaTor.Adrv9001
         public unsafe void Destroy()
         {
             Native.TxChannelBlueprint* hdl = instance_;
-            if (hdl != null)
+            if (hdl != null && ownsInstance_)
             {
                 Module1.delete(hdl, (ulong)sizeof(Native.TxChannelBlueprint));
             }
@@ -154,6 +154,10 @@ namespace DortaTor.Adrv9001
     public class StreamSettingsHandle : IDisposable
     {
         protected unsafe Native.StreamSettings* instance_;
+        /// <summary>
+        /// False in a copy that shares another wrapper's pointer: its Destroy leaves the memory to that wrapper.
+        /// </summary>
+        protected bool ownsInstance_ = true;
 
         public unsafe StreamSettingsHandle()
         {
@@ -162,7 +166,7 @@ namespace DortaTor.Adrv9001
 
         public unsafe void Destroy()
         {
-            if (instance_ != null) Module1.delete(instance_, (ulong)sizeof(Native.StreamSettings));
+            if (instance_ != null && ownsInstance_) Module1.delete(instance_, (ulong)sizeof(Native.StreamSettings));
             instance_ = null;
         }
 

@@ -7,7 +7,7 @@ namespace DortaTor.Adrv9001
         /// </summary>
         public unsafe RxChannelBlueprint(RxChannelBlueprint copy)
         {
-            try { instance_ = copy.GetInstance(); }
+            try { instance_ = copy.GetInstance(); ownsInstance_ = false; }
             catch { Dispose(true); throw; }
         }
     }

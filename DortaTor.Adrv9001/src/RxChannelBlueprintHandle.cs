@@ -5,6 +5,10 @@ namespace DortaTor.Adrv9001
     public partial class RxChannelBlueprintHandle : IDisposable
     {
         protected unsafe Native.RxChannelBlueprint* instance_;
+        /// <summary>
+        /// False in a copy that shares another wrapper's pointer: its Destroy leaves the memory to that wrapper.
+        /// </summary>
+        protected bool ownsInstance_ = true;
 
         /// <summary>
         /// Keeps the given pointer as is, without allocating or copying it.

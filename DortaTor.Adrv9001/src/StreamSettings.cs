@@ -42,6 +42,7 @@ namespace DortaTor.Adrv9001
                 try
                 {
                     instance_ = copy.GetInstance();
+                    ownsInstance_ = false;
                 }
                 catch
                 {
