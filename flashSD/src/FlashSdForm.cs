@@ -167,6 +167,10 @@ namespace flashSD
 			};
 			process.Start();
 			process.WaitForExit();
+			if (process.ExitCode != 0)
+			{
+				throw new Exception($"dotNet Disk Imager exited with code {process.ExitCode}");
+			}
 		}
 
 		private void formatBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)

@@ -25,8 +25,11 @@ public class FlashSdDownloadFailureTests
         }
     }
 
-    [Fact]
-    public void ImageThatCannotBeDownloadedIsReportedAndNotWritten()
+    /// <summary>
+    /// Serves one image, lets the form list it, runs beforeFormat(image) and clicks format with drive D at
+    /// cardAt(work folder); check then sees the form, the card's path and the temporary image's path.
+    /// </summary>
+    static void Format(Action<string> beforeFormat, Func<string, string> cardAt, Action<flashSD.FlashSdForm, string, string> check)
     {
         var id = Guid.NewGuid().ToString("N").Substring(0, 8);
         var work = Path.Combine(Path.GetTempPath(), "flashsd-fail-" + id);
@@ -44,7 +47,7 @@ public class FlashSdDownloadFailureTests
         var settings = (ApplicationSettingsBase)typeof(flashSD.FlashSdForm).Assembly.GetType("flashSD.Properties.Settings")
             .GetProperty("Default").GetValue(null);
         settings["ResourcesServer"] = $"http://127.0.0.1:{port}";
-        var card = Path.Combine(work, "card.img");
+        var card = cardAt(work);
         Environment.SetEnvironmentVariable("DISKIMAGER_DRIVE_D", card);
 
         var form = new flashSD.FlashSdForm();
@@ -52,19 +55,13 @@ public class FlashSdDownloadFailureTests
         {
             form.Show();
             var label = Control<Label>(form, "formatProgressLabel");
-            var formatButton = Control<Button>(form, "formatButton");
-            // The list names the image; it is gone from the server by the time it is fetched.
             PumpUntil(() => !string.IsNullOrEmpty((string)typeof(flashSD.FlashSdForm)
                 .GetField("diskImage", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)));
-            File.Delete(image);
+            beforeFormat(image);
 
-            formatButton.PerformClick();
+            Control<Button>(form, "formatButton").PerformClick();
             PumpUntil(() => label.Text == "Finished!" || label.Text.StartsWith("Download failed") || label.Text.StartsWith("Format failed"));
-
-            Assert.StartsWith("Download failed", label.Text);
-            Assert.True(formatButton.Enabled);
-            Assert.False(File.Exists(card));
-            Assert.False(File.Exists(Path.Combine(Path.GetTempPath(), $"sd-{id}.img")));
+            check(form, card, Path.Combine(Path.GetTempPath(), $"sd-{id}.img"));
         }
         finally
         {
@@ -73,5 +70,30 @@ public class FlashSdDownloadFailureTests
             File.Delete(Path.Combine(Path.GetTempPath(), $"sd-{id}.img"));
             Directory.Delete(work, true);
         }
+    }
+
+    [Fact]
+    public void ImageThatCannotBeDownloadedIsReportedAndNotWritten()
+    {
+        // The list names the image; it is gone from the server by the time it is fetched.
+        Format(File.Delete, work => Path.Combine(work, "card.img"), (form, card, download) =>
+        {
+            Assert.StartsWith("Download failed", Control<Label>(form, "formatProgressLabel").Text);
+            Assert.True(Control<Button>(form, "formatButton").Enabled);
+            Assert.False(File.Exists(card));
+            Assert.False(File.Exists(download));
+        });
+    }
+
+    [Fact]
+    public void ImagerThatCannotWriteTheCardIsReportedAsFailed()
+    {
+        // No card behind drive D: the imager cannot open its target and exits with an error.
+        Format(image => { }, work => Path.Combine(work, "no-card", "card.img"), (form, card, download) =>
+        {
+            Assert.StartsWith("Format failed", Control<Label>(form, "formatProgressLabel").Text);
+            Assert.True(Control<Button>(form, "formatButton").Enabled);
+            Assert.False(Control<ComboBox>(form, "driveComboBox").Enabled);
+        });
     }
 }
