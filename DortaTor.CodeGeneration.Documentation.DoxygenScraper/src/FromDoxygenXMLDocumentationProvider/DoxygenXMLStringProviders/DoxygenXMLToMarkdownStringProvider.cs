@@ -571,7 +571,7 @@ namespace DortaTor.CodeGeneration.Documentation.DoxygenScraper.FromDoxygenXMLDoc
 
                 StringBuilder typeBuilder = new StringBuilder();
 
-                (XElement brief, XElement _) = doxygenTree.GetBriefsTuple();
+                (XElement brief, XElement detailed) = doxygenTree.GetBriefsTuple();
                 if (this.RemoveCopyrights)
                 {
                     this.SubstituteCopyright(ref doxygenTree, classType);
@@ -579,6 +579,9 @@ namespace DortaTor.CodeGeneration.Documentation.DoxygenScraper.FromDoxygenXMLDoc
                 this.SubstituteReferences(ref brief, classType);
                 this.SubstituteMath(ref brief, classType);
                 this.SubstituteTables(ref brief);
+                this.SubstituteReferences(ref detailed, classType);
+                this.SubstituteMath(ref detailed, classType);
+                this.SubstituteTables(ref detailed);
 
 
                 if (!this.SkipBrief)
@@ -588,9 +591,9 @@ namespace DortaTor.CodeGeneration.Documentation.DoxygenScraper.FromDoxygenXMLDoc
 
                 if (!this.SkipNotes)
                 {
-                    // Notes are read from the brief tuple's first element here, while the enum and
-                    // member paths read the whole tree.
-                    this.WriteNotes(typeBuilder, brief, indentations, cName: CsToCClassNameAssociator.GetDocstringClassName(classType));
+                    // Notes are read from the class's own detailed description, not the whole
+                    // tree, which also holds the notes of its functions or members.
+                    this.WriteNotes(typeBuilder, detailed, indentations, cName: CsToCClassNameAssociator.GetDocstringClassName(classType));
                 }
 
                 docstring = this.ConvertStringToDocstring(typeBuilder, indentations, true);
@@ -674,16 +677,13 @@ namespace DortaTor.CodeGeneration.Documentation.DoxygenScraper.FromDoxygenXMLDoc
 
                 StringBuilder typeBuilder = new StringBuilder();
 
-                (XElement brief, XElement _) = doxygenTree.GetBriefsTuple();
-
-                
                 if (this.RemoveCopyrights)
                 {
-                    this.SubstituteCopyright(ref brief, enumType);
+                    this.SubstituteCopyright(ref doxygenTree, enumType);
                 }
-                this.SubstituteReferences(ref brief, enumType);
-                this.SubstituteMath(ref brief, enumType);
-                this.SubstituteTables(ref brief);
+                this.SubstituteReferences(ref doxygenTree, enumType);
+                this.SubstituteMath(ref doxygenTree, enumType);
+                this.SubstituteTables(ref doxygenTree);
 
                 if (!this.SkipBrief)
                 {
