@@ -707,7 +707,8 @@ namespace DortaTor.Rosetta.C
             {
                 return FloatFormatSpecifier;
             }
-            return "%n";
+            // What is left is chiefly char (char_t), printed as a character.
+            return "%c";
         }
 
         /// <summary>

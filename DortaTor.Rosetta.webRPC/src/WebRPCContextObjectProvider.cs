@@ -10,8 +10,9 @@ namespace DortaTor.Rosetta.webRPC
     {
         public object GetRootContextObject(object naiveExecutionContext)
         {
-            // Only one FeatureSet level is unwrapped; other contexts are returned unchanged.
-            if (naiveExecutionContext is FeatureSet featureSet)
+            // Every FeatureSet level is unwrapped, as in ContextualizeMethod; other contexts are
+            // returned unchanged.
+            while (naiveExecutionContext is FeatureSet featureSet)
             {
                 naiveExecutionContext = featureSet.ParentContext;
             }

@@ -62,10 +62,10 @@ namespace DortaTor.Ophis.DocstringProviders
                 if (attributeType != null)
                 {
                     var attr = child.Attribute((XName)attributeType);
-                    // A child is skipped only when both attribute type and value match; with
-                    // attributeType alone nothing is skipped by attribute.
+                    // A child carrying the attribute is skipped; with attributeName set, only when
+                    // its value matches too.
                     if ((attr != null) &&
-                    (attributeName != null) && (attr.Value == attributeName))
+                    ((attributeName == null) || (attr.Value == attributeName)))
                     {
                         continue;
                     }

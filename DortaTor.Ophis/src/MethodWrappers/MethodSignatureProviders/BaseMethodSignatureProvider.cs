@@ -36,7 +36,8 @@ public class BaseMethodSignatureProvider : IMethodSignatureProvider
         }
         if (justTheseOutParameters != null)
         {
-            outParametersList = outParametersList.Where(p => justTheseOutParameters.Contains(p)).ToList();
+            // Matched by position, since Mono hands out a new ReturnParameter on each call.
+            outParametersList = outParametersList.Where(p => justTheseOutParameters.Any(j => j.Position == p.Position)).ToList();
         }
         var methodName = methodNameOverride;
         if (methodName == null)
@@ -75,7 +76,31 @@ public class BaseMethodSignatureProvider : IMethodSignatureProvider
 
         // The return hint is expected to carry its own " -> " prefix, since nothing is added
         // between ")" and it.
-        return $"def {methodName}({string.Join(", ", parameterStrings)}){_ophis.MethodReturnHintProvider.GetReturnHint(method)}:";
+        var returnHint = justTheseOutParameters == null ? _ophis.MethodReturnHintProvider.GetReturnHint(method) : _getReturnHint(outParametersList);
+        return $"def {methodName}({string.Join(", ", parameterStrings)}){returnHint}:";
+    }
+
+    /// <summary>
+    /// The hint of the chosen out parameters as the returned values: one gives its own hint,
+    /// several become Tuple[a, b], and none gives None.
+    /// </summary>
+    private string _getReturnHint(List<ParameterInfo> outParameters)
+    {
+        foreach (var parameter in outParameters)
+        {
+            _ophis.ImprovedImportProvider.AddImports(parameter.ParameterType);
+        }
+        var returnValue = string.Join(", ", outParameters.Select(p => _ophis.ReturnTypeHintProvider.GetHint(p.ParameterType)));
+        if (outParameters.Count > 1)
+        {
+            _ophis.ImprovedImportProvider.AddImport(_ophis.PipPackageName + "." + _ophis.PythonResourceFiles.GetFileResource<Resources.WrapperTypesPythonFile>().FileNameNoExtension, "Tuple");
+            returnValue = $"Tuple[{returnValue}]";
+        }
+        else if (outParameters.Count == 0)
+        {
+            returnValue = "None";
+        }
+        return returnValue.ToReturnHint();
     }
 
     /// <summary>
@@ -115,6 +140,10 @@ public class BaseMethodSignatureProvider : IMethodSignatureProvider
         IEnumerable<ParameterInfo>? justTheseInParameters = null,
         IEnumerable<ParameterInfo>? justTheseOutParameters = null)
     {
+        if (justTheseOutParameters != null)
+        {
+            return _getReturnHint(_ophis.MethodOutParameterEnumerator.GetParameters(method).Where(p => justTheseOutParameters.Any(j => j.Position == p.Position)).ToList());
+        }
         return _ophis.MethodReturnHintProvider.GetReturnHint(method);
     }
 
