@@ -536,7 +536,6 @@ namespace Navassa.Periplous
 			mainMenuStrip.ContributeFileMenuItem(8, "Force Update Boot", null, (x, y) => {
 				string rootDir = "/home/platform/";
 				DirectoryDescriptor directory = ConnectionModel.RemoteDirectory(rootDir);
-				directory.GetFiles().ToList().ForEach(f => { ConnectionModel.RemoteFile(f).Delete(); });
 
 				fpga9001_Platform_e platform = fpga9001_Platform_e.FPGA9001_PLATFORM_UNSUPPORTED;
 				Platform.Fpga9001Device.hal.CurrentPlatform_Get(out platform);
@@ -559,6 +558,7 @@ namespace Navassa.Periplous
 					return;
 				}
 
+				directory.GetFiles().ToList().ForEach(f => { ConnectionModel.RemoteFile(f).Delete(); });
 				FileDescriptor archive = new FileDescriptor(ConnectionModel.GetLatestResourceFile(Path.Combine(GUI_RESOURCES, "Raldaren.Adrv9001.FpgaBinaries"), descriptor));
 				FileManager.Copy(archive, directory);
 				string archivePath = (rootDir + archive.FileName).Replace("'", "'\\''");

@@ -36,12 +36,9 @@ namespace Navassa.Periplous
         }
 
         public static string GAIN_ATTEN_TABLE_INDEX_ABOVE_MAX = "Parsed gain / atten table index {0} was above maximum allowable value of {1}. Our FPGA does not allocate enough GPIO pins to specify indices this high.";
-        /// <summary>
-        /// The format has two placeholders but only one argument is given here.
-        /// </summary>
-        public static string GAIN_ATTEN_TABLE_INDEX_ABOVE_MAX_F(uint invalid)
+        public static string GAIN_ATTEN_TABLE_INDEX_ABOVE_MAX_F(uint invalid, int max)
         {
-            return string.Format(GAIN_ATTEN_TABLE_INDEX_ABOVE_MAX, invalid);
+            return string.Format(GAIN_ATTEN_TABLE_INDEX_ABOVE_MAX, invalid, max);
         }
 
         public const string TABLE_INDEX_BY_GPIO_ABOVE_MAX = "Parsed hop table index {0} was above maximum allowable value of {1}. Our FPGA does not allocate enough GPIO pins to specify indices this high.";

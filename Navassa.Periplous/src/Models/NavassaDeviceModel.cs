@@ -238,7 +238,7 @@ namespace Navassa.Periplous.Models
         public adrv9001_McsMode_e McsMode
         {
             get => _mcsMode;
-            set { if (_mcsMode != value) { _mcsMode = value; PropertyChanged(nameof(McsMode)); } }
+            set { if (_mcsMode != value) { _mcsMode = value; McsEnabled = value != adrv9001_McsMode_e.ADRV9001_MCSMODE_DISABLED; PropertyChanged(nameof(McsMode)); } }
         }
 
         private adrv9001_SsiType_e _mcsInterface;

@@ -347,9 +347,9 @@ namespace Navassa.Periplous.Models.FrequencyHopping
                             bool rxEnabled = 0 < DeviceModel.EnabledRxPorts().Count();
                             bool txEnabled = 0 < DeviceModel.EnabledTxPorts().Count();
                             string tddConfigName = string.Empty;
-                            // Assumes at least one of RX1 and TX1 is enabled; First throws
-                            // otherwise.
-                            ProfileOperatingBand profileBand = DeviceModel.EnabledPortModels(Ports.Rx | Ports.Tx).First().OperationalBandwidth;
+                            // The first enabled Rx or Tx port, of either channel, gives the band;
+                            // with none enabled it is Unset.
+                            ProfileOperatingBand profileBand = DeviceModel.EnabledPortModels(Ports.Rx | Ports.Tx).Select(port => port.OperationalBandwidth).FirstOrDefault();
                             switch (profileBand)
                             {
                                 case ProfileOperatingBand.Narrow:

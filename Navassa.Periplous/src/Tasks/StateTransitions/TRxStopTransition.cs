@@ -61,9 +61,9 @@ namespace Navassa.Periplous.Tasks.StateTransitions
 							break;
 						case adrv9001_ChannelEnableMode_e.ADRV9001_SPI_MODE:
 							{
-								// Spi mode lowers Pin here, whereas start raised DMA. RF is then
+								// Spi mode lowers the DMA enable that start raised. RF is then
 								// disabled over SPI.
-								platform.Fpga9001Device.tdd.Enable_Set(portModel.Pin, fpga9001_TddMode_e.FPGA9001_TDD_ENABLE_LOW);
+								platform.Fpga9001Device.tdd.Enable_Set(portModel.DMA, fpga9001_TddMode_e.FPGA9001_TDD_ENABLE_LOW);
 								platform.Adrv9001Device.radio.Channel_EnableRf(Port(portModel), ChannelIndex(channelModel), false);
 							}
 							break;

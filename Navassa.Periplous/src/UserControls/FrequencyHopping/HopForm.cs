@@ -87,11 +87,11 @@ namespace Navassa.Periplous.UserControls.FrequencyHopping
             // A negative index means no frame is current yet, so there is nothing to release.
             if (0 <= viewModel.RuntimeFrameIndex)
             {
-                model.FrameAt(viewModel.RuntimeFrameIndex).Port = (Ports)0;
-
                 if (Ports.Rx == model.FrameAt(viewModel.RuntimeFrameIndex).Port)
                     foreach (RxPortModelBase rx in plugin.DeviceModel.EnabledRxPorts())
                         SetInterfaceGain.Do(rx.InterfaceGain, true);
+
+                model.FrameAt(viewModel.RuntimeFrameIndex).Port = (Ports)0;
             }
 
             // The port goes to the new current frame when retuning is enabled, otherwise to the

@@ -23,9 +23,9 @@ namespace Navassa.Periplous.UserControls.PowerSavingsTab
 
     public void NotifyPropertyChanged(NavassaDeviceModel model, string propertyName)
     {
-      // Only McsMode changes are handled. The panel is disabled whenever MCS or frequency hopping
-      // is on, and enabled again once both are off.
-      if("McsMode" == propertyName)
+      // McsMode and FrequencyHoppingEnabled changes are handled. The panel is disabled whenever
+      // MCS or frequency hopping is on, and enabled again once both are off.
+      if("McsMode" == propertyName || "FrequencyHoppingEnabled" == propertyName)
       {
         this.ExecuteThreadSafe(new Action(() =>
                                {

@@ -31,13 +31,13 @@ namespace Navassa.Periplous.UserControls.BoardConfigTab.ExternalLoopbackPanel
 
 		/// <summary>
 		/// Delay upper bound is 65535 × 100 = 6,553,500 ps; peak power is bounded to -23..7 dBm in
-		/// 0.1 dB steps.
+		/// 1 dB steps, as the profile holds it in whole dBm.
 		/// </summary>
 		public ExternalLoopbackChannelGroup()
         {
 			InitializeComponent();
 
-			peakLoopbackPowerTextbox.BoundsAndStepSize(-23.0, 7.0, 0.1);
+			peakLoopbackPowerTextbox.BoundsAndStepSize(-23.0, 7.0, 1.0);
 
 			// 16-bit value in steps of 100 ps
 			// 100ps = 0.1ns

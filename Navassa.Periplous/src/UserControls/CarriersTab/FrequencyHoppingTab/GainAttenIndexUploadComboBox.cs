@@ -63,7 +63,7 @@ namespace Navassa.Periplous.UserControls.CarriersTab.FrequencyHoppingTab
                 {
                     if (parsedItem > 7)
                     {
-                        ParserError?.Invoke(Strings.GAIN_ATTEN_TABLE_INDEX_ABOVE_MAX_F(parsedItem));
+                        ParserError?.Invoke(Strings.GAIN_ATTEN_TABLE_INDEX_ABOVE_MAX_F(parsedItem, 7));
                         return null;
                     }
 
