@@ -7,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 
 using DortaTor.Argo.Models;
+using DortaTor.EvalClient.Fpga9001;
 using Navassa.Periplous.StateMachine;
 using Xunit;
 
@@ -147,6 +148,23 @@ namespace Navassa.Periplous.Tests
                     type("set Rx1.UDP.Enabled False");
                     File.Delete(file);
                 }
+            });
+        }
+
+        /// <summary>Manual TDD with Tx1's enable mode SPI: stop lowers the DMA enable that start raised.</summary>
+        [Fact]
+        public void StopLowersTheDmaEnableThatStartRaised()
+        {
+            var tx1 = plugin.DeviceModel.Channel1.TxPort;
+            onlineAndProgrammed(board =>
+            {
+                Assert.False(plugin.DeviceModel.AutomatedTddEnable);
+                Assert.Equal(DortaTor.EvalClient.Adrv9001.adrv9001_ChannelEnableMode_e.ADRV9001_SPI_MODE, tx1.ChannelModel.ChannelEnableMode);
+                type("do start transmit");
+                type("do stop transmit");
+
+                var dma = board.Requests.Where(r => r.Key.EndsWith("Tdd_Enable_Set") && (int)tx1.DMA == (int)r.Value["tddSelect"]).Select(r => (fpga9001_TddMode_e)(int)r.Value["mode"]);
+                Assert.Equal(new[] { fpga9001_TddMode_e.FPGA9001_TDD_ENABLE_HIGH, fpga9001_TddMode_e.FPGA9001_TDD_ENABLE_LOW }, dma.ToArray());
             });
         }
     }
